@@ -1,0 +1,172 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace NWControl
+{
+    /// <summary>Flat button that takes <see cref="SelectColor"/> under the mouse.</summary>
+    public class NwButton : Button
+    {
+        public NwButton()
+        {
+            this.FlatStyle = FlatStyle.Flat;
+            this.FlatAppearance.BorderColor = SkinControl.GetInstance().Current.titleColor;
+            this.SelectColor = SkinControl.GetInstance().Current.selectColor;
+        }
+
+        [DefaultValue(typeof(Color), "248, 181, 0")]
+        public Color SelectColor
+        {
+            get { return this.FlatAppearance.MouseOverBackColor; }
+            set { this.FlatAppearance.MouseOverBackColor = value; }
+        }
+    }
+
+    public class NwLabel : Label
+    {
+    }
+
+    /// <summary>Flat check box; <see cref="SelectColor"/> fills the box when it is checked.</summary>
+    public class NwCheckBox : CheckBox
+    {
+        public NwCheckBox()
+        {
+            this.FlatStyle = FlatStyle.Flat;
+            this.SelectColor = SkinControl.GetInstance().Current.selectColor;
+        }
+
+        public Color SelectColor
+        {
+            get { return this.FlatAppearance.CheckedBackColor; }
+            set { this.FlatAppearance.CheckedBackColor = value; }
+        }
+    }
+
+    /// <summary>Flat radio button; <see cref="SelectColor"/> fills it when it is checked.</summary>
+    public class NwRadioButton : RadioButton
+    {
+        public NwRadioButton()
+        {
+            this.FlatStyle = FlatStyle.Flat;
+            this.SelectColor = SkinControl.GetInstance().Current.selectColor;
+        }
+
+        public Color SelectColor
+        {
+            get { return this.FlatAppearance.CheckedBackColor; }
+            set { this.FlatAppearance.CheckedBackColor = value; }
+        }
+    }
+
+    /// <summary>
+    /// Text box; with <see cref="bEnabledEffect"/> a disabled box is drawn grey.
+    /// </summary>
+    public class NwTextBox : TextBox
+    {
+        private Color _enabledBackColor;
+
+        public bool bEnabledEffect { get; set; }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (bEnabledEffect)
+            {
+                if (!this.Enabled)
+                {
+                    _enabledBackColor = this.BackColor;
+                    this.BackColor = Color.Gray;
+                }
+                else if (!_enabledBackColor.IsEmpty)
+                {
+                    this.BackColor = _enabledBackColor;
+                }
+            }
+            base.OnEnabledChanged(e);
+        }
+    }
+
+    public class NwComboBox : ComboBox
+    {
+    }
+
+    public class NwPanel : Panel
+    {
+    }
+
+    public class NwTreeView : TreeView
+    {
+    }
+
+    public class NwTabControl : TabControl
+    {
+    }
+
+    public class NwTabPage : TabPage
+    {
+    }
+
+    public class NwDateTimePicker : DateTimePicker
+    {
+    }
+
+    /// <summary>
+    /// Data grid; with <see cref="bNeedDisableGray"/> a disabled grid shows its cells grey.
+    /// </summary>
+    public class NwDataGridView : DataGridView
+    {
+        private Color _enabledCellBackColor;
+
+        public bool bNeedDisableGray { get; set; }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (bNeedDisableGray)
+            {
+                if (!this.Enabled)
+                {
+                    _enabledCellBackColor = this.DefaultCellStyle.BackColor;
+                    this.DefaultCellStyle.BackColor = Color.Gray;
+                }
+                else if (!_enabledCellBackColor.IsEmpty)
+                {
+                    this.DefaultCellStyle.BackColor = _enabledCellBackColor;
+                }
+            }
+            base.OnEnabledChanged(e);
+        }
+    }
+
+    /// <summary>Menu item whose highlight is <see cref="SelectColor"/>.</summary>
+    public class NwToolStripMenuItem : ToolStripMenuItem
+    {
+        public Color SelectColor { get; set; } = SkinControl.GetInstance().Current.selectColor;
+    }
+
+    /// <summary>Context menu drawn in the skin's colours.</summary>
+    public class NwContextMenuStrip : ContextMenuStrip
+    {
+        public NwContextMenuStrip()
+        {
+            this.Renderer = new NwMenuRenderer();
+        }
+
+        public NwContextMenuStrip(IContainer container) : base(container)
+        {
+            this.Renderer = new NwMenuRenderer();
+        }
+
+        private class NwMenuRenderer : ToolStripProfessionalRenderer
+        {
+            protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
+            {
+                NwToolStripMenuItem item = e.Item as NwToolStripMenuItem;
+                Color color = (item != null && e.Item.Selected) ? item.SelectColor : e.Item.BackColor;
+                using (SolidBrush brush = new SolidBrush(color))
+                {
+                    e.Graphics.FillRectangle(brush, new Rectangle(Point.Empty, e.Item.Size));
+                }
+            }
+        }
+    }
+}

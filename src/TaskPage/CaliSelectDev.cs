@@ -4,7 +4,6 @@ using Common.Cail;
 using Common.DevType;
 using Common.FunctionalFormula;
 using Common.Resource;
-using Common.Vehicle;
 using NwCaliEx.Methods;
 using System;
 using System.Collections.Generic;

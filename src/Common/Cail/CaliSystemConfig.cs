@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json;
@@ -14,6 +15,36 @@ namespace Common.Cail
 
         /// <summary>UI language, a culture name.</summary>
         public string Language = "en-US";
+
+        /// <summary>The new box model (CaliXwjBox, XwjHelper) instead of the old one.</summary>
+        public bool IsNewCali;
+
+        /// <summary>BTS servers: one client each, all on <see cref="ServerPort"/>.</summary>
+        public List<string> listServerIP = new List<string> { "127.0.0.1" };
+        public int ServerPort = Network.Client.DefaultPort;
+
+        /// <summary>With it, only the middle machines in <see cref="listZwjIP"/> are shown.</summary>
+        public bool bOnlySpeciZwjIP;
+        public List<string> listZwjIP = new List<string>();
+
+        /// <summary>Direct-connect instruments and their port (the multimeters answer SCPI on <see cref="MultPort"/>).</summary>
+        public List<string> listOKTempIP = new List<string>();
+        public List<string> listOKMultIP = new List<string> { "127.0.0.1" };
+        public int MultPort = 5025;
+        public List<string> listOKDLBSerialPorts = new List<string>();
+        public NwCaliEnum.AutoCaliMode autoCaliMode = NwCaliEnum.AutoCaliMode.Normal;
+
+        /// <summary>The boxes of the pull (current) and voltage-pull calibration modes.</summary>
+        public string PullCaliModeZwjIP = string.Empty;
+        public int PullCaliModeXwjID;
+        public string VoltPullCaliModeZwjIP = string.Empty;
+        public int VoltPullCaliModeXwjID;
+
+        /// <summary>How channels are bound to tool channels: by default, or by <see cref="listXWJToolCustom"/>.</summary>
+        public CailEnum.SelectType DevToolSelectType = CailEnum.SelectType.Default;
+        public List<XWJTool> listXWJToolCustom = new List<XWJTool>();
+        /// <summary>The tool channel of each calibrated channel (by the channel's text), filled while binding.</summary>
+        public Dictionary<string, int> dicDevChlAndToolChlMap = new Dictionary<string, int>();
 
         public static string FilePath()
         {

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using Common.DevType;
+
+namespace Common.Cail
+{
+    /// <summary>
+    /// A lower machine (xwj, box) of a middle machine, with what the program has read of it.
+    /// </summary>
+    public class CailBox
+    {
+        public type DevType;
+        public int DevID;
+        public int xwjID;
+        public Device dev;
+        public CailEnum.BoxType boxType = CailEnum.BoxType.Unknow;
+        public byte[] UniqueGUID;
+        public int LogicChannelNum;
+        public int LogicStart;
+        public uint SoftVer;
+        public string Language = string.Empty;
+        public CailEnum.AuxTempType TempType;
+        public bool SupportZeroPointCali;
+        public bool SupportNewZeroPointCali;
+        public bool IsZeroPointCaliSuccess;
+        public int CurrRangeNum;
+        /// <summary>Charge current ranges in A, by 0-based range index.</summary>
+        public Dictionary<int, double> CCRangeHigh = new Dictionary<int, double>();
+        /// <summary>Discharge current ranges in A, by 0-based range index.</summary>
+        public Dictionary<int, double> DCRangeHigh = new Dictionary<int, double>();
+        /// <summary>Voltage range in V.</summary>
+        public double VoltRange;
+        /// <summary>Auxiliary temperature offsets in tenths of °C, one per channel 1..8.</summary>
+        public short[] ArrayTempOffet = new short[8];
+        /// <summary>K/B and zero-point values read from the box (or imported), by channel 1..n.</summary>
+        public Dictionary<int, ChlKBValue> dicChlKBValue = new Dictionary<int, ChlKBValue>();
+        public string conMultIP = string.Empty;
+        public string conTempIP = string.Empty;
+
+        public CailBox(type devType, int devID, int xwjID, Device dev)
+        {
+            this.DevType = devType;
+            this.DevID = devID;
+            this.xwjID = xwjID;
+            this.dev = dev;
+        }
+
+        /// <summary>The K/B store of channel <paramref name="chlID"/>, made when missing.</summary>
+        public ChlKBValue GetChlKBValue(int chlID)
+        {
+            ChlKBValue value;
+            lock (dicChlKBValue)
+            {
+                if (!dicChlKBValue.TryGetValue(chlID, out value))
+                {
+                    value = new ChlKBValue();
+                    dicChlKBValue[chlID] = value;
+                }
+            }
+            return value;
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0}-{1}", dev == null ? string.Empty : dev.IP, xwjID);
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+
+namespace Common.Cail
+{
+    /// <summary>
+    /// Enumerations of the old box model, and their texts.
+    /// </summary>
+    public static class CailEnum
+    {
+        public enum BoxType
+        {
+            Unknow,
+            Main,
+            Aux,
+            Tool,
+            MainBox,
+            Box32E,
+            CC,
+            CV,
+            Compatible,
+            RMDA,
+        }
+
+        /// <summary>Which range text of a box: D the current ranges, E the voltage range.</summary>
+        public enum Int8Index
+        {
+            Range_D,
+            Range_E,
+        }
+
+        public enum AutoCaliType
+        {
+            CaliFacility,
+            CaliAccuracy3,
+            CaliAccuracy7,
+            CaliLine8,
+            CaliLine9,
+        }
+
+        /// <summary>Kind of the auxiliary temperature channels; Chl5 is a thermocouple.</summary>
+        public enum AuxTempType
+        {
+            PT100,
+            Chl5,
+            THERMISTOR,
+            THERMOCOUPLE,
+        }
+
+        /// <summary>Whether a range of a channel takes part in a zero-point calibration.</summary>
+        public enum CaliZeroPointType
+        {
+            None,
+            Calibrate,
+        }
+
+        /// <summary>The channels a zero-point calibration is for (its type byte).</summary>
+        public enum CaliZeroPointTypes : byte
+        {
+            主通道 = 0,
+            模拟辅助通道 = 2,
+        }
+
+        public enum autolineCaliCode
+        {
+            OK,
+            need_PULL_AND_VOLT_CHANNEL,
+            no_TOOL_INFO,
+            no_MMIP,
+        }
+
+        public enum SelectType
+        {
+            Default,
+            Custom,
+        }
+
+        /// <summary>A step type with the kind of its coefficients: DA (output) or AD (measurement).</summary>
+        public enum StepADType
+        {
+            CC1_DA, CC1_AD,
+            CC2_DA, CC2_AD,
+            RCC1_DA, RCC1_AD,
+            CV1_DA, CV1_AD,
+            CV2_DA, CV2_AD,
+            RCV1_DA, RCV1_AD,
+            CCL_DA, CCL_AD,
+            NegCV_DA, NegCV_AD,
+        }
+
+        /// <summary>The step type of <paramref name="type"/>.</summary>
+        public static CaliType.eStepType StepType(StepADType type)
+        {
+            string name = type.ToString();
+            return (CaliType.eStepType)Enum.Parse(typeof(CaliType.eStepType), name.Substring(0, name.IndexOf('_')));
+        }
+
+        /// <summary>Whether <paramref name="type"/> names DA (output) coefficients.</summary>
+        public static bool IsDA(StepADType type)
+        {
+            return type.ToString().EndsWith("_DA");
+        }
+
+        public static string Text(StepADType type)
+        {
+            return type.ToString().Replace('_', ' ');
+        }
+    }
+}

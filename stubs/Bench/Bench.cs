@@ -1,0 +1,400 @@
+// Stand-in for the bench: the BTS server with its middle machines, boxes and channels, and the
+// LAN multimeter. It is a device stand-in, not a rebuild of the real server. Each channel keeps its
+// own state and has a fixed gain and offset error, so what the meter reads is what the channel
+// really puts out, and K/B values written by the program really correct it.
+// Wire format: one JSON object a line over TCP ({"cmd": ..., ...} -> {"ok": ..., ...});
+// the meter answers SCPI-style text queries on its own port.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+
+namespace Bench
+{
+    public class BenchChannel
+    {
+        public int Id;
+        public string Owner;
+        public bool Calibrating;
+        public double Gain;
+        public double Offset;
+        public Dictionary<string, int[]> KB = new Dictionary<string, int[]>();
+        public Dictionary<int, int> ZeroPoint = new Dictionary<int, int>();
+        public double Output;
+        public bool OutputOn;
+    }
+
+    public class BenchBox
+    {
+        public int XwjID;
+        public string BoxType;
+        public string Guid;
+        public string Lang;
+        public long SoftVer;
+        public string TempType;
+        public JArray CurrRanges;
+        public double VoltRange;
+        public bool SupportZeroPointCali;
+        public bool SupportNewZeroPointCali;
+        public short[] TempOffset = new short[8];
+        public List<BenchChannel> Channels = new List<BenchChannel>();
+    }
+
+    public class BenchMiddle
+    {
+        public string IP;
+        public int DevID;
+        public string Guid;
+        public string Ver;
+        public List<BenchBox> Boxes = new List<BenchBox>();
+    }
+
+    public class BenchServer
+    {
+        private readonly List<BenchMiddle> _middles = new List<BenchMiddle>();
+        private readonly object _lock = new object();
+        private TcpListener _server;
+        private TcpListener _meter;
+        private BenchChannel _meterChannel;
+
+        public int Port { get; private set; }
+        public int MeterPort { get; private set; }
+
+        public BenchServer(string layoutPath)
+        {
+            JObject layout = JObject.Parse(File.ReadAllText(layoutPath));
+            foreach (JObject m in layout["middleMachines"])
+            {
+                BenchMiddle middle = new BenchMiddle { IP = (string)m["ip"], DevID = (int)m["devId"], Guid = (string)m["guid"], Ver = (string)m["ver"] };
+                foreach (JObject b in m["boxes"])
+                {
+                    BenchBox box = new BenchBox
+                    {
+                        XwjID = (int)b["xwjID"],
+                        BoxType = (string)b["boxType"],
+                        Guid = (string)b["guid"],
+                        Lang = (string)b["lang"] ?? "EN",
+                        SoftVer = (long?)b["softVer"] ?? 0,
+                        TempType = (string)b["tempType"],
+                        CurrRanges = (JArray)b["currRanges"] ?? new JArray(),
+                        VoltRange = (double?)b["voltRange"] ?? 0,
+                        SupportZeroPointCali = (bool?)b["supportZeroPointCali"] ?? false,
+                        SupportNewZeroPointCali = (bool?)b["supportNewZeroPointCali"] ?? false,
+                    };
+                    int n = (int)b["channels"];
+                    for (int c = 1; c <= n; c++)
+                    {
+                        // A fixed error per channel: gain within +-0.4 %, offset within +-3 mV.
+                        int seed = middle.DevID * 97 + box.XwjID * 31 + c * 7;
+                        box.Channels.Add(new BenchChannel { Id = c, Gain = 1 + ((seed % 9) - 4) * 0.001, Offset = ((seed % 7) - 3) * 0.001 });
+                    }
+                    foreach (int c in (b["occupied"] as JArray ?? new JArray()).Select(t => (int)t))
+                    {
+                        box.Channels[c - 1].Owner = "another client";
+                    }
+                    middle.Boxes.Add(box);
+                }
+                _middles.Add(middle);
+            }
+        }
+
+        public void Start(int port, int meterPort)
+        {
+            _server = new TcpListener(IPAddress.Loopback, port);
+            _server.Start();
+            Port = ((IPEndPoint)_server.LocalEndpoint).Port;
+            _meter = new TcpListener(IPAddress.Loopback, meterPort);
+            _meter.Start();
+            MeterPort = ((IPEndPoint)_meter.LocalEndpoint).Port;
+            new Thread(() => Accept(_server, ServeBts)) { IsBackground = true }.Start();
+            new Thread(() => Accept(_meter, ServeMeter)) { IsBackground = true }.Start();
+        }
+
+        public void Stop()
+        {
+            _server?.Stop();
+            _meter?.Stop();
+        }
+
+        private static void Accept(TcpListener listener, Action<TcpClient> serve)
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    new Thread(() => serve(client)) { IsBackground = true }.Start();
+                }
+            }
+            catch (SocketException)
+            {
+                // Stopped.
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        private void ServeBts(TcpClient client)
+        {
+            string owner = client.Client.RemoteEndPoint.ToString();
+            using (client)
+            using (StreamReader reader = new StreamReader(client.GetStream(), new UTF8Encoding(false)))
+            using (StreamWriter writer = new StreamWriter(client.GetStream(), new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\n" })
+            {
+                try
+                {
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        JObject reply;
+                        try
+                        {
+                            lock (_lock)
+                            {
+                                reply = Handle(JObject.Parse(line), owner);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            reply = Fail(ex.Message);
+                        }
+                        writer.WriteLine(reply.ToString(Newtonsoft.Json.Formatting.None));
+                    }
+                }
+                catch (IOException)
+                {
+                    // Connection closed.
+                }
+            }
+        }
+
+        private static JObject Ok(JObject data = null)
+        {
+            JObject reply = data ?? new JObject();
+            reply["ok"] = true;
+            return reply;
+        }
+
+        private static JObject Fail(string err)
+        {
+            return new JObject { ["ok"] = false, ["err"] = err };
+        }
+
+        private BenchMiddle Middle(JObject req)
+        {
+            BenchMiddle m = _middles.FirstOrDefault(x => x.DevID == (int)req["devId"]);
+            if (m == null) throw new InvalidOperationException("no middle machine " + req["devId"]);
+            return m;
+        }
+
+        private BenchBox Box(JObject req)
+        {
+            BenchBox b = Middle(req).Boxes.FirstOrDefault(x => x.XwjID == (int)req["xwj"]);
+            if (b == null) throw new InvalidOperationException("no box " + req["xwj"]);
+            return b;
+        }
+
+        private BenchChannel Channel(JObject req)
+        {
+            int chl = (int)req["chl"];
+            BenchBox b = Box(req);
+            if (chl < 1 || chl > b.Channels.Count) throw new InvalidOperationException("no channel " + chl);
+            return b.Channels[chl - 1];
+        }
+
+        /// <summary>The channels a command is for: "chl" 0 means every channel of the box.</summary>
+        private IEnumerable<BenchChannel> Channels(JObject req)
+        {
+            return (int?)req["chl"] > 0 ? new[] { Channel(req) } : Box(req).Channels.AsEnumerable();
+        }
+
+        /// <summary>A channel command that changes the device needs the channel occupied by the caller and in calibration.</summary>
+        private static string CheckWritable(BenchChannel c, string owner)
+        {
+            if (c.Owner != owner) return "channel " + c.Id + " is not occupied by this client";
+            if (!c.Calibrating) return "channel " + c.Id + " is not in calibration";
+            return null;
+        }
+
+        private JObject Handle(JObject req, string owner)
+        {
+            switch ((string)req["cmd"])
+            {
+                case "devs":
+                    return Ok(new JObject
+                    {
+                        ["devs"] = new JArray(_middles.Select(m => new JObject { ["ip"] = m.IP, ["devId"] = m.DevID, ["guid"] = m.Guid, ["ver"] = m.Ver }))
+                    });
+                case "boxes":
+                    return Ok(new JObject
+                    {
+                        ["boxes"] = new JArray(Middle(req).Boxes.Select(b => new JObject
+                        {
+                            ["xwj"] = b.XwjID, ["boxType"] = b.BoxType, ["chlCount"] = b.Channels.Count, ["guid"] = b.Guid,
+                            ["lang"] = b.Lang, ["softVer"] = b.SoftVer, ["tempType"] = b.TempType, ["currRanges"] = b.CurrRanges,
+                            ["voltRange"] = b.VoltRange, ["supportZeroPointCali"] = b.SupportZeroPointCali,
+                            ["supportNewZeroPointCali"] = b.SupportNewZeroPointCali,
+                        }))
+                    });
+                case "occupied":
+                    return Ok(new JObject
+                    {
+                        ["chls"] = new JArray(Middle(req).Boxes.SelectMany(b => b.Channels.Where(c => c.Owner != null)
+                            .Select(c => new JObject { ["xwj"] = b.XwjID, ["chl"] = c.Id })))
+                    });
+                case "occupy":
+                    {
+                        bool on = (bool)req["on"];
+                        List<BenchChannel> chls = Channels(req).ToList();
+                        if (on && chls.Any(c => c.Owner != null && c.Owner != owner))
+                        {
+                            return Fail("channel occupied by another client");
+                        }
+                        foreach (BenchChannel c in chls)
+                        {
+                            c.Owner = on ? owner : null;
+                            if (!on) { c.Calibrating = false; c.OutputOn = false; }
+                        }
+                        return Ok();
+                    }
+                case "cali":
+                    {
+                        bool on = (bool)req["on"];
+                        List<BenchChannel> chls = Channels(req).ToList();
+                        if (chls.Any(c => c.Owner != owner)) return Fail("channel is not occupied by this client");
+                        foreach (BenchChannel c in chls)
+                        {
+                            c.Calibrating = on;
+                            if (!on) c.OutputOn = false;
+                        }
+                        return Ok();
+                    }
+                case "getKB":
+                    {
+                        BenchChannel c = Channel(req);
+                        if (c.Owner != owner) return Fail("channel is not occupied by this client");
+                        int[] kb;
+                        if (!c.KB.TryGetValue((string)req["key"], out kb)) kb = new[] { 1000000, 0 };
+                        return Ok(new JObject { ["k"] = kb[0], ["b"] = kb[1] });
+                    }
+                case "setKB":
+                    {
+                        BenchChannel c = Channel(req);
+                        string err = CheckWritable(c, owner);
+                        if (err != null) return Fail(err);
+                        c.KB[(string)req["key"]] = new[] { (int)req["k"], (int)req["b"] };
+                        return Ok();
+                    }
+                case "getTempOffset":
+                    return Ok(new JObject { ["values"] = new JArray(Box(req).TempOffset) });
+                case "setTempOffset":
+                    {
+                        short[] values = req["values"].Select(t => (short)t).ToArray();
+                        if (values.Length != 8) return Fail("8 offsets expected");
+                        if (values.Any(v => v < -50 || v > 50)) return Fail("offset out of -5..5 degrees");
+                        Box(req).TempOffset = values;
+                        return Ok();
+                    }
+                case "zeroCali":
+                    {
+                        // Zero-point calibration: each channel measures its own zero and keeps the
+                        // correction (in microunits) for each asked range.
+                        List<BenchChannel> chls = Channels(req).ToList();
+                        string err = chls.Select(c => CheckWritable(c, owner)).FirstOrDefault(e => e != null);
+                        if (err != null) return Fail(err);
+                        List<int> ranges = req["ranges"].Select(t => (int)t).ToList();
+                        foreach (BenchChannel c in chls)
+                        {
+                            foreach (int r in ranges) c.ZeroPoint[r] = (int)Math.Round(-c.Offset * 1e6);
+                        }
+                        return Ok(new JObject { ["count"] = chls.Count * ranges.Count });
+                    }
+                case "getZero":
+                    {
+                        BenchChannel c = Channel(req);
+                        if (c.Owner != owner) return Fail("channel is not occupied by this client");
+                        int start = (int)req["start"], count = (int)req["count"];
+                        return Ok(new JObject
+                        {
+                            ["values"] = new JArray(Enumerable.Range(start, count).Select(r => { int v; return c.ZeroPoint.TryGetValue(r, out v) ? v : 0; }))
+                        });
+                    }
+                case "output":
+                    {
+                        // Puts out the set value through the channel's DA coefficients of that key:
+                        // out = gain * (set * K / 1e6 + B / 1e6) + offset.
+                        BenchChannel c = Channel(req);
+                        string err = CheckWritable(c, owner);
+                        if (err != null) return Fail(err);
+                        int[] kb;
+                        if (!c.KB.TryGetValue((string)req["key"], out kb)) kb = new[] { 1000000, 0 };
+                        double set = (double)req["value"];
+                        c.Output = c.Gain * (set * kb[0] / 1e6 + kb[1] / 1e6) + c.Offset;
+                        c.OutputOn = true;
+                        _meterChannel = c;
+                        return Ok();
+                    }
+                case "stop":
+                    foreach (BenchChannel c in Channels(req)) c.OutputOn = false;
+                    return Ok();
+                default:
+                    return Fail("unknown command " + req["cmd"]);
+            }
+        }
+
+        private void ServeMeter(TcpClient client)
+        {
+            using (client)
+            using (StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+            using (StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\n" })
+            {
+                try
+                {
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        string q = line.Trim().ToUpperInvariant();
+                        if (q == "*IDN?")
+                        {
+                            writer.WriteLine("BENCH,LAN METER,0,1.0");
+                        }
+                        else if (q == "READ?" || q.StartsWith("MEAS"))
+                        {
+                            double value;
+                            lock (_lock)
+                            {
+                                value = _meterChannel != null && _meterChannel.OutputOn ? _meterChannel.Output : 0;
+                            }
+                            writer.WriteLine(value.ToString("E9", System.Globalization.CultureInfo.InvariantCulture));
+                        }
+                        // Settings (CONF..., *RST) take no answer.
+                    }
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+    }
+
+    public static class Program
+    {
+        /// <summary>bench [layout.json] [port] [meterPort]: serves until stdin closes or the process is ended.</summary>
+        public static void Main(string[] args)
+        {
+            string layout = args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bench.json");
+            int port = args.Length > 1 ? int.Parse(args[1]) : 5020;
+            int meterPort = args.Length > 2 ? int.Parse(args[2]) : 5025;
+            BenchServer bench = new BenchServer(layout);
+            bench.Start(port, meterPort);
+            Console.WriteLine("bench: BTS server on 127.0.0.1:{0}, multimeter on 127.0.0.1:{1}", bench.Port, bench.MeterPort);
+            Thread.Sleep(Timeout.Infinite);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Bench;
+using Common.Cail;
+using Network;
+
+namespace TorvaNex.Tests
+{
+    /// <summary>A fresh bench stand-in on free loopback ports, with settings that point at it.</summary>
+    public sealed class BenchFixture : IDisposable
+    {
+        public BenchServer Bench { get; }
+        public CaliSystemConfig Config { get; }
+        public List<Client> Clients { get; }
+
+        public BenchFixture()
+        {
+            Bench = new BenchServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bench.json"));
+            Bench.Start(0, 0);
+            Config = new CaliSystemConfig { ServerPort = Bench.Port, MultPort = Bench.MeterPort };
+            Clients = new List<Client> { new Client("127.0.0.1", Bench.Port) };
+        }
+
+        public void Dispose()
+        {
+            Clients.ForEach(c => c.Close());
+            Bench.Stop();
+        }
+    }
+}

@@ -26,15 +26,21 @@ namespace NwCaliEx.BLL
 
         private JObject Send(CailBox box, string cmd, JObject args = null)
         {
-            Client client = CaliMethodsEx.ClientSelect.GetClient(_listClient, box.dev.SvrIP);
+            return Send(box.dev, box.DevID, box.xwjID, cmd, args);
+        }
+
+        /// <summary>Sends <paramref name="cmd"/> for box <paramref name="xwjID"/> of middle machine <paramref name="devID"/> of <paramref name="dev"/>'s server.</summary>
+        internal JObject Send(Device dev, int devID, int xwjID, string cmd, JObject args = null)
+        {
+            Client client = CaliMethodsEx.ClientSelect.GetClient(_listClient, dev.SvrIP);
             if (client == null)
             {
-                throw new InvalidOperationException("no client for server " + box.dev.SvrIP);
+                throw new InvalidOperationException("no client for server " + dev.SvrIP);
             }
             JObject req = args ?? new JObject();
             req["cmd"] = cmd;
-            req["devId"] = box.DevID;
-            req["xwj"] = box.xwjID;
+            req["devId"] = devID;
+            req["xwj"] = xwjID;
             return client.Request(req);
         }
 

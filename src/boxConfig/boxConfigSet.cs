@@ -11,7 +11,6 @@ using Common.Resource;
 using Common;
 using Common.NewCali;
 using Common.Cail.Calculate;
-using Common.Cail.dev;
 
 namespace TorvaNex.boxConfig
 {

@@ -36,6 +36,17 @@ namespace Common.Cail
         public Dictionary<int, ChlKBValue> dicChlKBValue = new Dictionary<int, ChlKBValue>();
         public string conMultIP = string.Empty;
         public string conTempIP = string.Empty;
+        /// <summary>Configuration read from the box.</summary>
+        public bool HighPrecision_24;
+        public bool HighPrecision_24_Compatibility;
+        public int VoltPeriodNumber = 1;
+        public int CurrPeriodNumber = 1;
+        public int LogicStartIndex;
+        public ushort ToolLogicChlNum;
+        public ushort ToolDesignChlNum;
+        public CailEnum.SampleRate SampleRate;
+        /// <summary>Whether the box supports constant-voltage discharge (1) or not (0).</summary>
+        public byte ByteDVSupport;
 
         public CailBox(type devType, int devID, int xwjID, Device dev)
         {
@@ -58,6 +69,12 @@ namespace Common.Cail
                 }
             }
             return value;
+        }
+
+        /// <summary>The box's kind as text.</summary>
+        public string GetBoxTypeStr()
+        {
+            return boxType.ToString();
         }
 
         public override string ToString()

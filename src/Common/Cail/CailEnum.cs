@@ -87,6 +87,93 @@ namespace Common.Cail
             NegCV_DA, NegCV_AD,
         }
 
+        /// <summary>Sampling frequency of a main box.</summary>
+        public enum SampleRate : byte
+        {
+            Hz10,
+            Hz100,
+            Hz1000,
+        }
+
+        public static string Text(SampleRate rate)
+        {
+            return rate.ToString().Substring(2) + " Hz";
+        }
+
+        public static string Text(AuxTempType type)
+        {
+            switch (type)
+            {
+                case AuxTempType.THERMISTOR:
+                    return Resource.Resource.Thermistor;
+                case AuxTempType.Chl5:
+                case AuxTempType.THERMOCOUPLE:
+                    return Resource.Resource.Thermocouple;
+                default:
+                    return type.ToString();
+            }
+        }
+
+        /// <summary>Voltage range of a multimeter box.</summary>
+        public enum MeterVolRange : byte
+        {
+            Auto,
+            R100mV,
+            R1V,
+            R10V,
+            R100V,
+            R1000V,
+        }
+
+        /// <summary>Current range of a multimeter box.</summary>
+        public enum MeterCurrRange : byte
+        {
+            Auto,
+            R10mA,
+            R100mA,
+            R1A,
+            R3A,
+        }
+
+        /// <summary>Integration time of a multimeter measurement, in power-line cycles.</summary>
+        public enum MeterPrecision : byte
+        {
+            NPLC0_2,
+            NPLC1,
+            NPLC10,
+            NPLC100,
+        }
+
+        /// <summary>The choices of the multimeter settings, in enum order.</summary>
+        public static readonly MeterVolRange[] defMeterVolRange = (MeterVolRange[])Enum.GetValues(typeof(MeterVolRange));
+        public static readonly MeterCurrRange[] defMeterCurrRange = (MeterCurrRange[])Enum.GetValues(typeof(MeterCurrRange));
+        public static readonly MeterPrecision[] defMeterPrecision = (MeterPrecision[])Enum.GetValues(typeof(MeterPrecision));
+
+        public static string Text(MeterVolRange range)
+        {
+            return range == MeterVolRange.Auto ? "Auto" : range.ToString().Substring(1);
+        }
+
+        public static string Text(MeterCurrRange range)
+        {
+            return range == MeterCurrRange.Auto ? "Auto" : range.ToString().Substring(1);
+        }
+
+        public static string Text(MeterPrecision precision)
+        {
+            return precision.ToString().Replace("NPLC", "").Replace('_', '.') + " NPLC";
+        }
+
+        /// <summary>The precision whose text is <paramref name="text"/>; the first one for an unknown text.</summary>
+        public static MeterPrecision TextToMeterPrecision(string text)
+        {
+            foreach (MeterPrecision p in defMeterPrecision)
+            {
+                if (Text(p) == text) return p;
+            }
+            return defMeterPrecision[0];
+        }
+
         /// <summary>The step type of <paramref name="type"/>.</summary>
         public static CaliType.eStepType StepType(StepADType type)
         {

@@ -2,9 +2,6 @@ using Common;
 using Common.Cail.Calculate;
 using Common.BramedorCalculation;
 using NWControl;
-using NWControlEx;
-using TorvaNex.service;
-using TorvaNex.util;
 using System.Windows.Forms;
 using Resource = Common.Resource;
 

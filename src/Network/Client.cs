@@ -36,9 +36,10 @@ namespace Network
 
         /// <summary>
         /// Sends one command and returns the answer; throws when the server cannot be reached or
-        /// answers with an error.
+        /// answers with an error. <paramref name="timeoutMs"/> bounds the wait for the answer (-1:
+        /// the client's own limit).
         /// </summary>
-        public JObject Request(JObject req)
+        public JObject Request(JObject req, int timeoutMs = -1)
         {
             lock (_lock)
             {
@@ -53,6 +54,7 @@ namespace Network
                             _reader = new StreamReader(_tcp.GetStream(), new UTF8Encoding(false));
                             _writer = new StreamWriter(_tcp.GetStream(), new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\n" };
                         }
+                        _tcp.ReceiveTimeout = timeoutMs > 0 ? timeoutMs : TimeoutMs;
                         _writer.WriteLine(req.ToString(Newtonsoft.Json.Formatting.None));
                         string line = _reader.ReadLine();
                         if (line == null) throw new IOException("connection closed");

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Common;
 using Common.NewCali;
 using Common.Cail;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.IO;
 using Newtonsoft.Json;
 using System.Net;

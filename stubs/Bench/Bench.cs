@@ -42,6 +42,7 @@ namespace Bench
         public bool SupportZeroPointCali;
         public bool SupportNewZeroPointCali;
         public short[] TempOffset = new short[8];
+        public byte[] MeterConfig = new byte[4];
         public List<BenchChannel> Channels = new List<BenchChannel>();
     }
 
@@ -291,6 +292,16 @@ namespace Bench
                         c.KB[(string)req["key"]] = new[] { (int)req["k"], (int)req["b"] };
                         return Ok();
                     }
+                case "setLang":
+                    {
+                        BenchBox box = Box(req);
+                        if (box.Channels.Any(c => CheckWritable(c, owner) != null)) return Fail("box channels are not occupied and in calibration");
+                        box.Lang = (string)req["lang"];
+                        return Ok();
+                    }
+                case "setMeterConfig":
+                    Box(req).MeterConfig = req["values"].Select(t => (byte)t).ToArray();
+                    return Ok();
                 case "getTempOffset":
                     return Ok(new JObject { ["values"] = new JArray(Box(req).TempOffset) });
                 case "setTempOffset":

@@ -47,6 +47,10 @@ namespace Common.Cail
         public CailEnum.SampleRate SampleRate;
         /// <summary>Whether the box supports constant-voltage discharge (1) or not (0).</summary>
         public byte ByteDVSupport;
+        /// <summary>Serial number and appearance check entered for the box.</summary>
+        public string SerialNumber = string.Empty;
+        public bool NormalFlag = true;
+        public string AbnormalString = string.Empty;
 
         public CailBox(type devType, int devID, int xwjID, Device dev)
         {
@@ -69,6 +73,18 @@ namespace Common.Cail
                 }
             }
             return value;
+        }
+
+        /// <summary>"CN" when the box's UI language is Chinese, else "EN".</summary>
+        public string DeviceLanguageIsChinese()
+        {
+            return Language == "CN" ? "CN" : "EN";
+        }
+
+        /// <summary>Sets the language the box should have (written by CaliFunction.SetBoxLanguage).</summary>
+        public void SetDeviceLanguage(bool isChinese)
+        {
+            Language = isChinese ? "CN" : "EN";
         }
 
         /// <summary>The box's kind as text.</summary>

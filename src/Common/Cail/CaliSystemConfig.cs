@@ -16,6 +16,9 @@ namespace Common.Cail
         /// <summary>UI language, a culture name.</summary>
         public string Language = "en-US";
 
+        /// <summary>Production mode: the line's own checks (assets, task ids) are enforced.</summary>
+        public bool IsProduceMode;
+
         /// <summary>The new box model (CaliXwjBox, XwjHelper) instead of the old one.</summary>
         public bool IsNewCali;
 

@@ -11,6 +11,11 @@ namespace Common.NewCali
         /// <summary>The middle machine the box belongs to.</summary>
         public Device Dev = new Device();
         public int XwjID;
+        public byte[] UniqueGUID;
+        /// <summary>Serial number and appearance check entered for the box.</summary>
+        public string SerialNumber = string.Empty;
+        public bool NormalFlag = true;
+        public string AbnormalString = string.Empty;
         public CaliEnum.XwjTypes XwjType;
         public int ChlCount;
         public int LogicStart;
@@ -37,6 +42,12 @@ namespace Common.NewCali
         public Dictionary<int, CaliChlKB> DicChlKB = new Dictionary<int, CaliChlKB>();
         /// <summary>Auxiliary temperature offsets in tenths of °C, one per channel 1..8.</summary>
         public short[] TempOffset = new short[8];
+
+        /// <summary>The box's GUID in hex.</summary>
+        public string GetGuidStr()
+        {
+            return UniqueGUID == null ? string.Empty : System.BitConverter.ToString(UniqueGUID).Replace("-", "");
+        }
 
         public bool DVSupport()
         {

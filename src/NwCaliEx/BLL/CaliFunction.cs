@@ -18,10 +18,13 @@ namespace NwCaliEx.BLL
     public class CaliFunction
     {
         private readonly List<Client> _listClient;
+        private readonly int _timeoutMs;
 
-        public CaliFunction(List<Client> listClient)
+        /// <param name="timeoutMs">how long a command may wait for its answer; -1 for the client's own limit</param>
+        public CaliFunction(List<Client> listClient, int timeoutMs = -1)
         {
             _listClient = listClient;
+            _timeoutMs = timeoutMs;
         }
 
         private JObject Send(CailBox box, string cmd, JObject args = null)
@@ -41,7 +44,7 @@ namespace NwCaliEx.BLL
             req["cmd"] = cmd;
             req["devId"] = devID;
             req["xwj"] = xwjID;
-            return client.Request(req);
+            return client.Request(req, _timeoutMs);
         }
 
         private bool Try(string what, Action action)
@@ -104,6 +107,12 @@ namespace NwCaliEx.BLL
                 JObject reply = client.Request(new JObject { ["cmd"] = "occupied", ["devId"] = dev.DevID });
                 dev.OccupiedChl = new HashSet<string>(reply["chls"].Select(c => (int)c["xwj"] + "_" + (int)c["chl"]));
             });
+        }
+
+        /// <summary>Writes the box's language (<see cref="CailBox.Language"/>, "CN" or "EN").</summary>
+        public bool SetBoxLanguage(CailBox box)
+        {
+            return Try("SetBoxLanguage", () => Send(box, "setLang", new JObject { ["lang"] = box.DeviceLanguageIsChinese() }));
         }
 
         /// <summary>Reads the 8 auxiliary temperature offsets (tenths of °C) into <see cref="CailBox.ArrayTempOffet"/>.</summary>

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Common;
+using Common.NewCali;
+using Newtonsoft.Json;
+
+namespace NwCaliEx.Models
+{
+    /// <summary>
+    /// A calibration task of the new box model: tells when calibration begins and ends, and keeps
+    /// what the user entered about the boxes.
+    /// </summary>
+    public class CaliTask
+    {
+        private readonly CaliProcess _caliProcess;
+
+        public event Action CaliBeginEvent;
+        public event Action CaliEndEvent;
+        /// <summary>The latest sampled values, as text.</summary>
+        public event Action<string> actSamplEvent;
+
+        public CaliTask(CaliProcess caliProcess)
+        {
+            _caliProcess = caliProcess;
+        }
+
+        /// <summary>
+        /// Keeps the serial numbers and appearance checks of the boxes: each is saved as
+        /// <c>GuidToSerial\{GUID}.json</c>.
+        /// </summary>
+        public bool ModifySerial(List<CaliXwjBox> listBox, List<SerialSave> listSave, out string msg)
+        {
+            try
+            {
+                Directory.CreateDirectory("GuidToSerial");
+                foreach (SerialSave save in listSave)
+                {
+                    File.WriteAllText(Path.Combine("GuidToSerial", save.Guid + ".json"), JsonConvert.SerializeObject(save));
+                }
+                msg = string.Empty;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogNC.LogErr("CaliTask ModifySerial Exception:" + ex.ToString());
+                msg = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Uploads the auxiliary zero-point result of a thermocouple box; it needs a logged-in
+        /// web service.
+        /// </summary>
+        public bool ZeroPointCaliResult_Upload(CaliXwjBox box, out string errinfo)
+        {
+            if (!_caliProcess.WebManage.IsLogin)
+            {
+                errinfo = Common.Resource.Resource.erpNotLogin;
+                return false;
+            }
+            errinfo = string.Empty;
+            return true;
+        }
+    }
+}

@@ -4,6 +4,7 @@ using Common;
 using Common.Cail;
 using NWControl;
 using TorvaNex.Skin;
+using TorvaNex.TaskPage;
 
 namespace TorvaNex
 {
@@ -16,6 +17,7 @@ namespace TorvaNex
         public static List<string> listMultiAsset = new List<string>();
 
         private readonly CaliSystemConfig _configCali;
+        private readonly NwcaliExTaskPage _taskPage;
 
         public TorvaNex(CaliSystemConfig configCali)
         {
@@ -24,6 +26,9 @@ namespace TorvaNex
             this.Icon = ProgramImage.Icon;
             this.Text = "TorvaNex";
             this.menuSkin.Text = Common.Resource.Resource.CustomColorEditing;
+            _taskPage = new NwcaliExTaskPage(configCali);
+            pnlMain.Controls.Add(_taskPage);
+            _taskPage.Show();
         }
 
         protected override void OnLoad(EventArgs e)

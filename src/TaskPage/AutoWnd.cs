@@ -1,12 +1,8 @@
 using Common;
 using Common.Cail;
-using Common.Language;
 using Common.Resource;
-using NpoiEx;
 using NWControl;
 using NwCaliEx.BLL;
-using NwCaliEx.DAL;
-using NwCaliEx.DAL.Interface;
 using System;
 using System.Data.OleDb;
 using System.Threading;

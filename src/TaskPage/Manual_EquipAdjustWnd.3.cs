@@ -4,7 +4,6 @@ using Common.Cail.Calculate;
 using Common.Log;
 using Common.Resource;
 using CommonCtrl;
-using MSA;
 using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
 using NWControl;

@@ -17,8 +17,6 @@ using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Timers;
 using TorvaNex.ModifyBoxParam;
-using Common.MsgInterface;
-using Common.Cail.Interface;
 
 namespace TorvaNex.TaskPage
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Cail;
-using Common.CommonCtrl;
 using Common.FunctionalFormula;
 using Common.Helper;
 using Common.Log;
@@ -17,7 +16,6 @@ using NwCaliEx.BLL;
 using TorvaNex.TaskPage;
 using CommonCtrl;
 using static TorvaNex.TorvaNex;
-using NW = Common.CommonMethod;
 using Q = NWControl.frmMessageBox;
 using Label = NWControl.NwLabel;
 using GroupBox = NWControl.NwGroupBox;
@@ -46,9 +44,9 @@ namespace TorvaNex.TaskPage
                 }
                 else
                 {
-                    if (TorvaNex.TorvaNex.listMultiAsset.Count != 0)
+                    if (global::TorvaNex.TorvaNex.listMultiAsset.Count != 0)
                     {
-                        listAssetsNo.AddRange(TorvaNex.TorvaNex.listMultiAsset);
+                        listAssetsNo.AddRange(global::TorvaNex.TorvaNex.listMultiAsset);
                     }
                 }
                 if (this._listOutsideShuntAsset.Count != 0)
@@ -166,9 +164,9 @@ namespace TorvaNex.TaskPage
                 }
                 else
                 {
-                    if (TorvaNex.TorvaNex.listMultiAsset.Count != 0)
+                    if (global::TorvaNex.TorvaNex.listMultiAsset.Count != 0)
                     {
-                        updateAssetsUsageRecordReq.AssetsNo.AddRange(TorvaNex.TorvaNex.listMultiAsset);
+                        updateAssetsUsageRecordReq.AssetsNo.AddRange(global::TorvaNex.TorvaNex.listMultiAsset);
                     }                    
                 }
                 if (this._listOutsideShuntAsset.Count != 0)
@@ -627,11 +625,11 @@ namespace TorvaNex.TaskPage
             }
         }
 
-        private Calculate.KBValue GetKBValue(ManualEquipAdjustData adjustData)
+        private Common.Cail.Calculate.KBValue GetKBValue(ManualEquipAdjustData adjustData)
         {
             // The coefficients are looked up by the low point's type, range and segment. Both
             // points of a row share one K/B set.
-            Calculate.KBValue KBValue = CaliCallMethod.GetKBValue(_selectCaliChl, adjustData.lowCaliDate.byCaliType, adjustData.lowCaliDate.nRangeIndex, adjustData.lowCaliDate.segIndex);
+            Common.Cail.Calculate.KBValue KBValue = CaliCallMethod.GetKBValue(_selectCaliChl, adjustData.lowCaliDate.byCaliType, adjustData.lowCaliDate.nRangeIndex, adjustData.lowCaliDate.segIndex);
             return KBValue;
         }
         private void ReadKBValue(List<ManualEquipAdjustData> listAdjustData, CaliChannel caliChl)

@@ -1,33 +1,15 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using NwCaliEx;
-using NwCaliEx.CaliPickType;
-using NwCaliEx.CaliProccess;
 using NWControl;
 using Common.Cail;
 using Common.Log;
-using Common.Cail.CailEnum;
-using MSA;
-using Common.MysqlBll;
-using Common.Bll;
-using CommonCtrl.KeyBoard;
-using CommonCtrl.NetFrom;
+using static Common.Cail.CailEnum;
 using Common.FlatFiale;
-using NetFrom;
-using Common.NwView;
-using Common.NetFrom;
 using Common;
 using CommonCtrl;
-using TorvaNex.CommCalibrateCtrl;
-using MuLti;
 using TorvaNex.TaskPage;
-using NwCaliEx.CaliNw;
-using Common.Speaker;
-using TorvaNex.Subchannel;
 using NPOI.SS.Formula.Functions;
-using CommonCtrl.QrCode;
-using CommonCtrl.ContorlEx;
-using NwCaliEx.FlatFiale;
 
 namespace TorvaNex.TaskPage
 {

@@ -3,6 +3,7 @@ using Common.Cail;
 using Common.Log;
 using Common.NewCali;
 using Common.Resource;
+using Resource = Common.Resource;
 using NwCaliEx;
 using NwCaliEx.Methods;
 using NwCaliEx.Models;
@@ -64,7 +65,7 @@ namespace TorvaNex.TaskPage
                     }
 
                     // The helper is only called after OK, so cancelling leaves the box unchanged.
-                    TorvaNex.ModifyBoxParam.ModifyImpedanceWnd modifyImpedance = new TorvaNex.ModifyBoxParam.ModifyImpedanceWnd() { dicImpedance = dicquantity };
+                    global::TorvaNex.ModifyBoxParam.ModifyImpedanceWnd modifyImpedance = new global::TorvaNex.ModifyBoxParam.ModifyImpedanceWnd() { dicImpedance = dicquantity };
                     if (modifyImpedance.ShowDialog() != DialogResult.OK)
                         return;
 
@@ -104,7 +105,7 @@ namespace TorvaNex.TaskPage
                 // silently.
                 if (caliBox.XwjType != CaliEnum.XwjTypes.万用表)
                     return;
-                TorvaNex.ModifyBoxParam.ModifyMeter meter = new TorvaNex.ModifyBoxParam.ModifyMeter();
+                global::TorvaNex.ModifyBoxParam.ModifyMeter meter = new global::TorvaNex.ModifyBoxParam.ModifyMeter();
                 // The stored byte values are cast to the dialog enums for display and cast back to
                 // bytes after OK. The box fields are changed before the device command is sent.
                 meter.VoltTestRange = (CailEnum.MeterVolRange)caliBox.XwjMultimeter.MeterVoltRange;
@@ -143,7 +144,7 @@ namespace TorvaNex.TaskPage
                 this.txtOutputLog.Clear();
                 NwCaliEx.CaliXwjNodeInfo nodeInfo = ((CaliNodeEx)this.tvBox.SelectedNode).Info as NwCaliEx.CaliXwjNodeInfo;
                 var caliBox = nodeInfo.Xwj;
-                TorvaNex.boxConfig.boxConfigSet boxConfig = new TorvaNex.boxConfig.boxConfigSet(caliBox);
+                global::TorvaNex.boxConfig.boxConfigSet boxConfig = new global::TorvaNex.boxConfig.boxConfigSet(caliBox);
                 if (boxConfig.ShowDialog() != DialogResult.OK)
                     return;
                 // The modification runs on a helper thread, so this handler returns before the box
@@ -331,7 +332,7 @@ namespace TorvaNex.TaskPage
                 var devNodes = nodeDev.ListNode;
                 var ip = nodeDev.Dev.IP;
 
-                TorvaNex.SELRONIX.SerialNumberInput serialNumberInput = new TorvaNex.SELRONIX.SerialNumberInput(_caliTask);
+                global::TorvaNex.SELRONIX.SerialNumberInput serialNumberInput = new global::TorvaNex.SELRONIX.SerialNumberInput(_caliTask);
                 serialNumberInput.IpAddr = ip;
                 serialNumberInput.IsQuality = _caliProcess.IsQualityAccount();
                 serialNumberInput.DicXWJWOandLang = new Dictionary<string, Common.Cail.WOAndeLangBind>();

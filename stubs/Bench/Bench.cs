@@ -43,6 +43,8 @@ namespace Bench
         public bool SupportNewZeroPointCali;
         public short[] TempOffset = new short[8];
         public byte[] MeterConfig = new byte[4];
+        public bool ZeroDone;
+        public Dictionary<string, JObject> Settings = new Dictionary<string, JObject>();
         public List<BenchChannel> Channels = new List<BenchChannel>();
     }
 
@@ -215,12 +217,17 @@ namespace Bench
             return (int?)req["chl"] > 0 ? new[] { Channel(req) } : Box(req).Channels.AsEnumerable();
         }
 
-        /// <summary>A channel command that changes the device needs the channel occupied by the caller and in calibration.</summary>
+        /// <summary>A channel occupied by another client takes no command but release.</summary>
+        private static string CheckFree(BenchChannel c, string owner)
+        {
+            return c.Owner != null && c.Owner != owner ? "channel " + c.Id + " is occupied by another client" : null;
+        }
+
+        /// <summary>A channel command that changes the device needs the channel in calibration.</summary>
         private static string CheckWritable(BenchChannel c, string owner)
         {
-            if (c.Owner != owner) return "channel " + c.Id + " is not occupied by this client";
             if (!c.Calibrating) return "channel " + c.Id + " is not in calibration";
-            return null;
+            return CheckFree(c, owner);
         }
 
         private JObject Handle(JObject req, string owner)
@@ -268,7 +275,8 @@ namespace Bench
                     {
                         bool on = (bool)req["on"];
                         List<BenchChannel> chls = Channels(req).ToList();
-                        if (chls.Any(c => c.Owner != owner)) return Fail("channel is not occupied by this client");
+                        string err = chls.Select(c => CheckFree(c, owner)).FirstOrDefault(e => e != null);
+                        if (err != null) return Fail(err);
                         foreach (BenchChannel c in chls)
                         {
                             c.Calibrating = on;
@@ -279,7 +287,8 @@ namespace Bench
                 case "getKB":
                     {
                         BenchChannel c = Channel(req);
-                        if (c.Owner != owner) return Fail("channel is not occupied by this client");
+                        string err = CheckFree(c, owner);
+                        if (err != null) return Fail(err);
                         int[] kb;
                         if (!c.KB.TryGetValue((string)req["key"], out kb)) kb = new[] { 1000000, 0 };
                         return Ok(new JObject { ["k"] = kb[0], ["b"] = kb[1] });
@@ -302,6 +311,23 @@ namespace Bench
                 case "setMeterConfig":
                     Box(req).MeterConfig = req["values"].Select(t => (byte)t).ToArray();
                     return Ok();
+                case "setImpedance":
+                case "setConfig":
+                case "setTempTable":
+                case "clearEE":
+                    {
+                        // Box settings: kept as sent, for channels in calibration.
+                        BenchBox box = Box(req);
+                        string err = box.Channels.Select(c => CheckWritable(c, owner)).FirstOrDefault(e => e != null);
+                        if (err != null) return Fail(err);
+                        string cmd = (string)req["cmd"];
+                        if (cmd == "clearEE")
+                        {
+                            foreach (BenchChannel c in box.Channels) { c.KB.Clear(); c.ZeroPoint.Clear(); }
+                        }
+                        box.Settings[cmd] = req;
+                        return Ok();
+                    }
                 case "getTempOffset":
                     return Ok(new JObject { ["values"] = new JArray(Box(req).TempOffset) });
                 case "setTempOffset":
@@ -324,12 +350,21 @@ namespace Bench
                         {
                             foreach (int r in ranges) c.ZeroPoint[r] = (int)Math.Round(-c.Offset * 1e6);
                         }
+                        Box(req).ZeroDone = true;
                         return Ok(new JObject { ["count"] = chls.Count * ranges.Count });
+                    }
+                case "zeroDone":
+                    {
+                        BenchBox box = Box(req);
+                        bool done = box.ZeroDone;
+                        box.ZeroDone = false;
+                        return Ok(new JObject { ["done"] = done });
                     }
                 case "getZero":
                     {
                         BenchChannel c = Channel(req);
-                        if (c.Owner != owner) return Fail("channel is not occupied by this client");
+                        string err = CheckFree(c, owner);
+                        if (err != null) return Fail(err);
                         int start = (int)req["start"], count = (int)req["count"];
                         return Ok(new JObject
                         {

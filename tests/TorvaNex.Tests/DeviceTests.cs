@@ -29,7 +29,7 @@ namespace TorvaNex.Tests
 
                 List<DevNode> devs = tree.Nodes.OfType<DevNode>().ToList();
                 Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, devs.Select(d => d.Text));
-                Assert.Equal(new[] { "MainBox 1", "Aux 2", "Tool 3" }, devs[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "MainBox 1", "Aux 2", "Tool 3", "CC 4" }, devs[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 BoxNode box = (BoxNode)devs[0].Nodes[0];
                 Assert.Equal(8, box.Nodes.Count);
                 Assert.Equal("CH8", box.Nodes[7].Text);
@@ -60,7 +60,6 @@ namespace TorvaNex.Tests
                 CaliFunction cf = new CaliFunction(bench.Clients);
                 CailBox box = Box(bench, 1, 1);
 
-                Assert.False(cf.GetBoxCaliDatKBa(box, 2, CailEnum.StepADType.CC1_DA, 0, 1));
                 Assert.True(cf.QccupyXwjChl(box, 2, true));
                 Assert.True(cf.GetBoxCaliDatKBa(box, 2, CailEnum.StepADType.CC1_DA, 0, 1));
                 KBValue kb = box.dicChlKBValue[2].GetKB((byte)CaliType.eStepType.CC1, 1, 0);
@@ -112,6 +111,7 @@ namespace TorvaNex.Tests
                 Assert.True(cf.QueryDevOccupied(box.dev));
                 Assert.Equal(new[] { 2, 3 }, chls.Where(c => c.IsOccupy).Select(c => c.ChlID));
                 Assert.False(cf.QccupyXwjChl(box, 2, true));
+                Assert.False(cf.ChlStartCali(box, 2));
 
                 foreach (CaliChannel chl in chls)
                 {

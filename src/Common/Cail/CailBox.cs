@@ -47,6 +47,15 @@ namespace Common.Cail
         public CailEnum.SampleRate SampleRate;
         /// <summary>Whether the box supports constant-voltage discharge (1) or not (0).</summary>
         public byte ByteDVSupport;
+        public bool SupportNegVoltCali;
+        public bool ReverseCalibrationStatus;
+        /// <summary>Whether the box checks its EEPROM, and whether the check found it good.</summary>
+        public bool SupportEECheck;
+        public bool EEStatus = true;
+        /// <summary>Calibration task ids of the task server, by "IP_xwjID" and "IP_xwjID_chl".</summary>
+        public Dictionary<string, long> dicCaliTaskID = new Dictionary<string, long>();
+        /// <summary>Codes of the lines (cables) scanned for the channels, by channel 1..n.</summary>
+        public Dictionary<int, string> dicChlLineCode = new Dictionary<int, string>();
         /// <summary>Serial number and appearance check entered for the box.</summary>
         public string SerialNumber = string.Empty;
         public bool NormalFlag = true;

@@ -74,6 +74,32 @@ namespace Common.Cail
             Custom,
         }
 
+        /// <summary>What the multimeter measures.</summary>
+        public enum MultType
+        {
+            Current,
+            Vol,
+        }
+
+        /// <summary>The low (first) or high (second) point of a segment.</summary>
+        public enum PointLoc
+        {
+            First,
+            Second,
+        }
+
+        /// <summary>File kinds of the exports.</summary>
+        public enum eExportType
+        {
+            XLSX,
+            PDF,
+            csv,
+            ini,
+            log,
+            txt,
+            xml,
+        }
+
         /// <summary>A step type with the kind of its coefficients: DA (output) or AD (measurement).</summary>
         public enum StepADType
         {

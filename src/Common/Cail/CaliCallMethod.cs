@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Threading;
+using Common.Cail.Calculate;
 
 namespace Common.Cail
 {
@@ -13,6 +15,55 @@ namespace Common.Cail
         public static void ThreadUpdateLanguage(Thread thread, CaliSystemConfig config)
         {
             BTS.RefreshLanguage(config.Language, thread, true);
+        }
+
+        /// <summary>
+        /// A calibration point of <paramref name="chl"/>: type code <paramref name="byCaliType"/>,
+        /// range and segment (0-based), low or high point, set value (base units).
+        /// <paramref name="toolBox"/> and <paramref name="multBox"/> are the tool box and the
+        /// multimeter box the point is measured through, null for a direct measurement.
+        /// </summary>
+        public static CaliGridDate GetInitCaliDate(CaliChannel chl, CailBox toolBox, CailBox multBox, int rangeIndex, int segIndex, byte byCaliType, CailEnum.PointLoc loc, double setValue)
+        {
+            bool current = CaliType.GetMultType(byCaliType) == CailEnum.MultType.Current;
+            return new CaliGridDate
+            {
+                caliChl = chl,
+                RowType = (CaliType.eStepType)byCaliType,
+                byCaliType = byCaliType,
+                IP = chl.Box.dev == null ? string.Empty : chl.Box.dev.IP,
+                Dev = chl.xwjID,
+                ChlID = chl.ChlID,
+                nRangeIndex = rangeIndex,
+                nRangeVal = current ? Calculate.BoxCalc.GetBoxCurrRangeVal(chl.Box, rangeIndex) : Calculate.BoxCalc.GetBoxVoltRangeVal(chl.Box, rangeIndex),
+                segIndex = segIndex,
+                loc = loc,
+                SetValue = setValue,
+            };
+        }
+
+        /// <summary>The K/B of a channel for a type code, range and segment as last read or worked out; null when none is known.</summary>
+        public static KBValue GetKBValue(CaliChannel chl, byte byCaliType, int rangeIndex, int segIndex)
+        {
+            ChlKBValue store;
+            if (chl == null || !chl.Box.dicChlKBValue.TryGetValue(chl.ChlID, out store)) return null;
+            KBValue kb;
+            return store.dicKBValue.TryGetValue(ChlKBValue.Key(byCaliType, rangeIndex, segIndex), out kb) ? kb : null;
+        }
+
+        /// <summary>The zero point of a channel's range as last read; null when none is known.</summary>
+        public static ZeroPointValue GetZeroPointValue(CaliChannel chl, byte byCaliType, int rangeIndex)
+        {
+            ChlKBValue store;
+            if (chl == null || !chl.Box.dicChlKBValue.TryGetValue(chl.ChlID, out store)) return null;
+            ZeroPointValue zero;
+            return store.dicZeroPoint.TryGetValue(rangeIndex, out zero) ? zero : null;
+        }
+
+        /// <summary>The row colour of a step type: current rows and voltage rows apart.</summary>
+        public static Color GetCaliTypeBackgroundColor(CaliType.eStepType type)
+        {
+            return CaliType.GetMultType((byte)type) == CailEnum.MultType.Current ? Color.FromArgb(74, 83, 96) : Color.FromArgb(60, 70, 84);
         }
 
         /// <summary>

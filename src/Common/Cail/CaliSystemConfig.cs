@@ -19,6 +19,20 @@ namespace Common.Cail
         /// <summary>Production mode: the line's own checks (assets, task ids) are enforced.</summary>
         public bool IsProduceMode;
 
+        /// <summary>Program title, sent with the calibration tasks.</summary>
+        public string BtsTitleName = "TorvaNex";
+        /// <summary>Set while a box with firmware CE600000 is adjusted.</summary>
+        public bool IsCESixDev;
+        /// <summary>The laboratory and its conditions.</summary>
+        public LaboratoryConfig laboratoryConfig = new LaboratoryConfig();
+        /// <summary>The multimeter and shunts in use, from the asset service.</summary>
+        public List<ResisMeterInfo> listResisMeterInfo = new List<ResisMeterInfo>();
+        /// <summary>Current ranges (1-based) that the manual adjustment adjusts beyond the first.</summary>
+        public List<int> listEquipAdjustNeedCaliRange = new List<int> { 1, 2, 3, 4, 5, 6, 7, 8 };
+        /// <summary>Accuracy class of the current and voltage checks, in % of range.</summary>
+        public double currentPrecisRange = 0.05;
+        public double voltagePrecisRange = 0.05;
+
         /// <summary>The new box model (CaliXwjBox, XwjHelper) instead of the old one.</summary>
         public bool IsNewCali;
 

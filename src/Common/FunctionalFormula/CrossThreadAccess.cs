@@ -9,7 +9,7 @@ namespace Common.FunctionalFormula
     public static class CrossThreadAccess
     {
         /// <summary>Runs <paramref name="action"/> on the control's thread and waits for it.</summary>
-        public static void ControlInvoke(Control control, Action action)
+        public static void ControlInvoke(this Control control, Action action)
         {
             if (control.InvokeRequired)
             {
@@ -22,7 +22,7 @@ namespace Common.FunctionalFormula
         }
 
         /// <summary>Queues <paramref name="action"/> on the control's thread; runs it at once when the control has no window yet.</summary>
-        public static void ControlBeginInvoke(Control control, Action action)
+        public static void ControlBeginInvoke(this Control control, Action action)
         {
             if (control.IsHandleCreated)
             {

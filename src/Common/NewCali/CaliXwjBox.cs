@@ -38,6 +38,8 @@ namespace Common.NewCali
         public TempRangeInfo TempRange = new TempRangeInfo();
         public SpecialFunInfo SpecialFun = new SpecialFunInfo();
         public MultimeterInfo XwjMultimeter = new MultimeterInfo();
+        /// <summary>Codes of the lines (cables) scanned for the channels, by channel 1..n.</summary>
+        public Dictionary<int, string> DicChlLineCode = new Dictionary<int, string>();
         /// <summary>K/B of each channel 1..ChlCount.</summary>
         public Dictionary<int, CaliChlKB> DicChlKB = new Dictionary<int, CaliChlKB>();
         /// <summary>Auxiliary temperature offsets in tenths of °C, one per channel 1..8.</summary>

@@ -235,6 +235,27 @@ namespace NwCaliEx.BLL
             return true;
         }
 
+        /// <summary>
+        /// Starts the zero-point calibration of every channel of the box (old firmware):
+        /// <paramref name="zeroCaliType"/> 0 for the main channels, 2 for the auxiliary ones. The
+        /// result is asked with <see cref="GetBoxCheckOperaResult"/>.
+        /// </summary>
+        public bool GetStartZeroPointInfo(CailBox box, byte bStart, byte zeroCaliType, out CailMessage cailMessage)
+        {
+            string strInfo = string.Empty;
+            bool ok = SetStartZeroPointCali(box, zeroCaliType, ref strInfo);
+            cailMessage = new CailMessage { bOk = ok, strMessage = strInfo };
+            return ok;
+        }
+
+        /// <summary>Whether the box has finished the zero-point calibration it was last asked for.</summary>
+        public bool GetBoxCheckOperaResult(CailBox box)
+        {
+            bool done = false;
+            Try("GetBoxCheckOperaResult", () => done = (bool)Send(box, "zeroDone")["done"]);
+            return done;
+        }
+
         private bool ZeroCali(CailBox box, int chl, List<int> ranges, ref string strInfo)
         {
             try

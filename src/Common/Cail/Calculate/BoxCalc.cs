@@ -31,6 +31,12 @@ namespace Common.Cail.Calculate
             return box.CCRangeHigh.TryGetValue(index, out value) ? value : 0;
         }
 
+        /// <summary>The box's firmware version as 8 hex digits.</summary>
+        public static string GetBoxVersionName(CailBox box)
+        {
+            return box.SoftVer.ToString("X8");
+        }
+
         /// <summary>Whether the box supports constant-voltage discharge.</summary>
         public static bool DVSupport(CailBox box)
         {

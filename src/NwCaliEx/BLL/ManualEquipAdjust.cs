@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using Common;
+using Common.Cail;
+using Common.Cail.Calculate;
+using Common.Log;
+using Common.Resource;
+using Network;
+using Newtonsoft.Json.Linq;
+
+namespace NwCaliEx.BLL
+{
+    /// <summary>
+    /// Manual equipment adjustment of one channel: drives it to the low or high point of a segment,
+    /// and works out and writes the DA coefficients from the two multimeter readings.
+    /// </summary>
+    public class ManualEquipAdjust
+    {
+        private readonly CaliSystemConfig _configCali;
+        private readonly CaliFunction _caliFunction;
+        private readonly ITipLog _logInfo;
+
+        /// <summary>The point the channel was driven to.</summary>
+        public event Action<CaliGridDate> actSamplValues;
+        /// <summary>Progress text of an adjustment.</summary>
+        public event Action<string> actAutoCaliSamp;
+        /// <summary>Uploads the worked-out K/B where set.</summary>
+        public CaliKBValue_Upload _caliKBValue_Upload;
+
+        public ManualEquipAdjust(List<Client> listClient, CaliSystemConfig configCali, CaliFunction caliFunction, ITipLog logInfo)
+        {
+            _configCali = configCali;
+            _caliFunction = caliFunction;
+            _logInfo = logInfo;
+        }
+
+        private static CailEnum.StepADType DAType(CaliType.eStepType type)
+        {
+            CailEnum.StepADType stepAD;
+            if (Enum.TryParse(type + "_DA", out stepAD)) return stepAD;
+            return type == CaliType.eStepType.CVL ? CailEnum.StepADType.CV2_DA : CailEnum.StepADType.CC1_DA;
+        }
+
+        public bool RunLow(ManualEquipAdjustData data, ref string strErr)
+        {
+            return Run(data.lowCaliDate, ref strErr);
+        }
+
+        public bool RunHigh(ManualEquipAdjustData data, ref string strErr)
+        {
+            return Run(data.highCaliDate, ref strErr);
+        }
+
+        /// <summary>Occupies the channel, puts it into calibration and drives it to the point's set value.</summary>
+        private bool Run(CaliGridDate point, ref string strErr)
+        {
+            CaliChannel chl = FindChannel(point);
+            try
+            {
+                if (!_caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, true) || !_caliFunction.ChlStartCali(chl.Box, chl.ChlID))
+                {
+                    strErr = string.Format(Resource1.ChlFailedOccupyEndAdjustment, chl.ChlID);
+                    return false;
+                }
+                _caliFunction.Send(chl.Box.dev, chl.Box.DevID, chl.xwjID, "output", new JObject
+                {
+                    ["chl"] = chl.ChlID,
+                    ["key"] = string.Format("{0}_{1}_{2}", DAType(point.RowType), point.nRangeIndex, point.segIndex),
+                    ["value"] = point.SetValue,
+                });
+                point.StartTime = DateTime.Now;
+                point.ShowValue = point.SetValue;
+                actSamplValues?.Invoke(point);
+                actAutoCaliSamp?.Invoke(string.Format("{0} {1}", chl, CaliType.byCaliTypeDisplayValue(point.byCaliType, point.SetValue)));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                strErr = ex.Message;
+                _logInfo?.SendTip(Leaver.Error, ex.Message);
+                return false;
+            }
+        }
+
+        private static CaliChannel FindChannel(CaliGridDate point)
+        {
+            if (point.caliChl == null)
+            {
+                throw new InvalidOperationException("point without channel");
+            }
+            return point.caliChl;
+        }
+
+        /// <summary>Stops the output, ends calibration and releases the channel.</summary>
+        public void Stop(CaliChannel chl)
+        {
+            if (chl == null) return;
+            try
+            {
+                _caliFunction.Send(chl.Box.dev, chl.Box.DevID, chl.xwjID, "stop", new JObject { ["chl"] = chl.ChlID });
+            }
+            catch (Exception ex)
+            {
+                LogNC.LogErr("ManualEquipAdjust Stop Exception:" + ex.Message);
+            }
+            _caliFunction.ChlEndCali(chl.Box, chl.ChlID);
+            _caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, false);
+        }
+
+        /// <summary>
+        /// Works out the DA coefficients from the multimeter readings of the two points and writes
+        /// them: with out = g·(set·K + B) + o, the readings give g and o, and K = 1/g, B = -o/g
+        /// make the output equal the set value. Throws when they cannot be worked out or written.
+        /// </summary>
+        public void CalculateKB(ManualEquipAdjustData data)
+        {
+            CaliGridDate low = data.lowCaliDate, high = data.highCaliDate;
+            CaliChannel chl = FindChannel(low);
+            if (high.SetValue == low.SetValue || high.MeterValue == low.MeterValue)
+            {
+                throw new Exception(Resource.NotANumberType);
+            }
+            CailEnum.StepADType stepAD = DAType(low.RowType);
+            byte seg = (byte)low.segIndex, range = (byte)low.nRangeIndex;
+            if (!_caliFunction.GetBoxCaliDatKBa(chl.Box, chl.ChlID, stepAD, seg, range))
+            {
+                throw new Exception(string.Format(ResourceN.GetCaliDataStepN, chl.Box, CailEnum.Text(stepAD), range, seg));
+            }
+            KBValue kb = chl.Box.GetChlKBValue(chl.ChlID).GetKB((byte)CailEnum.StepType(stepAD), range, seg);
+            double k0 = kb.lDA_K_Save / 1e6, b0 = kb.lDA_B_Save / 1e6;
+            double slope = (high.MeterValue - low.MeterValue) / (high.SetValue - low.SetValue);
+            double gain = slope / k0;
+            double offset = low.MeterValue - slope * low.SetValue - gain * b0;
+            kb.lDA_K = (int)Math.Round(1e6 / gain);
+            kb.lDA_B = (int)Math.Round(-offset / gain * 1e6);
+            if (!_caliFunction.SetBoxCaliDatKBa(chl.Box, chl.ChlID, stepAD, seg, range))
+            {
+                throw new Exception(string.Format(Resource1.ChlFailedEnterEndAdjustment, chl.ChlID));
+            }
+            low.bError = high.bError = false;
+            low.EndTime = high.EndTime = DateTime.Now;
+            _caliKBValue_Upload?.AddUploadKBValue(chl, kb);
+        }
+    }
+
+    /// <summary>K/B values waiting to be uploaded to the task server.</summary>
+    public class CaliKBValue_Upload
+    {
+        public readonly List<KeyValuePair<string, KBValue>> listKBValue = new List<KeyValuePair<string, KBValue>>();
+
+        public void AddUploadKBValue(CaliChannel chl, KBValue kb)
+        {
+            lock (listKBValue)
+            {
+                listKBValue.Add(new KeyValuePair<string, KBValue>(chl.ToString(), kb));
+            }
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using Common;
+using Common.Cail;
+using Common.Log;
+using NWControl;
+using NwCaliEx.BLL;
+
+namespace TorvaNex.TaskPage
+{
+    /// <summary>
+    /// Page of the automatic calibrations: equipment adjustment, accuracy checks and wire-sequence
+    /// tests, each with its result grid.
+    /// </summary>
+    public partial class AutoWnd
+    {
+        private Thread _threadRun;
+        private readonly CaliSystemConfig _configCali;
+        private readonly CaliDataGridView _caliDataGridView = new CaliDataGridView();
+        private readonly AutoEquipAdjust _autoEquipAdjust = new AutoEquipAdjust();
+        private readonly AutoCaliAccu _autoCaliAccu = new AutoCaliAccu();
+        private readonly LineSequence _lineSequence = new LineSequence();
+        private readonly LineSequence _lineSequence2 = new LineSequence();
+        private readonly Dictionary<NwDataGridView, List<CaliGridDate>> _dicGridData = new Dictionary<NwDataGridView, List<CaliGridDate>>();
+        private CailEnum.AutoCaliType _caliType = CailEnum.AutoCaliType.CaliFacility;
+        private AutoLineInfo _autoLineInfo;
+        private string _ERPToken = string.Empty;
+        private bool _isQuality;
+
+        /// <summary>A result text for the page's result box.</summary>
+        public event Action<Leaver, string> actTxtResultsEvent;
+        /// <summary>The calibration type the page should show.</summary>
+        public event Action<CailEnum.AutoCaliType> switchCalibrationTypeEvemt;
+        /// <summary>An automatic run of a production line has ended.</summary>
+        public event Action actAutoLineEnd;
+
+        public AutoWnd(CaliSystemConfig configCali)
+        {
+            _configCali = configCali;
+            InitializeComponent();
+            this.TopLevel = false;
+            this.Dock = DockStyle.Fill;
+            ReportColumn.type[] columns =
+            {
+                ReportColumn.type.RowType, ReportColumn.type.IP, ReportColumn.type.LAHW, ReportColumn.type.Channel, ReportColumn.type.Range,
+                ReportColumn.type.Point, ReportColumn.type.Theors, ReportColumn.type.Display, ReportColumn.type.Metered,
+                ReportColumn.type.StartTime, ReportColumn.type.EndTime,
+            };
+            _dicGridData[dataGridViewEquipAdjust] = _autoEquipAdjust.listCaliGridDate;
+            _dicGridData[dataGridViewCaliAccu] = _autoCaliAccu.listCaliGridDate;
+            _dicGridData[dataGridViewCaliAccu2] = _autoCaliAccu.listSecondCaliGridDate;
+            _dicGridData[dataGridViewLineSequence] = _lineSequence.listCaliGridDate;
+            _dicGridData[dataGridViewLineSequence2] = _lineSequence2.listCaliGridDate;
+            foreach (NwDataGridView grid in _dicGridData.Keys)
+            {
+                _caliDataGridView.InitDataGridView(grid, columns);
+                grid.CellValueNeeded += (o, e) => _caliDataGridView.dataGridView_CellValueNeeded(o, e, (DataGridView)o, _dicGridData[(NwDataGridView)o]);
+            }
+            btnStart.Text = Common.Resource.Resource.begin;
+            SwitchInterface(_caliType);
+        }
+
+        /// <summary>Shows the grid of <paramref name="type"/>.</summary>
+        public void SwitchInterface(CailEnum.AutoCaliType type)
+        {
+            _caliType = type;
+            dataGridViewEquipAdjust.Visible = type == CailEnum.AutoCaliType.CaliFacility;
+            dataGridViewCaliAccu.Visible = type == CailEnum.AutoCaliType.CaliAccuracy3;
+            dataGridViewCaliAccu2.Visible = type == CailEnum.AutoCaliType.CaliAccuracy7;
+            dataGridViewLineSequence.Visible = type == CailEnum.AutoCaliType.CaliLine8;
+            dataGridViewLineSequence2.Visible = type == CailEnum.AutoCaliType.CaliLine9;
+        }
+
+        public void UpdateERPInfo(string strERPToken, bool isQuality, List<string> listdepartment)
+        {
+            _ERPToken = strERPToken;
+            _isQuality = isQuality;
+        }
+
+        /// <summary>Starts the automatic run of a production line.</summary>
+        public void AutoStart(AutoLineInfo autoLineInfo)
+        {
+            _autoLineInfo = autoLineInfo;
+            if (autoLineInfo != null)
+            {
+                switchCalibrationTypeEvemt?.Invoke(autoLineInfo.caliType);
+            }
+            StartThread();
+        }
+
+        /// <summary>
+        /// The automatic calibration run. Its engine is not part of this program yet: the run only
+        /// reports that, and ends.
+        /// </summary>
+        private void StartAutoThread()
+        {
+            actTxtResultsEvent?.Invoke(Leaver.Error, _caliType + ": automatic calibration is not available");
+            if (_autoLineInfo != null)
+            {
+                actAutoLineEnd?.Invoke();
+            }
+        }
+    }
+}

@@ -354,7 +354,7 @@ namespace TorvaNex.TaskPage
                 this.grpShowcase.Text = Common.Resource.Resource.Showcase;
                 this.btnGet.Text = Common.Resource.Resource.Get;
                 this.btnCaliZeroPoint.Text = Common.Resource.Resource.ZeroPointCali;
-                this.colZeroPointInfo.Name = Common.Resource.Resource.ZeroPointData;
+                this.colZeroPointInfo.HeaderText = Common.Resource.Resource.ZeroPointData;
                 this.nwToolStripReadZoroPoint.Text = Common.Resource.Resource.ReadZeroPointData;
                 #region V1.4.0.55,分流器,万用表资产信息 at 2024/11/18
                 this.dgvMeterColAssetType.HeaderText = Common.Resource.Resource.AssetType;

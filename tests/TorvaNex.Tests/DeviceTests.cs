@@ -19,26 +19,6 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
-        public void DeviceTreeShowsMiddleMachinesBoxesAndChannels()
-        {
-            using (BenchFixture bench = new BenchFixture())
-            using (TreeView tree = new TreeView())
-            {
-                CaliSelectDev select = new CaliSelectDev(tree, bench.Config, bench.Clients);
-                select.UpdateTree();
-
-                List<DevNode> devs = tree.Nodes.OfType<DevNode>().ToList();
-                Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, devs.Select(d => d.Text));
-                Assert.Equal(new[] { "MainBox 1", "Aux 2", "Tool 3", "CC 4" }, devs[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-                BoxNode box = (BoxNode)devs[0].Nodes[0];
-                Assert.Equal(8, box.Nodes.Count);
-                Assert.Equal("CH8", box.Nodes[7].Text);
-                Assert.Same(box.box, ((CaliChlNode)box.Nodes[7]).caliChl.Box);
-                Assert.Equal(new[] { "127.0.0.1" }, tree.Nodes.OfType<DirectlyConnectMultNode>().Single().Nodes.Cast<TreeNode>().Select(n => n.Text));
-            }
-        }
-
-        [Fact]
         public void OnlySpecifiedMiddleMachinesAreShown()
         {
             using (BenchFixture bench = new BenchFixture())

@@ -10,6 +10,46 @@ namespace TorvaNex.Tests
     /// </summary>
     internal static class UiDriver
     {
+        /// <summary>Every control under <paramref name="root"/>.</summary>
+        public static System.Collections.Generic.IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        /// <summary>Enters <paramref name="path"/> as the file name of an open or save dialog and accepts it.</summary>
+        public static void AcceptFile(Form dialog, string path)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.StartsWith("*")).Text = path;
+            All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        }
+
+        /// <summary>Answers the next message box with <paramref name="answer"/>, and runs <paramref name="then"/> after.</summary>
+        public static void Answer(DialogResult answer, Action then = null)
+        {
+            WhenOpen(f => f is NWControl.frmMessageBox, f =>
+            {
+                f.DialogResult = answer;
+                then?.Invoke();
+            });
+        }
+
+        /// <summary>Pumps the UI until <paramref name="done"/> holds (at most 20 s).</summary>
+        public static bool WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
         public static void WhenOpen(Func<Form, bool> match, Action<Form> act)
         {
             Timer timer = new Timer { Interval = 50 };

@@ -51,7 +51,7 @@ namespace TorvaNex.TaskPage
                 {
                     string err = string.Format(Common.Resource.Resource1.ChlFailedEnterEndAdjustment, chl);
                     _logInfo?.SendTip(Leaver.Error, err);
-                    frmMessageBoxError(err);
+                    NWControl.frmMessageBox.Show(err, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 _logInfo?.SendTip(Leaver.Sampl, string.Format(Common.Resource.Resource1.readKbValFinal, new CaliChannel(_box, chl)));
@@ -77,11 +77,6 @@ namespace TorvaNex.TaskPage
                 }
             }
             return true;
-        }
-
-        private static void frmMessageBoxError(string err)
-        {
-            NWControl.frmMessageBox.Show(err, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }

@@ -47,7 +47,13 @@ namespace NwCaliEx.BLL
             return client.Request(req, _timeoutMs);
         }
 
-        private bool Try(string what, Action action)
+        private static bool Try(string what, Action action)
+        {
+            return Run("CaliFunction " + what, action);
+        }
+
+        /// <summary>Runs a device command; a failure is logged under <paramref name="what"/> and answers false.</summary>
+        internal static bool Run(string what, Action action)
         {
             try
             {
@@ -56,7 +62,7 @@ namespace NwCaliEx.BLL
             }
             catch (Exception ex)
             {
-                LogNC.LogErr("CaliFunction " + what + " Exception:" + ex.Message);
+                LogNC.LogErr(what + " Exception:" + ex.Message);
                 return false;
             }
         }

@@ -41,18 +41,9 @@ namespace NwCaliEx.Models
             _caliFunction = caliFunction;
         }
 
-        private bool Try(string what, Action action)
+        private static bool Try(string what, Action action)
         {
-            try
-            {
-                action();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                LogNC.LogErr("CaliCmdManage " + what + " Exception:" + ex.Message);
-                return false;
-            }
+            return CaliFunction.Run("CaliCmdManage " + what, action);
         }
 
         /// <summary>Occupies or releases every channel of the box.</summary>

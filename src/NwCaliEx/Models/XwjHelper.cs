@@ -200,18 +200,9 @@ namespace NwCaliEx.Models
             }));
         }
 
-        private bool Try(string what, Action action)
+        private static bool Try(string what, Action action)
         {
-            try
-            {
-                action();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                LogNC.LogErr("XwjHelper " + what + " Exception:" + ex.Message);
-                return false;
-            }
+            return CaliFunction.Run("XwjHelper " + what, action);
         }
 
         /// <summary>Reads the 8 auxiliary temperature offsets (tenths of °C) into <see cref="CaliXwjBox.TempOffset"/>.</summary>

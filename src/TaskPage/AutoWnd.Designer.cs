@@ -52,6 +52,9 @@ namespace TorvaNex.TaskPage
                 grid.AllowUserToAddRows = false;
                 grid.AllowUserToDeleteRows = false;
                 grid.BackgroundColor = Color.FromArgb(74, 83, 96);
+                grid.DefaultCellStyle.BackColor = Color.FromArgb(74, 83, 96);
+                grid.DefaultCellStyle.ForeColor = Color.White;
+                grid.GridColor = Color.FromArgb(90, 99, 112);
                 grid.Dock = DockStyle.Fill;
                 grid.ReadOnly = true;
                 grid.RowHeadersVisible = false;

@@ -83,6 +83,9 @@ namespace TorvaNex.TaskPage
             this.dataGridViewEquipAdjust.AllowUserToDeleteRows = false;
             this.dataGridViewEquipAdjust.AllowUserToResizeRows = false;
             this.dataGridViewEquipAdjust.BackgroundColor = Color.FromArgb(74, 83, 96);
+            this.dataGridViewEquipAdjust.DefaultCellStyle.BackColor = Color.FromArgb(74, 83, 96);
+            this.dataGridViewEquipAdjust.DefaultCellStyle.ForeColor = Color.White;
+            this.dataGridViewEquipAdjust.GridColor = Color.FromArgb(90, 99, 112);
             this.dataGridViewEquipAdjust.Columns.AddRange(new DataGridViewColumn[] {
             this.colIcon, this.colType, this.colRangeVal, this.colSegmID, this.colDA_K, this.colDA_B, this.colAD_K, this.colAD_B,
             this.colafterDA_K, this.colafterDA_B, this.colafterAD_K, this.colafterAD_B, this.colLow, this.colHigh, this.colZeroPointInfo, this.colkong});
@@ -155,6 +158,9 @@ namespace TorvaNex.TaskPage
             // 
             this.dataGridViewMeterAssetInfo.AllowUserToAddRows = true;
             this.dataGridViewMeterAssetInfo.BackgroundColor = Color.FromArgb(74, 83, 96);
+            this.dataGridViewMeterAssetInfo.DefaultCellStyle.BackColor = Color.FromArgb(74, 83, 96);
+            this.dataGridViewMeterAssetInfo.DefaultCellStyle.ForeColor = Color.White;
+            this.dataGridViewMeterAssetInfo.GridColor = Color.FromArgb(90, 99, 112);
             this.dataGridViewMeterAssetInfo.Columns.AddRange(new DataGridViewColumn[] {
             this.dgvMeterColAssetType, this.dgvMeterColAssetCode, this.dgvMeterColEffective, this.dgvMeterColRangeType, this.dgvMeterColValidDate,
             this.dgvMeterColRange, this.dgvMeterColSN, this.dgvMeterColAssetName, this.dgvMeterColNull});

@@ -133,6 +133,32 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
+        public void SettingsAreReadBackAsSavedWithTheDefaultsReplaced()
+        {
+            string path = Common.Cail.CaliSystemConfig.FilePath();
+            string saved = File.Exists(path) ? File.ReadAllText(path) : null;
+            try
+            {
+                File.Delete(path);
+                Common.Cail.CaliSystemConfig config = Common.Cail.CaliSystemConfig.Load();
+                Assert.Equal(new[] { "127.0.0.1" }, config.listServerIP);
+                Assert.Equal(new[] { "127.0.0.1" }, config.listOKMultIP);
+                Assert.False(config.IsNewCali);
+
+                config.listServerIP = new List<string> { "127.0.0.9" };
+                config.bOnlySpeciZwjIP = true;
+                config.Save();
+                Common.Cail.CaliSystemConfig read = Common.Cail.CaliSystemConfig.Load();
+                Assert.Equal(new[] { "127.0.0.9" }, read.listServerIP);
+                Assert.True(read.bOnlySpeciZwjIP);
+            }
+            finally
+            {
+                if (saved == null) File.Delete(path); else File.WriteAllText(path, saved);
+            }
+        }
+
+        [Fact]
         public void SystemUnitConvertsBetweenBaseAndDisplayUnits()
         {
             Assert.Equal(1500, SystemUnit.ToDisplayValue(1.5, UnitIndex.mv), 9);

@@ -141,7 +141,8 @@ namespace NwCaliEx.BLL
             });
         }
 
-        private static string KBKey(CailEnum.StepADType stepAD, int range, int seg)
+        /// <summary>The box's name of a coefficient set: step type with DA/AD, range, segment.</summary>
+        internal static string KBKey(CailEnum.StepADType stepAD, int range, int seg)
         {
             return string.Format("{0}_{1}_{2}", stepAD, range, seg);
         }
@@ -155,18 +156,23 @@ namespace NwCaliEx.BLL
             return Try("GetBoxCaliDatKBa", () =>
             {
                 JObject reply = Send(box, "getKB", new JObject { ["chl"] = chl, ["key"] = KBKey(stepAD, range, seg) });
-                KBValue kb = box.GetChlKBValue(chl).GetKB((byte)CailEnum.StepType(stepAD), range, seg);
-                if (CailEnum.IsDA(stepAD))
-                {
-                    kb.lDA_K = kb.lDA_K_Save = (int)reply["k"];
-                    kb.lDA_B = kb.lDA_B_Save = (int)reply["b"];
-                }
-                else
-                {
-                    kb.lAD_K = kb.lAD_K_Save = (int)reply["k"];
-                    kb.lAD_B = kb.lAD_B_Save = (int)reply["b"];
-                }
+                TakeReadKB(box.GetChlKBValue(chl).GetKB((byte)CailEnum.StepType(stepAD), range, seg), stepAD, reply);
             });
+        }
+
+        /// <summary>Puts a K/B the box answered into <paramref name="kb"/>, as both its saved and current DA or AD values.</summary>
+        internal static void TakeReadKB(KBValue kb, CailEnum.StepADType stepAD, JObject reply)
+        {
+            if (CailEnum.IsDA(stepAD))
+            {
+                kb.lDA_K = kb.lDA_K_Save = (int)reply["k"];
+                kb.lDA_B = kb.lDA_B_Save = (int)reply["b"];
+            }
+            else
+            {
+                kb.lAD_K = kb.lAD_K_Save = (int)reply["k"];
+                kb.lAD_B = kb.lAD_B_Save = (int)reply["b"];
+            }
         }
 
         /// <summary>

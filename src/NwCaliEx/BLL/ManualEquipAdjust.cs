@@ -65,7 +65,7 @@ namespace NwCaliEx.BLL
                 _caliFunction.Send(chl.Box.dev, chl.Box.DevID, chl.xwjID, "output", new JObject
                 {
                     ["chl"] = chl.ChlID,
-                    ["key"] = string.Format("{0}_{1}_{2}", DAType(point.RowType), point.nRangeIndex, point.segIndex),
+                    ["key"] = CaliFunction.KBKey(DAType(point.RowType), point.nRangeIndex, point.segIndex),
                     ["value"] = point.SetValue,
                 });
                 point.StartTime = DateTime.Now;

@@ -24,12 +24,6 @@ namespace NwCaliEx.BLL
             ERPToken = strERPToken ?? string.Empty;
             IsQuality = isQuality;
         }
-
-        /// <summary>Tells the pages which multimeter assets are in use.</summary>
-        public void UpdateMultiMeterAssetInfo(Dictionary<string, AssetsDetailModel> dicAsset)
-        {
-            actdicMutiMeterAssetInfo?.Invoke(dicAsset);
-        }
     }
 
     /// <summary>

@@ -135,20 +135,11 @@ namespace NwCaliEx.Models
             {
                 for (int range = 0; range < ranges; range++)
                 {
-                    JObject reply = Send(box, "getKB", new JObject { ["chl"] = chl, ["key"] = string.Format("{0}_{1}_0", stepAD, range) });
+                    JObject reply = Send(box, "getKB", new JObject { ["chl"] = chl, ["key"] = CaliFunction.KBKey(stepAD, range, 0) });
                     string key = Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(stepAD), range, 0);
                     Common.Cail.Calculate.KBValue kb;
                     if (!kbs.DicKB.TryGetValue(key, out kb)) kbs.DicKB[key] = kb = new Common.Cail.Calculate.KBValue();
-                    if (Common.Cail.CailEnum.IsDA(stepAD))
-                    {
-                        kb.lDA_K = kb.lDA_K_Save = (int)reply["k"];
-                        kb.lDA_B = kb.lDA_B_Save = (int)reply["b"];
-                    }
-                    else
-                    {
-                        kb.lAD_K = kb.lAD_K_Save = (int)reply["k"];
-                        kb.lAD_B = kb.lAD_B_Save = (int)reply["b"];
-                    }
+                    CaliFunction.TakeReadKB(kb, stepAD, reply);
                 }
             }
             lock (box.DicChlKB)

@@ -20,6 +20,7 @@ namespace TorvaNex
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.menuSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSkin = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCaliConfig = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlMain = new NWControl.NwPanel();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
@@ -43,6 +44,7 @@ namespace TorvaNex
             // menuSettings
             // 
             this.menuSettings.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuCaliConfig,
             this.menuSkin});
             this.menuSettings.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.menuSettings.Name = "menuSettings";
@@ -55,6 +57,13 @@ namespace TorvaNex
             this.menuSkin.Size = new System.Drawing.Size(200, 22);
             this.menuSkin.Text = "Skin";
             this.menuSkin.Click += new System.EventHandler(this.menuSkin_Click);
+            // 
+            // menuCaliConfig
+            // 
+            this.menuCaliConfig.Name = "menuCaliConfig";
+            this.menuCaliConfig.Size = new System.Drawing.Size(200, 22);
+            this.menuCaliConfig.Text = "Calibration config";
+            this.menuCaliConfig.Click += new System.EventHandler(this.menuCaliConfig_Click);
             // 
             // pnlMain
             // 
@@ -88,6 +97,7 @@ namespace TorvaNex
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem menuSettings;
         private System.Windows.Forms.ToolStripMenuItem menuSkin;
+        private System.Windows.Forms.ToolStripMenuItem menuCaliConfig;
         private NWControl.NwPanel pnlMain;
     }
 }

@@ -38,6 +38,14 @@ namespace TorvaNex
             base.OnLoad(e);
         }
 
+        private void menuCaliConfig_Click(object sender, EventArgs e)
+        {
+            using (Config.CaliConfigWnd wnd = new Config.CaliConfigWnd(_configCali, _taskPage.CaliSelectDev))
+            {
+                wnd.ShowDialog(this);
+            }
+        }
+
         private void menuSkin_Click(object sender, EventArgs e)
         {
             using (CustomizeSkinWnd wnd = new CustomizeSkinWnd())

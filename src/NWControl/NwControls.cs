@@ -100,6 +100,8 @@ namespace NWControl
 
     public class NwTabControl : TabControl
     {
+        public Color SelectColor { get; set; }
+        public Color titleColor { get; set; }
     }
 
     public class NwTabPage : TabPage
@@ -118,6 +120,16 @@ namespace NWControl
         private Color _enabledCellBackColor;
 
         public bool bNeedDisableGray { get; set; }
+
+        /// <summary>
+        /// No cell is edited while the user is not in the grid: under mono an editor opened on
+        /// its own (EditOnEnter) adds a blank row when it opens on the new row, and an open
+        /// combo-box editor makes a later change of a column's items throw.
+        /// </summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            return this.Visible && this.ContainsFocus && base.BeginEdit(selectAll);
+        }
 
         protected override void OnEnabledChanged(EventArgs e)
         {

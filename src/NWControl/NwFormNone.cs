@@ -16,10 +16,7 @@ namespace NWControl
 
         protected override void OnLoad(EventArgs e)
         {
-            if (SkinControl.GetInstance().useSkin == eSkin.Customize)
-            {
-                SkinControl.GetInstance().Apply(this);
-            }
+            SkinControl.GetInstance().Apply(this);
             base.OnLoad(e);
         }
 

@@ -29,6 +29,9 @@ namespace TorvaNex.TaskPage
         private readonly CaliFunction _caliFunction;
         private readonly CaliFunction _modifyBoxInfo;
         private readonly CaliSelectDev _caliSelectDev;
+
+        /// <summary>The device tree, for the settings windows.</summary>
+        public CaliSelectDev CaliSelectDev { get { return _caliSelectDev; } }
         // New box model.
         private readonly XwjHelper _xwjHelper;
         private readonly CaliProcess _caliProcess;

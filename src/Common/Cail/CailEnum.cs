@@ -217,5 +217,117 @@ namespace Common.Cail
         {
             return type.ToString().Replace('_', ' ');
         }
+        /// <summary>Accuracy points and segments: given as a ratio of the range or as a value (two names each).</summary>
+        public enum SelectValueWay
+        {
+            Proportion = 0,
+            byRatio = 0,
+            Value = 1,
+            byValue = 1,
+        }
+
+        /// <summary>Kinds of the segment rows of the adjustment.</summary>
+        public enum CaliStype
+        {
+            None,
+            Xf,
+            X_Up,
+            X_Down,
+            Mc_X_Power,
+            Mc_X_UnderPower,
+            Z,
+        }
+
+        /// <summary>Temperature probe of the temperature accuracy check.</summary>
+        public enum TempCaliProbetype
+        {
+            PT100,
+            PT1000,
+            NTC,
+            Thermocouple,
+        }
+
+        /// <summary>How the auxiliary channels are adjusted.</summary>
+        public enum AuxAutoCali
+        {
+            Tool,
+            Multimeter,
+        }
+
+        public static readonly AuxAutoCali[] auxAutoCalis = (AuxAutoCali[])Enum.GetValues(typeof(AuxAutoCali));
+
+        /// <summary>What an export rule exports.</summary>
+        public enum CaliTestType
+        {
+            VersionVerifiCation,
+            BSN,
+            CalibrationDateTime,
+            AutoStd10V,
+            AutoDrift,
+            AutoStd6A,
+            AutoDriftResult,
+            Temperature,
+            ActualStdResult,
+            ActualDriftResult,
+        }
+
+        /// <summary>Layout of an exported file.</summary>
+        public enum CustomExpTemplate
+        {
+            Normal,
+            ALE,
+            KLA,
+            ALL,
+        }
+
+        /// <summary>The variables of an export rule's folder and file-name template, written {Name}.</summary>
+        public enum CustomVariableItem
+        {
+            DateTime,
+            ChannelNum,
+            CaliPoint,
+            Date,
+            Devsn,
+            Type,
+            Year,
+            Month,
+            Day,
+            guid,
+            WO,
+            DateOfManufcture,
+        }
+
+        /// <summary>The text of an enumeration value that has no text of its own: its name.</summary>
+        public static string Text(Enum value)
+        {
+            return value.ToString();
+        }
+
+        public static AuxAutoCali TextToAuxAutoCali(string text)
+        {
+            return TextTo(text, AuxAutoCali.Tool);
+        }
+
+        public static CaliTestType TextToCaliTestType(string text)
+        {
+            return TextTo(text, CaliTestType.VersionVerifiCation);
+        }
+
+        public static eExportType TextToeExportType(string text)
+        {
+            return TextTo(text, eExportType.txt);
+        }
+
+        public static CustomExpTemplate TextToCustomExpTemplate(string text)
+        {
+            return TextTo(text, CustomExpTemplate.Normal);
+        }
+
+        /// <summary>The value named <paramref name="text"/>; <paramref name="unknown"/> for any other text.</summary>
+        private static T TextTo<T>(string text, T unknown) where T : struct
+        {
+            T value;
+            return Enum.TryParse(text, out value) && Enum.IsDefined(typeof(T), value) ? value : unknown;
+        }
     }
 }

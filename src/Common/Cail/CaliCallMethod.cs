@@ -94,5 +94,48 @@ namespace Common.Cail
                 }
             }
         }
+        /// <summary>
+        /// The full scale (display units) of range <paramref name="rangeId"/> (1-based) for the
+        /// points of <paramref name="type"/>: the main box's current or voltage ranges, the
+        /// auxiliary box's voltage ranges for INM; 0 for a range the boxes do not have.
+        /// </summary>
+        public static double GetRangeValue(BoxRangeValueClass boxRange, CaliType.eStepType type, int rangeId)
+        {
+            if (boxRange == null) return 0;
+            bool current = CaliType.GetMultType((byte)type) == CailEnum.MultType.Current;
+            RangeValueClass box = type == CaliType.eStepType.INM电压影响量 ? boxRange.AuxRangeValueClass : boxRange.mainRangeValueClass;
+            double value;
+            if (box == null || !(current ? box.dicCurr : box.dicVol).TryGetValue(rangeId - 1, out value)) return 0;
+            return SystemUnit.ToDisplayValue(value, current ? Common.Unit.UnitIndex.ElectricCurrentMainUnitIndex : Common.Unit.UnitIndex.ElectricVoltageMainUnitIndex);
+        }
+
+        /// <summary>
+        /// The default segments of an adjustment with <paramref name="segmentCount"/> segments a
+        /// range: each current range split evenly into charge (X_Up) segments, each voltage range
+        /// into Z segments.
+        /// </summary>
+        public static IEnumerable<CaliSegm> GetlistCaliSegm(int segmentCount, BoxRangeValueClass boxRange)
+        {
+            List<CaliSegm> list = new List<CaliSegm>();
+            if (boxRange == null || segmentCount < 1) return list;
+            foreach (var group in new[] { new { Type = CailEnum.CaliStype.X_Up, Step = CaliType.eStepType.y, Ranges = boxRange.mainRangeValueClass.dicCurr.Keys },
+                                          new { Type = CailEnum.CaliStype.Z, Step = CaliType.eStepType.x, Ranges = boxRange.mainRangeValueClass.dicVol.Keys } })
+            {
+                foreach (int range in group.Ranges.OrderBy(r => r))
+                {
+                    double full = GetRangeValue(boxRange, group.Step, range + 1);
+                    for (int seg = 1; seg <= segmentCount; seg++)
+                    {
+                        CaliSegm segm = new CaliSegm { IsSelect = true, SegmID = seg, RangeID = range + 1, sType = group.Type };
+                        segm.lowValueRatio = seg == 1 ? 10 : 100.0 * (seg - 1) / segmentCount;
+                        segm.HighValueRatio = seg == segmentCount ? 90 : 100.0 * seg / segmentCount;
+                        segm.lowValue = full * segm.lowValueRatio / 100;
+                        segm.HighValue = full * segm.HighValueRatio / 100;
+                        list.Add(segm);
+                    }
+                }
+            }
+            return list;
+        }
     }
 }

@@ -63,6 +63,81 @@ namespace Common.Cail
         /// <summary>The tool channel of each calibrated channel (by the channel's text), filled while binding.</summary>
         public Dictionary<string, int> dicDevChlAndToolChlMap = new Dictionary<string, int>();
 
+        /// <summary>Accuracy points: default or custom, given by ratio or by value; per task where a task has its own.</summary>
+        public CailEnum.SelectType precisionSelectType = CailEnum.SelectType.Default;
+        public CailEnum.SelectValueWay precisionSelectValueWayCustom = CailEnum.SelectValueWay.Proportion;
+        public List<PrecisionPoint> listPrecisionPointCustom = new List<PrecisionPoint>();
+        public List<PrecisionPoint> listPrecisionPointDefault = new List<PrecisionPoint>();
+        public List<SubPrecisionPoint> listSubPrecisionPointCustom = new List<SubPrecisionPoint>();
+
+        /// <summary>Accuracy check: channel types, default or custom, tolerances (‰ of range; °C), temperature compensation and probe, ranges (1-based).</summary>
+        public CaliPrecType PrecTypeSel = new CaliPrecType();
+        public bool PrecisDefault = true;
+        public double voltagePrecisSegRange = 0.5;
+        public double currentPrecisSegRange = 0.5;
+        public double TemperaturePrecisRange = 1;
+        public bool OpenTemperatureCompensation;
+        public CailEnum.TempCaliProbetype tempCaliProbetype = CailEnum.TempCaliProbetype.PT100;
+        public List<int> listCaliAccuNeedCaliRange = new List<int> { 1, 2, 3, 4, 5, 6, 7, 8 };
+
+        /// <summary>Export rules of the results.</summary>
+        public List<ExConfigpItem> listExConfigpItem = new List<ExConfigpItem>();
+
+        /// <summary>Equipment adjustment: channel types, K/B copies, aux channel mode, checks, and the tool-fault rule (‰).</summary>
+        public bool CalTypeDefault = true;
+        public CaliPrecType CaliTypeSel = new CaliPrecType();
+        public bool NoCaliDC;
+        public bool NoCaliDV;
+        public bool NoCaliNDV;
+        public CailEnum.AuxAutoCali AuxEquipAdjustMode = CailEnum.AuxAutoCali.Tool;
+        public bool WriteErrorKB;
+        public bool ToolRelayVoltWireCheck;
+        public bool ToolErrPassAdjust;
+        public double OneCaliPrecisRange = 1;
+
+        /// <summary>Line-sequence tests 1 and 2 (values in base units: V, A; percentages as given).</summary>
+        public double WireSeqOutPutCurrPerc2 = 10;
+        public double SeqCurrJudgePerc2 = 5;
+        public double ProtVoltMax2 = 0.5;
+        public double ProtVoltMin2 = 0.05;
+        public double WireSeqVoltSetValue = 4.2;
+        public double WireSeqCurSetValue = 0.1;
+        public double WireSeqLowRangeLimitValue = 3;
+        public double WireSeqHighRangeLimitValue = 4.5;
+        public double WireSeq2LowRangeLimitValueCC = 3;
+        public double WireSeq2HighRangeLimitValueCC = 4.5;
+        public double WireSeqLimitScale = 1;
+        public double Seq2CurrJudgePerc = 5;
+        public bool CheckWireSeqTestByCC;
+
+        /// <summary>Set the middle machines' service IP to this computer.</summary>
+        public bool bMSeverIP;
+
+        /// <summary>The segments of the adjustment with one, two and three segments a range.</summary>
+        public CaliSegmGather CaliSegmGather_1 = new CaliSegmGather();
+        public CaliSegmGather CaliSegmGather_2 = new CaliSegmGather();
+        public CaliSegmGather CaliSegmGather_3 = new CaliSegmGather();
+
+        /// <summary>Version matching: login and GUID upload URLs.</summary>
+        public string UrlLogin_Version = string.Empty;
+        public string UrlPostGUID = string.Empty;
+
+        /// <summary>Waits (ms), counts and the multimeter's voltage precision.</summary>
+        public CailEnum.MeterPrecision DVPrecision = CailEnum.MeterPrecision.NPLC1;
+        public int VoltOutputWait = 300;
+        public int MaxRetestCount = 3;
+        public int RetestWaitTimeInter = 50;
+        public int nTestOKCount = 1;
+        public int nTestOKInterval = 50;
+        public int nCranialCount;
+        public int ToolWaitTime = 300;
+        public int ChlSwitchWaitTime = 300;
+        public int nRepetition = 3;
+        public int nRepeatabilityInterval = 50;
+        public int nStability = 3;
+        public int nStabilityInterval = 50;
+        public int RetryTestTimes = 1;
+
         public static string FilePath()
         {
             return Path.Combine(BTS.ConfigDir(), FileName);

@@ -22,6 +22,7 @@ namespace Common.Cail
             InstrumentAuxVOL,
             StartTime,
             EndTime,
+            percentage,
         }
 
         /// <summary>Columns whose values are aligned right.</summary>

@@ -7,12 +7,7 @@ using System.Windows.Forms;
 using Common.Resource;
 using Common.Cail;
 using System.Drawing;
-using Common.Corrective;
 using Common.Unit;
-using Log;
-using NwCaliEx.Cail.ProjectMethod;
-using Common.Cail.ClassHelp;
-using NwCaliEx.Net.Http.Datas.Sql.DataParse;
 using Newtonsoft.Json;
 namespace TorvaNex.Config.Page
 {
@@ -734,25 +729,25 @@ namespace TorvaNex.Config.Page
 
             foreach (var caliStepType in caliStepTypes)
             {
-                if (caliStepType == CaliType.eStepType.直流电压基本误差 || caliStepType == CaliType.eStepType.直流电流基本误差)
+                if (caliStepType == CaliType.eStepType.直流电流基本误差)
                 {
                     int nRangeID = 1;
                     // The range number written into each point comes from the dictionary key. The
                     // local nRangeID only adds an offset to it.
                     foreach (var item in _boxRangeValueClass.mainRangeValueClass.dicCurr)
                     {
-                        double rangeValue = SystemUnit.ToDisplayValue((double)item.Value, UnitIndex.ElectricVoltageMainUnitIndex);
+                        double rangeValue = SystemUnit.ToDisplayValue((double)item.Value, UnitIndex.ElectricCurrentMainUnitIndex);
 
                         GetPrecValue(rangeValue, nRangeID + item.Key, caliStepType, ref listPrecisionPoint);
                     }
                 }
-                else if (caliStepType == CaliType.eStepType.直流电压日变差||
+                else if (caliStepType == CaliType.eStepType.直流电压基本误差 || caliStepType == CaliType.eStepType.直流电压日变差||
                          caliStepType == CaliType.eStepType.直流交流小电压基本误差)
                 {
                     int nRangeID = 1;
                     foreach (var item in _boxRangeValueClass.mainRangeValueClass.dicVol)
                     {
-                        double rangeValue = SystemUnit.ToDisplayValue((double)item.Value, UnitIndex.ElectricCurrentMainUnitIndex);
+                        double rangeValue = SystemUnit.ToDisplayValue((double)item.Value, UnitIndex.ElectricVoltageMainUnitIndex);
                         GetPrecValue(rangeValue, nRangeID + item.Key, caliStepType, ref listPrecisionPoint);
                     }
                 }
@@ -760,7 +755,7 @@ namespace TorvaNex.Config.Page
                          caliStepType == CaliType.eStepType.直流大电流基本误差)
                 {
                     int nRangeID = 1;
-                    foreach (var item in _boxRangeValueClass.mainRangeValueClass.dicVol)
+                    foreach (var item in _boxRangeValueClass.mainRangeValueClass.dicCurr)
                     {
                         double rangeValue = SystemUnit.ToDisplayValue((double)item.Value, UnitIndex.ElectricCurrentMainUnitIndex);
                         GetPrecValue(rangeValue, nRangeID + item.Key, caliStepType, ref listPrecisionPoint);
@@ -771,7 +766,7 @@ namespace TorvaNex.Config.Page
                     // Auxiliary ranges are numbered as key + 1.
                     foreach (var item in _boxRangeValueClass.AuxRangeValueClass.dicVol)
                     {
-                        double rangeValue = SystemUnit.ToDisplayValue((double)item.Value, UnitIndex.ElectricCurrentMainUnitIndex);
+                        double rangeValue = SystemUnit.ToDisplayValue((double)item.Value, UnitIndex.ElectricVoltageMainUnitIndex);
 
                         GetPrecValue(rangeValue, item.Key + 1, caliStepType, ref listPrecisionPoint);
                     }

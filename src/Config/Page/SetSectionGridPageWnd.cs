@@ -1,12 +1,7 @@
 using Common;
-using Common.Enum;
 using Common.Resource;
-using Common.Struct;
-using Common.EntityClass;
-using NWZKCalibration.Config;
 using System;
 using System.Windows.Forms;
-using NwCaliEx.UI;
 
 namespace TorvaNex.Config.Page
 {

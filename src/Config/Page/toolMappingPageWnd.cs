@@ -2,31 +2,15 @@ using System.ComponentModel;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Common;
-using Common.boxControl;
-using Common.Network;
-using Common.Network.TCPIP;
 using Common.NewCali;
 using NPOI.HSSF.UserModel;
-using NwNWIData;
 using TorvaNex.boxConfig;
 using Common.Resource;
 using NWControl;
-using Common.Inface;
 using NwCaliEx;
-using Common.NCTester;
-using Common.TrayEventArgs;
 using Common.Cail;
-using Common.Cail.dev;
 using CommonCtrl;
-using Common.Cail.dev.Result;
-using Common.Cail.CaliConfig;
-using CommonCtrlEx;
-using Common.Cail.dev.Param;
-using Common.Cail.Tool;
-using Common.DevInfo;
 using Common.Cail.Calculate;
-using Common.Cail.sql;
-using Common.UserInfo;
 
 namespace TorvaNex.Config.Page
 {

@@ -168,6 +168,34 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
+        public void MainChannelZeroPointByRangeOfAMainBoxReachesTheBench()
+        {
+            using (PageFixture f = new PageFixture())
+            {
+                int listed = 0;
+                UiDriver.WhenOpen(w => w is ModifyBoxParam.CaliZeroPointWnd, w =>
+                {
+                    DataGridView grid = (DataGridView)w.Controls.Find("dataGridView", true)[0];
+                    listed = grid.Rows.Count;
+                    foreach (DataGridViewRow row in grid.Rows)
+                    {
+                        row.Cells[1].Value = false;
+                        row.Cells[2].Value = (int)row.Cells[0].Value == 4;
+                    }
+                    UiDriver.Answer(DialogResult.OK);
+                    ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.3", "Main 1"), "nwToolStripStartMainChlZeroPoint");
+
+                Assert.Equal(4, listed);
+                CailBox box = f.Bench.Clients[0].LookForBox(type.AD422, 2).Single(x => x.xwjID == 1);
+                Assert.True(f.Other.GetZeroPointCaliInfo(box, 4, 0, 0, 4));
+                Assert.NotEqual(0, box.dicChlKBValue[4].dicZeroPoint[1].ZeroPointVal_save);
+                Assert.Equal(0, box.dicChlKBValue[4].dicZeroPoint[0].ZeroPointVal_save);
+            }
+        }
+
+        [Fact]
         public void OutputLogShowsLevelsClearsAndHides()
         {
             using (PageFixture f = new PageFixture())

@@ -142,6 +142,62 @@ namespace Network
             return list;
         }
 
+        /// <summary>
+        /// The boxes of a middle machine in the new box model: each with its kind, ranges,
+        /// segments, tool layout and shunts, multimeter settings and functions. A box that gives
+        /// no kind is a tool box when it is one, else a compatible (main) box.
+        /// </summary>
+        public List<Common.NewCali.CaliXwjBox> LookForXwjBox(type devType, int devID)
+        {
+            Device dev = FindDev(devType, devID);
+            JObject reply = Request(new JObject { ["cmd"] = "boxes", ["devId"] = devID });
+            List<Common.NewCali.CaliXwjBox> list = new List<Common.NewCali.CaliXwjBox>();
+            foreach (JObject b in reply["boxes"])
+            {
+                Common.NewCali.CaliXwjBox box = new Common.NewCali.CaliXwjBox
+                {
+                    Dev = dev,
+                    XwjID = (int)b["xwj"],
+                    UniqueGUID = HexToBytes((string)b["guid"]),
+                    ChlCount = (int)b["chlCount"],
+                    VoltSegNum = (int)b["voltSeg"],
+                    CurrSegNum = (int)b["currSeg"],
+                };
+                Common.NewCali.CaliEnum.XwjTypes xwjType;
+                box.XwjType = Enum.TryParse((string)b["xwjType"], out xwjType) ? xwjType
+                    : (string)b["boxType"] == "Tool" ? Common.NewCali.CaliEnum.XwjTypes.Tool : Common.NewCali.CaliEnum.XwjTypes.Compatible;
+                Common.NewCali.CaliEnum.ToolOrRangTypes toolType;
+                if (Enum.TryParse((string)b["toolType"], out toolType)) box.ToolOrRangType = toolType;
+                int i = 0;
+                foreach (JToken r in (JArray)b["currRanges"])
+                {
+                    box.DicChargeCurrRange[i] = box.DicDisChargeCurrRange[i] = (double)r;
+                    i++;
+                }
+                box.CurrRangeNum = (byte)i;
+                if ((double)b["voltRange"] > 0) box.DicVoltRange[0] = (double)b["voltRange"];
+                foreach (JProperty chl in ((JObject)b["shunts"]).Properties())
+                {
+                    box.DicChlSplitFlowList[int.Parse(chl.Name)] = ((JObject)chl.Value).Properties().ToDictionary(r => int.Parse(r.Name), r => (double)r.Value);
+                }
+                Dictionary<int, double> shunts;
+                if (box.DicChlSplitFlowList.TryGetValue(0, out shunts) && shunts.ContainsKey(0)) box.SplitFlow = shunts[0];
+                byte[] meter = b["meter"].Select(t => (byte)t).ToArray();
+                box.XwjMultimeter = new Common.NewCali.MultimeterInfo { MeterVoltRange = meter[0], MeterVoltPrecision = meter[1], MeterCurrRange = meter[2], MeterCurrPrecision = meter[3] };
+                box.TempRange.TempType = (string)b["tempType"] == "Chl5" ? Common.NewCali.CaliEnum.TempComponentTypes.Type_Thermocouple : Common.NewCali.CaliEnum.TempComponentTypes.Type_Thermistor;
+                box.SpecialFun.IsSupportZeroPointCali = (bool)b["supportZeroPointCali"];
+                JObject serial = b["serial"] as JObject;
+                if (serial != null)
+                {
+                    box.SerialNumber = (string)serial["SerialNumber"];
+                    box.NormalFlag = (bool)serial["NormalFlag"];
+                    box.AbnormalString = (string)serial["AbnormalString"];
+                }
+                list.Add(box);
+            }
+            return list;
+        }
+
         /// <summary>The channel of <paramref name="box"/> with 0-based index <paramref name="index"/>.</summary>
         public CaliChannel GetCailChannel(CailBox box, int index)
         {

@@ -120,6 +120,7 @@ namespace TorvaNex.SELRONIX
             // only from the non-new-cali branch of btnModify_Click.
             _isNewCali = true;
             _caliTask = caliTask;
+            _listXwjBox = new List<CaliXwjBox>();
             InitializeComponent();
             Icon = ProgramImage.Icon;
             RefreshLanguage();

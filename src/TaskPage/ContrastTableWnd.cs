@@ -17,7 +17,8 @@ namespace TorvaNex.TaskPage
             dataGridView.ReadOnly = true;
             this.Load += (o, e) =>
             {
-                this.Text = Common.Resource.Resource.ThermistorTempeTable;
+                // The value column tells the kind: resistances (Ω) or thermo-EMFs (mV).
+                this.Text = strColValuesName.StartsWith(Common.Resource.Resource.ThermalResistance) ? Common.Resource.Resource.ThermistorTempeTable : Common.Resource.Resource.ThermosensitiveTempeTable;
                 dataGridView.Columns.Add("colSerialID", Common.Resource.Resource.DataIndex);
                 dataGridView.Columns.Add("colTemperature", "°C");
                 dataGridView.Columns.Add("colValue", strColValuesName);

@@ -143,21 +143,8 @@ namespace TorvaNex.TaskPage
                     if (_configCali.bOnlySpeciZwjIP && !_configCali.listZwjIP.Contains(dev.IP)) continue;
                     CaliDevNodeInfo devInfo = new CaliDevNodeInfo(dev);
                     CaliNodeEx devNode = new CaliNodeEx(devInfo);
-                    foreach (CailBox box in client.LookForBox(dev.DevType, dev.DevID))
+                    foreach (CaliXwjBox xwj in client.LookForXwjBox(dev.DevType, dev.DevID))
                     {
-                        CaliXwjBox xwj = new CaliXwjBox
-                        {
-                            Dev = dev,
-                            XwjID = box.xwjID,
-                            UniqueGUID = box.UniqueGUID,
-                            ChlCount = box.LogicChannelNum,
-                            CurrRangeNum = (byte)box.CurrRangeNum,
-                            DicChargeCurrRange = new Dictionary<int, double>(box.CCRangeHigh),
-                            DicDisChargeCurrRange = new Dictionary<int, double>(box.DCRangeHigh),
-                            DicVoltRange = new Dictionary<int, double> { { 0, box.VoltRange } },
-                        };
-                        xwj.SpecialFun.IsSupportZeroPointCali = box.SupportZeroPointCali;
-                        xwj.TempRange.TempType = box.TempType == CailEnum.AuxTempType.Chl5 ? CaliEnum.TempComponentTypes.Type_Thermocouple : CaliEnum.TempComponentTypes.Type_Thermistor;
                         CaliXwjNodeInfo xwjInfo = new CaliXwjNodeInfo(xwj);
                         CaliNodeEx xwjNode = new CaliNodeEx(xwjInfo);
                         for (int chl = 1; chl <= xwj.ChlCount; chl++)

@@ -118,8 +118,7 @@ namespace TorvaNex.TaskPage
                 caliBox.XwjMultimeter.MeterVoltPrecision = (byte)meter.VoltTestPrecision;
                 caliBox.XwjMultimeter.MeterCurrRange = (byte)meter.CurrTestRange;
                 caliBox.XwjMultimeter.MeterCurrPrecision = (byte)meter.CurrTestPrecision;
-                // The message shown depends on what SetConfigMultimeterXwjInfo returns.
-                if (!_caliProcess.CmdManage.SetConfigMultimeterXwjInfo(caliBox))
+                if (_caliProcess.CmdManage.SetConfigMultimeterXwjInfo(caliBox))
                 {
                     frmMessageBox.Show(Resource.Resource.SetMeter + " " + Resource.Resource.success, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

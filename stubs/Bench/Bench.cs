@@ -44,6 +44,15 @@ namespace Bench
         public short[] TempOffset = new short[8];
         public byte[] MeterConfig = new byte[4];
         public bool ZeroDone;
+        // New box model: the box's kind, tool layout and shunts (by channel, 0 for all, then range;
+        // ohm), segments, and what the serial-number dialog wrote.
+        public string XwjType;
+        public string ToolType;
+        public JObject Shunts = new JObject();
+        public int VoltSeg = 1;
+        public int CurrSeg = 1;
+        public JObject Config = new JObject();
+        public JObject Serial;
         public Dictionary<string, JObject> Settings = new Dictionary<string, JObject>();
         public List<BenchChannel> Channels = new List<BenchChannel>();
     }
@@ -88,12 +97,18 @@ namespace Bench
                         VoltRange = (double?)b["voltRange"] ?? 0,
                         SupportZeroPointCali = (bool?)b["supportZeroPointCali"] ?? false,
                         SupportNewZeroPointCali = (bool?)b["supportNewZeroPointCali"] ?? false,
+                        XwjType = (string)b["xwjType"],
+                        ToolType = (string)b["toolType"],
+                        Shunts = (JObject)b["shunts"] ?? new JObject(),
+                        VoltSeg = (int?)b["voltSeg"] ?? 1,
+                        CurrSeg = (int?)b["currSeg"] ?? 1,
+                        MeterConfig = ((JArray)b["meter"] ?? new JArray(0, 0, 0, 0)).Select(t => (byte)t).ToArray(),
                     };
                     int n = (int)b["channels"];
                     for (int c = 1; c <= n; c++)
                     {
                         // A fixed error per channel: gain within +-0.4 %, offset within +-3 mV.
-                        int seed = middle.DevID * 97 + box.XwjID * 31 + c * 7;
+                        int seed = middle.DevID * 97 + box.XwjID * 31 + c * 11;
                         box.Channels.Add(new BenchChannel { Id = c, Gain = 1 + ((seed % 9) - 4) * 0.001, Offset = ((seed % 7) - 3) * 0.001 });
                     }
                     foreach (int c in (b["occupied"] as JArray ?? new JArray()).Select(t => (int)t))
@@ -230,6 +245,39 @@ namespace Bench
             return CheckFree(c, owner);
         }
 
+        /// <summary>
+        /// Of a new-model box only the K/B keys of its own kind exist ("CC1_DA_range_seg", ...):
+        /// CC1 for each current range and current segment, CV1 for the voltage range and voltage
+        /// segments, and the auxiliary voltage (INM, AD only) of an auxiliary box.
+        /// </summary>
+        private static string CheckKey(BenchBox box, string key)
+        {
+            if (box.XwjType == null) return null;
+            string[] p = key.Split('_');
+            int range, seg;
+            bool ok = p.Length == 4 && int.TryParse(p[2], out range) && int.TryParse(p[3], out seg) && range >= 0 && seg >= 0
+                && (box.XwjType == "Compatible" && p[0] == "CC1" && range < box.CurrRanges.Count && seg < box.CurrSeg
+                    || box.XwjType == "Compatible" && p[0] == "CV1" && range < 1 && seg < box.VoltSeg
+                    || box.XwjType.StartsWith("WHB") && p[0] == "INM" && p[1] == "AD" && range < 1 && seg < box.VoltSeg);
+            return ok ? null : "box " + box.XwjID + " has no K/B " + key;
+        }
+
+        /// <summary>A new configuration of a new-model box: its ID, ranges, segments and kinds change as sent.</summary>
+        private static void ApplyConfig(BenchMiddle middle, BenchBox box, JObject conf)
+        {
+            int id = (int)conf["BoxID"];
+            if (id != box.XwjID && middle.Boxes.Any(b => b.XwjID == id)) throw new InvalidOperationException("box ID " + id + " is taken");
+            box.XwjID = id;
+            JObject volt = (JObject)conf["DicVoltRange"];
+            if (volt != null && volt.Count > 0) box.VoltRange = (double)volt.Properties().First().Value;
+            JObject curr = (JObject)conf["DicCurrRange"];
+            if (curr != null && curr.Count > 0) box.CurrRanges = new JArray(curr.Properties().Select(r => (double)r.Value));
+            box.VoltSeg = (int)conf["VoltSegNum"];
+            box.CurrSeg = (int)conf["CurrSegNum"];
+            box.TempType = (int)conf["TempType"] == 1 ? "Chl5" : "PT100";
+            box.Config = conf;
+        }
+
         private JObject Handle(JObject req, string owner)
         {
             switch ((string)req["cmd"])
@@ -248,6 +296,8 @@ namespace Bench
                             ["lang"] = b.Lang, ["softVer"] = b.SoftVer, ["tempType"] = b.TempType, ["currRanges"] = b.CurrRanges,
                             ["voltRange"] = b.VoltRange, ["supportZeroPointCali"] = b.SupportZeroPointCali,
                             ["supportNewZeroPointCali"] = b.SupportNewZeroPointCali,
+                            ["xwjType"] = b.XwjType, ["toolType"] = b.ToolType, ["shunts"] = b.Shunts, ["voltSeg"] = b.VoltSeg,
+                            ["currSeg"] = b.CurrSeg, ["meter"] = new JArray(b.MeterConfig.Select(x => (int)x)), ["config"] = b.Config, ["serial"] = b.Serial,
                         }))
                     });
                 case "occupied":
@@ -287,7 +337,7 @@ namespace Bench
                 case "getKB":
                     {
                         BenchChannel c = Channel(req);
-                        string err = CheckFree(c, owner);
+                        string err = CheckFree(c, owner) ?? CheckKey(Box(req), (string)req["key"]);
                         if (err != null) return Fail(err);
                         int[] kb;
                         if (!c.KB.TryGetValue((string)req["key"], out kb)) kb = new[] { 1000000, 0 };
@@ -296,7 +346,7 @@ namespace Bench
                 case "setKB":
                     {
                         BenchChannel c = Channel(req);
-                        string err = CheckWritable(c, owner);
+                        string err = CheckWritable(c, owner) ?? CheckKey(Box(req), (string)req["key"]);
                         if (err != null) return Fail(err);
                         c.KB[(string)req["key"]] = new[] { (int)req["k"], (int)req["b"] };
                         return Ok();
@@ -311,6 +361,9 @@ namespace Bench
                 case "setMeterConfig":
                     Box(req).MeterConfig = req["values"].Select(t => (byte)t).ToArray();
                     return Ok();
+                case "setSerial":
+                    Box(req).Serial = (JObject)req["serial"];
+                    return Ok();
                 case "setImpedance":
                 case "setConfig":
                 case "setTempTable":
@@ -324,6 +377,19 @@ namespace Bench
                         if (cmd == "clearEE")
                         {
                             foreach (BenchChannel c in box.Channels) { c.KB.Clear(); c.ZeroPoint.Clear(); }
+                        }
+                        else if (cmd == "setImpedance")
+                        {
+                            foreach (JProperty chl in ((JObject)req["values"]).Properties())
+                            {
+                                JObject ranges = (JObject)box.Shunts[chl.Name] ?? new JObject();
+                                foreach (JProperty r in ((JObject)chl.Value).Properties()) ranges[r.Name] = r.Value;
+                                box.Shunts[chl.Name] = ranges;
+                            }
+                        }
+                        else if (cmd == "setConfig" && box.XwjType != null)
+                        {
+                            ApplyConfig(Middle(req), box, (JObject)req["config"]);
                         }
                         box.Settings[cmd] = req;
                         return Ok();

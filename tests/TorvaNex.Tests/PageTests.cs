@@ -36,7 +36,7 @@ namespace TorvaNex.Tests
         {
             using (PageFixture f = new PageFixture())
             {
-                Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, f.Tree.Nodes.OfType<DevNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "127.0.0.2", "127.0.0.3", "127.0.0.4" }, f.Tree.Nodes.OfType<DevNode>().Select(n => n.Text));
                 Assert.Equal(8, f.Node("127.0.0.2", "MainBox 1").Nodes.Count);
 
                 f.Click(f.Node("127.0.0.2", "MainBox 1"));
@@ -150,7 +150,7 @@ namespace TorvaNex.Tests
         {
             using (PageFixture f = new PageFixture())
             {
-                TreeNode chl = f.Node("127.0.0.2", "CC 4", "CH5");
+                TreeNode chl = f.Node("127.0.0.2", "CC 4", "CH4");
                 UiDriver.WhenOpen(w => w is ModifyBoxParam.CaliZeroPointWnd, w =>
                 {
                     UiDriver.Answer(DialogResult.OK);
@@ -180,7 +180,7 @@ namespace TorvaNex.Tests
                     foreach (DataGridViewRow row in grid.Rows)
                     {
                         row.Cells[1].Value = false;
-                        row.Cells[2].Value = (int)row.Cells[0].Value == 4;
+                        row.Cells[2].Value = (int)row.Cells[0].Value == 1;
                     }
                     UiDriver.Answer(DialogResult.OK);
                     ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
@@ -189,9 +189,9 @@ namespace TorvaNex.Tests
 
                 Assert.Equal(4, listed);
                 CailBox box = f.Bench.Clients[0].LookForBox(type.AD422, 2).Single(x => x.xwjID == 1);
-                Assert.True(f.Other.GetZeroPointCaliInfo(box, 4, 0, 0, 4));
-                Assert.NotEqual(0, box.dicChlKBValue[4].dicZeroPoint[1].ZeroPointVal_save);
-                Assert.Equal(0, box.dicChlKBValue[4].dicZeroPoint[0].ZeroPointVal_save);
+                Assert.True(f.Other.GetZeroPointCaliInfo(box, 1, 0, 0, 2));
+                Assert.NotEqual(0, box.dicChlKBValue[1].dicZeroPoint[1].ZeroPointVal_save);
+                Assert.Equal(0, box.dicChlKBValue[1].dicZeroPoint[0].ZeroPointVal_save);
             }
         }
 

@@ -111,6 +111,7 @@ namespace Common.Cail
             RCV1_DA, RCV1_AD,
             CCL_DA, CCL_AD,
             NegCV_DA, NegCV_AD,
+            INM_AD,
         }
 
         /// <summary>Sampling frequency of a main box.</summary>

@@ -13,6 +13,7 @@ namespace Common.NewCali
             万用表,
             WHBPH,
             WHBQZ,
+            Tool,
         }
 
         /// <summary>Kinds of node of the new-model device tree.</summary>
@@ -60,7 +61,7 @@ namespace Common.NewCali
 
         public static string Text(this XwjTypes type)
         {
-            return type.ToString();
+            return type == XwjTypes.万用表 ? Resource.Resource.Multimeter : type.ToString();
         }
 
         public static string Text(SampleRates rate)

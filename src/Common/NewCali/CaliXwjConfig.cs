@@ -47,6 +47,9 @@ namespace Common.NewCali
                 case CaliEnum.XwjTypes.WHBQZ:
                     _listConf.Add(ConfTypes.SetAuxTempType);
                     break;
+                case CaliEnum.XwjTypes.Tool:
+                    _listConf.Add(ConfTypes.SetToolXwjType);
+                    break;
                 default:
                     _listConf.AddRange(new[] { ConfTypes.SetVoltRange, ConfTypes.SetCurrRangeIndex, ConfTypes.SetCurrRangeCount,
                         ConfTypes.SetSeries, ConfTypes.VoltNumber, ConfTypes.CurNumber, ConfTypes.SetPosterType });

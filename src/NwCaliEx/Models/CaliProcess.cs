@@ -52,6 +52,15 @@ namespace NwCaliEx.Models
             return Try("QccupyXwjAllChl", () => _caliFunction.Send(box.Dev, box.Dev.DevID, box.XwjID, "occupy", new JObject { ["chl"] = 0, ["on"] = bOccupy }));
         }
 
+        /// <summary>Writes the serial number and appearance check of a box.</summary>
+        public bool SetSerial(CaliXwjBox box, SerialSave save)
+        {
+            return Try("SetSerial", () => _caliFunction.Send(box.Dev, box.Dev.DevID, box.XwjID, "setSerial", new JObject
+            {
+                ["serial"] = new JObject { ["SerialNumber"] = save.SerialNumber, ["NormalFlag"] = save.Normalflag, ["AbnormalString"] = save.AbnormalString },
+            }));
+        }
+
         /// <summary>Writes the measurement settings of a multimeter box (<see cref="CaliXwjBox.XwjMultimeter"/>).</summary>
         public bool SetConfigMultimeterXwjInfo(CaliXwjBox box)
         {

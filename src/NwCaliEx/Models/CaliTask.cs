@@ -26,19 +26,26 @@ namespace NwCaliEx.Models
         }
 
         /// <summary>
-        /// Keeps the serial numbers and appearance checks of the boxes: each is saved as
-        /// <c>GuidToSerial\{GUID}.json</c>.
+        /// Writes the serial numbers and appearance checks to the boxes (matched by GUID) and keeps
+        /// each as <c>GuidToSerial\{GUID}.json</c>; <paramref name="msg"/> tells the user the result.
         /// </summary>
         public bool ModifySerial(List<CaliXwjBox> listBox, List<SerialSave> listSave, out string msg)
         {
             try
             {
                 Directory.CreateDirectory("GuidToSerial");
+                msg = string.Empty;
                 foreach (SerialSave save in listSave)
                 {
+                    CaliXwjBox box = listBox.Find(b => b.GetGuidStr() == save.Guid);
+                    if (box == null || !_caliProcess.CmdManage.SetSerial(box, save))
+                    {
+                        msg = Common.Resource.Resource.SerialNum + " " + Common.Resource.Resource.failed + ": " + box;
+                        return false;
+                    }
                     File.WriteAllText(Path.Combine("GuidToSerial", save.Guid + ".json"), JsonConvert.SerializeObject(save));
+                    msg += box + ": " + Common.Resource.Resource.SerialNum + Common.Resource.Resource.SetSuccessfully + "\n";
                 }
-                msg = string.Empty;
                 return true;
             }
             catch (Exception ex)

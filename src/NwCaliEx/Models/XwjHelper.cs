@@ -41,18 +41,21 @@ namespace NwCaliEx.Models
             }) { IsBackground = true }.Start();
         }
 
-        /// <summary>Occupies every channel, puts them into calibration, runs <paramref name="job"/>, then ends calibration and releases them.</summary>
-        private void WithChannels(CaliXwjBox box, Action job)
+        /// <summary>
+        /// Occupies channel <paramref name="chl"/> (0: every channel), puts it into calibration,
+        /// runs <paramref name="job"/>, then ends calibration and releases it.
+        /// </summary>
+        private void WithChannels(CaliXwjBox box, Action job, int chl = 0)
         {
-            Send(box, "occupy", new JObject { ["chl"] = 0, ["on"] = true });
+            Send(box, "occupy", new JObject { ["chl"] = chl, ["on"] = true });
             try
             {
-                Send(box, "cali", new JObject { ["chl"] = 0, ["on"] = true });
+                Send(box, "cali", new JObject { ["chl"] = chl, ["on"] = true });
                 job();
             }
             finally
             {
-                Send(box, "occupy", new JObject { ["chl"] = 0, ["on"] = false });
+                Send(box, "occupy", new JObject { ["chl"] = chl, ["on"] = false });
             }
         }
 
@@ -70,7 +73,13 @@ namespace NwCaliEx.Models
                 WithChannels(box, () => Send(box, "setImpedance", new JObject { ["values"] = JObject.FromObject(dicChlImpedance) }));
                 foreach (KeyValuePair<int, Dictionary<int, double>> chl in dicChlImpedance)
                 {
-                    box.DicChlSplitFlowList[chl.Key] = new Dictionary<int, double>(chl.Value);
+                    Dictionary<int, double> ranges;
+                    if (!box.DicChlSplitFlowList.TryGetValue(chl.Key, out ranges)) box.DicChlSplitFlowList[chl.Key] = ranges = new Dictionary<int, double>();
+                    foreach (KeyValuePair<int, double> range in chl.Value) ranges[range.Key] = range.Value;
+                }
+                if (box.ToolOrRangType == CaliEnum.ToolOrRangTypes.SingleRange && dicChlImpedance.ContainsKey(0) && dicChlImpedance[0].ContainsKey(0))
+                {
+                    box.SplitFlow = dicChlImpedance[0][0];
                 }
             });
         }
@@ -78,7 +87,27 @@ namespace NwCaliEx.Models
         /// <summary>Writes the new configuration of the box on a background thread.</summary>
         public void StartModifyThread(CaliXwjBox box, CaliXwjConfig conf)
         {
-            StartThread("ModifyConfig", box, () => WithChannels(box, () => Send(box, "setConfig", new JObject { ["config"] = JObject.FromObject(conf) })));
+            StartThread("ModifyConfig", box, () => WithChannels(box, () => Send(box, "setConfig", new JObject { ["config"] = JObject.FromObject(ConfigOf(box, conf)) })));
+        }
+
+        /// <summary>The box's current configuration with the settings that its kind lets the pages change taken from <paramref name="conf"/>.</summary>
+        public static CaliXwjConfig ConfigOf(CaliXwjBox box, CaliXwjConfig conf)
+        {
+            CaliXwjConfig sent = new CaliXwjConfig(box.XwjType)
+            {
+                BoxID = conf.Has(CaliXwjConfig.ConfTypes.SetBoxID) ? conf.BoxID : box.XwjID,
+                DicVoltRange = conf.Has(CaliXwjConfig.ConfTypes.SetVoltRange) ? conf.DicVoltRange : new Dictionary<int, double>(box.DicVoltRange),
+                DicCurrRange = conf.Has(CaliXwjConfig.ConfTypes.SetCurrRangeIndex) ? conf.DicCurrRange : new Dictionary<int, double>(box.DicChargeCurrRange),
+                CurrRangeNum = conf.Has(CaliXwjConfig.ConfTypes.SetCurrRangeCount) ? conf.CurrRangeNum : box.CurrRangeNum,
+                VoltSegNum = conf.Has(CaliXwjConfig.ConfTypes.VoltNumber) ? conf.VoltSegNum : box.VoltSegNum,
+                CurrSegNum = conf.Has(CaliXwjConfig.ConfTypes.CurNumber) ? conf.CurrSegNum : box.CurrSegNum,
+                TempType = conf.Has(CaliXwjConfig.ConfTypes.SetAuxTempType) ? conf.TempType : box.TempRange.TempType,
+                LogicStart = conf.Has(CaliXwjConfig.ConfTypes.SetToolXwjType) ? conf.LogicStart : box.LogicStart,
+                ToolLogicChlNum = conf.Has(CaliXwjConfig.ConfTypes.SetToolXwjType) ? conf.ToolLogicChlNum : box.ToolLogicChlNum,
+                SampleRate = conf.Has(CaliXwjConfig.ConfTypes.SetPosterType) ? conf.SampleRate : box.SampleRate,
+                DvSupport = conf.Has(CaliXwjConfig.ConfTypes.SetPosterType) ? conf.DvSupport : box.ByteDVSupport,
+            };
+            return sent;
         }
 
         /// <summary>Clears the EEPROM of the box on a background thread.</summary>
@@ -110,7 +139,7 @@ namespace NwCaliEx.Models
         /// <summary>Reads the K/B of one channel on a background thread.</summary>
         public void StartReadKB(CaliChannel chl)
         {
-            StartThread("ReadKB", chl.Xwj, () => WithChannels(chl.Xwj, () => ReadKB(chl.Xwj, chl.ChlID)));
+            StartThread("ReadKB", chl.Xwj, () => WithChannels(chl.Xwj, () => ReadKB(chl.Xwj, chl.ChlID), chl.ChlID));
         }
 
         /// <summary>Reads the K/B of the box and saves them to <paramref name="path"/> on a background thread.</summary>
@@ -126,26 +155,54 @@ namespace NwCaliEx.Models
             });
         }
 
-        /// <summary>Reads the DA and AD coefficients of the first segment of each current range of a channel.</summary>
+        /// <summary>
+        /// The coefficients a box of this kind holds, each with its number of ranges and segments:
+        /// a main box its CC1 and CV1 DA and AD per current or voltage range, an auxiliary box the
+        /// AD of its voltage (INM); tool and multimeter boxes none.
+        /// </summary>
+        public static IEnumerable<Tuple<Common.Cail.CailEnum.StepADType, int, int>> KBLayout(CaliXwjBox box)
+        {
+            var list = new List<Tuple<Common.Cail.CailEnum.StepADType, int, int>>();
+            switch (box.XwjType)
+            {
+                case CaliEnum.XwjTypes.Compatible:
+                case CaliEnum.XwjTypes.DA_Module:
+                    foreach (var stepAD in new[] { Common.Cail.CailEnum.StepADType.CC1_DA, Common.Cail.CailEnum.StepADType.CC1_AD })
+                        list.Add(Tuple.Create(stepAD, Math.Max(1, (int)box.CurrRangeNum), box.CurrSegNum));
+                    foreach (var stepAD in new[] { Common.Cail.CailEnum.StepADType.CV1_DA, Common.Cail.CailEnum.StepADType.CV1_AD })
+                        list.Add(Tuple.Create(stepAD, Math.Max(1, box.DicVoltRange.Count), box.VoltSegNum));
+                    break;
+                case CaliEnum.XwjTypes.WHBPH:
+                case CaliEnum.XwjTypes.WHBQZ:
+                    list.Add(Tuple.Create(Common.Cail.CailEnum.StepADType.INM_AD, Math.Max(1, box.DicVoltRange.Count), box.VoltSegNum));
+                    break;
+            }
+            return list;
+        }
+
+        /// <summary>Reads every coefficient of a channel that its box holds (<see cref="KBLayout"/>).</summary>
         private void ReadKB(CaliXwjBox box, int chl)
         {
             CaliChlKB kbs = new CaliChlKB();
-            int ranges = Math.Max(1, (int)box.CurrRangeNum);
-            foreach (Common.Cail.CailEnum.StepADType stepAD in new[] { Common.Cail.CailEnum.StepADType.CC1_DA, Common.Cail.CailEnum.StepADType.CC1_AD, Common.Cail.CailEnum.StepADType.CV1_DA, Common.Cail.CailEnum.StepADType.CV1_AD })
+            foreach (var layout in KBLayout(box))
             {
-                for (int range = 0; range < ranges; range++)
+                for (int range = 0; range < layout.Item2; range++)
                 {
-                    JObject reply = Send(box, "getKB", new JObject { ["chl"] = chl, ["key"] = CaliFunction.KBKey(stepAD, range, 0) });
-                    string key = Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(stepAD), range, 0);
-                    Common.Cail.Calculate.KBValue kb;
-                    if (!kbs.DicKB.TryGetValue(key, out kb)) kbs.DicKB[key] = kb = new Common.Cail.Calculate.KBValue();
-                    CaliFunction.TakeReadKB(kb, stepAD, reply);
+                    for (int seg = 0; seg < layout.Item3; seg++)
+                    {
+                        JObject reply = Send(box, "getKB", new JObject { ["chl"] = chl, ["key"] = CaliFunction.KBKey(layout.Item1, range, seg) });
+                        string key = Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(layout.Item1), range, seg);
+                        Common.Cail.Calculate.KBValue kb;
+                        if (!kbs.DicKB.TryGetValue(key, out kb)) kbs.DicKB[key] = kb = new Common.Cail.Calculate.KBValue();
+                        CaliFunction.TakeReadKB(kb, layout.Item1, reply);
+                    }
                 }
             }
             lock (box.DicChlKB)
             {
                 box.DicChlKB[chl] = kbs;
             }
+            _logInfo?.SendTip(Leaver.Sampl, string.Format(Common.Resource.Resource1.readKbValFinal, box + " CH" + chl));
         }
 
         /// <summary>Ends calibration of every channel of the box.</summary>
@@ -184,11 +241,15 @@ namespace NwCaliEx.Models
         /// <summary>Zero-point calibration of the box's main (0) or auxiliary (2) channels on a background thread.</summary>
         public void StartZeroPointCali(CaliXwjBox box, byte zeroCaliType)
         {
-            StartThread("ZeroPointCali", box, () => WithChannels(box, () =>
+            new Thread(() =>
             {
-                JArray ranges = zeroCaliType == 0 ? new JArray(Enumerable.Range(0, Math.Max(1, (int)box.CurrRangeNum))) : new JArray(0);
-                Send(box, "zeroCali", new JObject { ["chl"] = 0, ["ranges"] = ranges });
-            }));
+                bool ok = Try("ZeroPointCali", () => WithChannels(box, () =>
+                {
+                    JArray ranges = zeroCaliType == 0 ? new JArray(Enumerable.Range(0, Math.Max(1, (int)box.CurrRangeNum))) : new JArray(0);
+                    Send(box, "zeroCali", new JObject { ["chl"] = 0, ["ranges"] = ranges });
+                }));
+                _logInfo?.SendTip(ok ? Leaver.Info : Leaver.Error, ok ? box + ": " + Common.Resource.Resource.queryZeroCaliSuccess : string.Format(Common.Resource.Resource1.startZeroCaliFailTip, box));
+            }) { IsBackground = true }.Start();
         }
 
         private static bool Try(string what, Action action)

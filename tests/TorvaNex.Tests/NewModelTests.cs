@@ -1,0 +1,264 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Common.Cail;
+using Common.DevType;
+using Common.NewCali;
+using NwCaliEx;
+using NwCaliEx.Models;
+using TorvaNex.Models;
+
+using Xunit;
+
+namespace TorvaNex.Tests
+{
+    /// <summary>The new box model (IsNewCali) against the new-model boxes of middle machine 127.0.0.4.</summary>
+    public class NewModelTests
+    {
+        private static PageFixture NewModel()
+        {
+            return new PageFixture(c => c.IsNewCali = true);
+        }
+
+        private static CaliXwjBox Box(PageFixture f, string name)
+        {
+            return ((CaliXwjNodeInfo)((CaliNodeEx)f.Node("127.0.0.4", name)).Info).Xwj;
+        }
+
+        /// <summary>The box as the bench has it now.</summary>
+        private static CaliXwjBox Bench(PageFixture f, int xwj)
+        {
+            return f.Bench.Clients[0].LookForXwjBox(type.AD422, 3).Single(b => b.XwjID == xwj);
+        }
+
+        private static string Log(PageFixture f)
+        {
+            return f.Control("txtOutputLog").Text;
+        }
+
+        /// <summary>Answers the next message box with OK and keeps its text.</summary>
+        private static List<string> AnswerOK()
+        {
+            List<string> shown = new List<string>();
+            UiDriver.WhenOpen(m => m is NWControl.frmMessageBox, m =>
+            {
+                shown.Add(string.Join("|", UiDriver.All(m).Select(c => c.Text)));
+                m.DialogResult = DialogResult.OK;
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void TreeShowsEachBoxUnderItsKindWithItsLayout()
+        {
+            using (PageFixture f = NewModel())
+            {
+                Assert.Equal(new[] { "Compatible 1", "WHBPH 2", "WHBQZ 3", "Tool 4", "Tool 5", "Tool 6", Common.Resource.Resource.Multimeter + " 7" },
+                    f.Node("127.0.0.4").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(CaliEnum.ToolOrRangTypes.SingleRange, Box(f, "Tool 4").ToolOrRangType);
+                Assert.Equal(0.001, Box(f, "Tool 4").SplitFlow);
+                Assert.Equal(4, Box(f, "Tool 5").DicChlSplitFlowList[0].Count);
+                Assert.Equal(CaliEnum.ToolOrRangTypes.MultiChl, Box(f, "Tool 6").ToolOrRangType);
+                Assert.Equal(2, Box(f, "Tool 6").DicChlSplitFlowList.Count);
+                Assert.Equal(3, Box(f, Common.Resource.Resource.Multimeter + " 7").XwjMultimeter.MeterVoltRange);
+                Assert.Equal(CaliEnum.TempComponentTypes.Type_Thermocouple, Box(f, "WHBPH 2").TempRange.TempType);
+                Assert.Equal(2, Box(f, "Compatible 1").CurrSegNum);
+
+                f.Click(f.Node("127.0.0.4", "Compatible 1"));
+                Assert.Contains("Box ID: 1", f.Control("txtDevInfo").Text);
+                Assert.Contains("1A/10A", f.Control("txtDevInfo").Text);
+            }
+        }
+
+        [Fact]
+        public void BoxConfigPagesFollowTheBoxKindAndUnshownFieldsKeepTheBoxValues()
+        {
+            Assert.True(new CaliXwjConfig(CaliEnum.XwjTypes.Tool).Has(CaliXwjConfig.ConfTypes.SetToolXwjType));
+            Assert.False(new CaliXwjConfig(CaliEnum.XwjTypes.Tool).Has(CaliXwjConfig.ConfTypes.SetVoltRange));
+            Assert.True(new CaliXwjConfig(CaliEnum.XwjTypes.WHBQZ).Has(CaliXwjConfig.ConfTypes.SetAuxTempType));
+            Assert.False(new CaliXwjConfig(CaliEnum.XwjTypes.万用表).Has(CaliXwjConfig.ConfTypes.SetAuxTempType));
+
+            CaliXwjBox box = new CaliXwjBox { XwjID = 3, XwjType = CaliEnum.XwjTypes.WHBPH, VoltSegNum = 2, DicVoltRange = { { 0, 5 } } };
+            CaliXwjConfig sent = XwjHelper.ConfigOf(box, new CaliXwjConfig(box.XwjType) { BoxID = 7, TempType = CaliEnum.TempComponentTypes.Type_Thermocouple });
+            Assert.Equal(7, sent.BoxID);
+            Assert.Equal(CaliEnum.TempComponentTypes.Type_Thermocouple, sent.TempType);
+            Assert.Equal(2, sent.VoltSegNum);
+            Assert.Equal(5, sent.DicVoltRange[0]);
+        }
+
+        [Fact]
+        public void ReadKBTakesEveryKeyOfTheBoxAndAChannelReadOccupiesThatChannelOnly()
+        {
+            using (PageFixture f = NewModel())
+            {
+                // Another client holds CH2: a read of CH1 still works, a read of the whole box does not.
+                CailBox other = f.Bench.Clients[0].LookForBox(type.AD422, 3).Single(b => b.xwjID == 1);
+                Assert.True(f.Other.QccupyXwjChl(other, 2, true));
+                CaliXwjBox main = Box(f, "Compatible 1");
+                f.Menu(f.Node("127.0.0.4", "Compatible 1", "CH1"), "ToolStripReadKB");
+                Assert.True(UiDriver.WaitFor(() => main.DicChlKB.ContainsKey(1)));
+                // CC1 DA/AD: 2 ranges x 2 segments; CV1 DA/AD: 1 range x 1 segment.
+                Assert.Equal(5, main.DicChlKB[1].DicKB.Count);
+                Assert.All(main.DicChlKB[1].DicKB.Values, kb => Assert.Equal(1000000, kb.lAD_K));
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(string.Format(Common.Resource.Resource1.readKbValFinal, main + " CH1"))));
+
+                f.Menu(f.Node("127.0.0.4", "Compatible 1"), "ToolStripReadKB");
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains("ReadKB: " + Common.Resource.Resource.failed)));
+                Assert.False(main.DicChlKB.ContainsKey(2));
+
+                CaliXwjBox aux = Box(f, "WHBQZ 3");
+                f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripReadKB");
+                Assert.True(UiDriver.WaitFor(() => aux.DicChlKB.Count == 8));
+                Assert.Equal(new[] { ChlKBValue.Key((byte)CaliType.eStepType.INM, 0, 0), ChlKBValue.Key((byte)CaliType.eStepType.INM, 0, 1) }, aux.DicChlKB[8].DicKB.Keys);
+
+                string file = Path.Combine(Path.GetTempPath(), "box.JsonKB");
+                File.Delete(file);
+                UiDriver.WhenOpen(d => d.Text == "Save As", d => UiDriver.AcceptFile(d, file));
+                f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripExportKBValue");
+                Assert.True(UiDriver.WaitFor(() => File.Exists(file) && Log(f).Contains("ExportKB: " + Common.Resource.Resource.success)));
+                aux.DicChlKB.Clear();
+                UiDriver.WhenOpen(d => d.Text == "Open", d => UiDriver.AcceptFile(d, file));
+                f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripImportKBValue");
+                Assert.Equal(8, aux.DicChlKB.Count);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ShuntImpedanceIsWrittenShownAgainAndTextIsRefused()
+        {
+            using (PageFixture f = NewModel())
+            {
+                object shown = null;
+                List<string> refused = null;
+                UiDriver.WhenOpen(w => w is ModifyBoxParam.ModifyImpedanceWnd, w =>
+                {
+                    DataGridView grid = (DataGridView)w.Controls.Find("dataGridView", true)[0];
+                    shown = grid.Rows[0].Cells[1].Value;
+                    grid.Rows[0].Cells[1].Value = "abc";
+                    refused = AnswerOK();
+                    ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
+                    grid.Rows[0].Cells[1].Value = "2";
+                    ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4", "Tool 4"), "ToolStripImpedance");
+                Assert.Equal(1.0, (double)shown, 9);
+                Assert.Contains(Common.Resource.Resource.ShuntImpedance + Common.Resource.Resource.NotANumberType, refused.Single());
+                Assert.Equal(0.002, Bench(f, 4).SplitFlow, 9);
+                Assert.Equal(0.002, Box(f, "Tool 4").SplitFlow, 9);
+
+                UiDriver.WhenOpen(w => w is ModifyBoxParam.ModifyImpedanceWnd, w => ((Button)w.Controls.Find("btnCancel", true)[0]).PerformClick());
+                f.Menu(f.Node("127.0.0.4", "Tool 5"), "ToolStripImpedance");
+                Assert.Equal(0.1, Bench(f, 5).DicChlSplitFlowList[0][0], 9);
+
+                UiDriver.WhenOpen(w => w is ModifyBoxParam.ModifyChlImpedanceWnd, w =>
+                {
+                    DataGridView grid = ConfigFixture.Field<DataGridView>(w, "dataGridViewImpedance");
+                    grid.Rows[1].Cells[0].Value = true;
+                    grid.Rows[1].Cells[3].Value = "50";
+                    ConfigFixture.Field<Button>(w, "btnModify").PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4", "Tool 6"), "ToolStripImpedance");
+                Assert.Equal(0.05, Bench(f, 6).DicChlSplitFlowList[0][1], 9);
+                Assert.Equal(0.2, Bench(f, 6).DicChlSplitFlowList[1][0], 9);
+            }
+        }
+
+        [Fact]
+        public void MultimeterBoxSettingsAreWrittenWithTheRightMessage()
+        {
+            using (PageFixture f = NewModel())
+            {
+                List<string> shown = null;
+                UiDriver.WhenOpen(w => w is ModifyBoxParam.ModifyMeter, w =>
+                {
+                    ConfigFixture.Field<ComboBox>(w, "cmbVoltRange").SelectedIndex = 1;
+                    shown = AnswerOK();
+                    ConfigFixture.Field<Button>(w, "btnSet").PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4", Common.Resource.Resource.Multimeter + " 7"), "ToolStripSetMeter");
+                Assert.Contains(Common.Resource.Resource.SetMeter + " " + Common.Resource.Resource.success, shown.Single());
+                Assert.Equal(1, Bench(f, 7).XwjMultimeter.MeterVoltRange);
+                Assert.Equal(2, Bench(f, 7).XwjMultimeter.MeterCurrRange);
+            }
+        }
+
+        [Fact]
+        public void BoxConfigRefusesAnIdAbove32AndAChangedIdShowsAfterRefresh()
+        {
+            using (PageFixture f = NewModel())
+            {
+                List<string> refused = null;
+                UiDriver.WhenOpen(w => w is boxConfig.boxConfigSet, w =>
+                {
+                    TextBox id = UiDriver.All(w).OfType<boxConfig.Page.BoxIDWnd>().Select(p => ConfigFixture.Field<TextBox>(p, "txtBoxID")).Single();
+                    Button modify = ConfigFixture.Field<Button>(w, "btnModify");
+                    id.Text = "40";
+                    refused = AnswerOK();
+                    modify.PerformClick();
+                    id.Text = "9";
+                    UiDriver.Answer(DialogResult.OK);
+                    modify.PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4", "Compatible 1"), "ToolStripModifyBoxConfig");
+                Assert.Contains(Common.Resource.Resource.devTypeBoxIdErr, refused.First());
+                Assert.True(UiDriver.WaitFor(() => f.Bench.Clients[0].LookForXwjBox(type.AD422, 3).Any(b => b.XwjID == 9)));
+                f.Menu(f.Node("127.0.0.4"), "ToolStripRefresh");
+                CaliXwjBox box = Box(f, "Compatible 9");
+                Assert.Equal(5, box.DicVoltRange[0]);
+                Assert.Equal(10, box.DicChargeCurrRange[1]);
+                Assert.Equal(2, box.CurrSegNum);
+            }
+        }
+
+        [Fact]
+        public void SerialNumbersAreNumberedUpAndSavedToTheBoxes()
+        {
+            using (PageFixture f = NewModel())
+            {
+                List<string> refused = null;
+                List<string> saved = null;
+                UiDriver.WhenOpen(w => w is SELRONIX.SerialNumberInput, w =>
+                {
+                    List<SerialNumberBase> rows = UiDriver.All(w).OfType<SerialNumberBase>().OrderBy(r => r.Index).ToList();
+                    Assert.Equal(2, rows.Count);
+                    TextBox first = ConfigFixture.Field<TextBox>(rows[0], "SerialNumberText");
+                    Button modify = ConfigFixture.Field<Button>(w, "btnModify");
+                    first.Text = "SN0041";
+                    ConfigFixture.Field<Button>(rows[1], "buttonCopy").PerformClick();
+                    refused = AnswerOK();
+                    modify.PerformClick();
+                    first.Text = "SN-0041";
+                    ConfigFixture.Field<Button>(rows[1], "buttonAdd1").PerformClick();
+                    ConfigFixture.Field<CheckBox>(rows[1], "abnormalCheckBox").Checked = true;
+                    ConfigFixture.Field<TextBox>(rows[1], "abnormalText").Text = "scratch";
+                    saved = AnswerOK();
+                    modify.PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4"), "ToolStripSerialNumberInput");
+                Assert.Contains(string.Format(Common.Resource.Resource.LostSignCheck, "-"), refused.Single());
+                Assert.Contains(Common.Resource.Resource.SerialNum + Common.Resource.Resource.SetSuccessfully, saved.Single());
+                Assert.Equal("SN-0041", Bench(f, 2).SerialNumber);
+                Assert.Equal("SN-42", Bench(f, 3).SerialNumber);
+                Assert.False(Bench(f, 3).NormalFlag);
+                Assert.Equal("scratch", Bench(f, 3).AbnormalString);
+            }
+        }
+
+        [Fact]
+        public void ZeroPointOfMainAndAuxChannelsIsReportedInTheOutputLog()
+        {
+            using (PageFixture f = NewModel())
+            {
+                f.Menu(f.Node("127.0.0.4", "Compatible 1"), "nwToolStripStartMainChlZeroPoint");
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(Box(f, "Compatible 1") + ": " + Common.Resource.Resource.queryZeroCaliSuccess)));
+                UiDriver.Answer(DialogResult.Yes);
+                f.Menu(f.Node("127.0.0.4", "WHBPH 2"), "nwToolStripStartZeroPoint");
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(Box(f, "WHBPH 2") + ": " + Common.Resource.Resource.queryZeroCaliSuccess)));
+                CailBox aux = f.Bench.Clients[0].LookForBox(type.AD422, 3).Single(b => b.xwjID == 2);
+                Assert.True(f.Other.GetZeroPointCaliInfo(aux, 1, 0, 0, 1));
+            }
+        }
+    }
+}

@@ -260,5 +260,20 @@ namespace TorvaNex.Tests
                 Assert.True(f.Other.GetZeroPointCaliInfo(aux, 1, 0, 0, 1));
             }
         }
+        [Fact]
+        public void TemperatureOffsetsAndTablesWorkOnTheNewBoxes()
+        {
+            using (BenchFixture bench = new BenchFixture())
+            {
+                XwjHelper helper = new XwjHelper(bench.Clients);
+                CaliXwjBox aux = bench.Clients[0].LookForXwjBox(type.AD422, 3).Single(b => b.XwjID == 2);
+                Assert.True(helper.SetAuxTempOffset(aux, new short[] { 1, 2, 3, 4, 5, 6, 7, 8 }));
+                aux.TempOffset = new short[8];
+                Assert.True(helper.GetAuxTempOffset(aux));
+                Assert.Equal(3, aux.TempOffset[2]);
+                Assert.False(helper.SetAuxTempOffset(aux, new short[] { 90, 0, 0, 0, 0, 0, 0, 0 }));
+                Assert.True(helper.SetComparisonTable(aux, false, new List<TempeTable> { new TempeTable { SerialID = 1, Temperature = 0, value = 0 }, new TempeTable { SerialID = 2, Temperature = 10, value = 0.4 } }, 10));
+            }
+        }
     }
 }

@@ -168,6 +168,7 @@ namespace Network
                     : (string)b["boxType"] == "Tool" ? Common.NewCali.CaliEnum.XwjTypes.Tool : Common.NewCali.CaliEnum.XwjTypes.Compatible;
                 Common.NewCali.CaliEnum.ToolOrRangTypes toolType;
                 if (Enum.TryParse((string)b["toolType"], out toolType)) box.ToolOrRangType = toolType;
+                box.ToolLogicChlNum = box.ToolDesignChlNum = (ushort)box.ChlCount;
                 int i = 0;
                 foreach (JToken r in (JArray)b["currRanges"])
                 {

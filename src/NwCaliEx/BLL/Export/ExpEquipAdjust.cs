@@ -1,15 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Common;
 using Common.Cail;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
 
 namespace NwCaliEx.BLL.Export
 {
     /// <summary>
-    /// Writes the points of an equipment adjustment to a spreadsheet (.xlsx).
+    /// Writes the points of an equipment adjustment to a spreadsheet (.xlsx) or a PDF table, one
+    /// row a point; a point that was never adjusted is marked so.
     /// </summary>
     public class ExpEquipAdjust
     {
@@ -25,39 +30,48 @@ namespace NwCaliEx.BLL.Export
             _logInfo = logInfo;
         }
 
+        private static readonly string[] Head = { "IP", "Box", "CH", "Type", "Range", "Segment", "Set", "Meter", "Result", "Start", "End" };
+
+        /// <summary>The cells of a point's row; a point without its K/B worked out (no end time) is not adjusted.</summary>
+        public static string[] Cells(CaliGridDate d)
+        {
+            bool adjusted = d.EndTime != DateTime.MinValue;
+            return new[]
+            {
+                d.IP, d.Dev.ToString(), d.ChlID.ToString(), CaliType.Text(d.RowType), d.nRangeVal.ToString(), (d.segIndex + 1).ToString(),
+                CaliType.byCaliTypeDisplayValue(d.byCaliType, d.SetValue).ToString(),
+                adjusted ? CaliType.byCaliTypeDisplayValue(d.byCaliType, d.MeterValue).ToString() : string.Empty,
+                !adjusted ? "Not adjusted" : d.bError ? d.strErr : "OK",
+                adjusted ? d.StartTime.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty,
+                adjusted ? d.EndTime.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty,
+            };
+        }
+
         public bool ExportEquipAdjustData(List<CaliGridDate> listData, string fileName, DateTime start, DateTime end, CailEnum.eExportType exportType, ref string strInfo)
         {
-            if (exportType != CailEnum.eExportType.XLSX)
-            {
-                strInfo = exportType + ": only .xlsx is written";
-                return false;
-            }
             try
             {
-                IWorkbook book = new XSSFWorkbook();
-                ISheet sheet = book.CreateSheet(bmanual ? "Manual" : "Auto");
-                string[] head = { "IP", "Box", "CH", "Type", "Range", "Segment", "Set", "Meter", "Result", "Start", "End" };
-                IRow row = sheet.CreateRow(0);
-                for (int i = 0; i < head.Length; i++) row.CreateCell(i).SetCellValue(head[i]);
-                int r = 1;
-                foreach (CaliGridDate d in listData)
+                if (exportType == CailEnum.eExportType.PDF)
                 {
-                    row = sheet.CreateRow(r++);
-                    row.CreateCell(0).SetCellValue(d.IP);
-                    row.CreateCell(1).SetCellValue(d.Dev);
-                    row.CreateCell(2).SetCellValue(d.ChlID);
-                    row.CreateCell(3).SetCellValue(CaliType.Text(d.RowType));
-                    row.CreateCell(4).SetCellValue(d.nRangeVal);
-                    row.CreateCell(5).SetCellValue(d.segIndex + 1);
-                    row.CreateCell(6).SetCellValue(CaliType.byCaliTypeDisplayValue(d.byCaliType, d.SetValue));
-                    row.CreateCell(7).SetCellValue(CaliType.byCaliTypeDisplayValue(d.byCaliType, d.MeterValue));
-                    row.CreateCell(8).SetCellValue(d.bError ? d.strErr : "OK");
-                    row.CreateCell(9).SetCellValue(d.StartTime.ToString("yyyy-MM-dd HH:mm:ss"));
-                    row.CreateCell(10).SetCellValue(d.EndTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                    WritePdf(listData, fileName);
                 }
-                using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
+                else
                 {
-                    book.Write(fs);
+                    IWorkbook book = new XSSFWorkbook();
+                    ISheet sheet = book.CreateSheet(bmanual ? "Manual" : "Auto");
+                    IRow row = sheet.CreateRow(0);
+                    for (int i = 0; i < Head.Length; i++) row.CreateCell(i).SetCellValue(Head[i]);
+                    int r = 1;
+                    foreach (CaliGridDate d in listData)
+                    {
+                        row = sheet.CreateRow(r++);
+                        string[] cells = Cells(d);
+                        for (int i = 0; i < cells.Length; i++) row.CreateCell(i).SetCellValue(cells[i]);
+                    }
+                    using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
+                    {
+                        book.Write(fs);
+                    }
                 }
                 strInfo = fileName;
                 return true;
@@ -67,6 +81,70 @@ namespace NwCaliEx.BLL.Export
                 LogNC.LogErr("ExpEquipAdjust ExportEquipAdjustData Exception:" + ex.ToString());
                 strInfo = ex.Message;
                 return false;
+            }
+        }
+
+        /// <summary>The rows as a table on landscape A4 pages, the head repeated on each page.</summary>
+        private void WritePdf(List<CaliGridDate> listData, string fileName)
+        {
+            if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new SystemFontResolver();
+            double[] widths = { 70, 35, 30, 80, 45, 50, 60, 60, 110, 110, 110 };
+            using (PdfDocument doc = new PdfDocument())
+            {
+                // Plain text in the page content (WinAnsi, uncompressed), so the rows can be read back.
+                doc.Options.CompressContentStreams = false;
+                XFont font = new XFont("DejaVu Sans", 8, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+                XGraphics gfx = null;
+                double y = 0;
+                Action<string[]> line = cells =>
+                {
+                    double x = 30;
+                    for (int i = 0; i < cells.Length; i++)
+                    {
+                        gfx.DrawString(cells[i] ?? string.Empty, font, XBrushes.Black, new XRect(x, y, widths[i], 14), XStringFormats.TopLeft);
+                        x += widths[i];
+                    }
+                    y += 14;
+                };
+                foreach (string[] cells in new[] { (string[])null }.Concat(listData.ConvertAll(Cells)))
+                {
+                    if (gfx == null || y > 560)
+                    {
+                        PdfPage page = doc.AddPage();
+                        page.Width = XUnit.FromPoint(842);
+                        page.Height = XUnit.FromPoint(595);
+                        gfx?.Dispose();
+                        gfx = XGraphics.FromPdfPage(page);
+                        y = 30;
+                        gfx.DrawString((bmanual ? "Manual" : "Auto") + " equipment adjustment", font, XBrushes.Black, new XPoint(30, y));
+                        y += 16;
+                        line(Head);
+                    }
+                    if (cells != null) line(cells);
+                }
+                gfx.Dispose();
+                doc.Save(fileName);
+            }
+        }
+
+        /// <summary>Fonts for PDFsharp from the system's TrueType folders (every face maps to DejaVu Sans, or the first font found).</summary>
+        private class SystemFontResolver : IFontResolver
+        {
+            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+            {
+                return new FontResolverInfo("DejaVuSans");
+            }
+
+            public byte[] GetFont(string faceName)
+            {
+                foreach (string dir in new[] { "/usr/share/fonts", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) })
+                {
+                    if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir)) continue;
+                    string[] found = Directory.GetFiles(dir, "DejaVuSans.ttf", SearchOption.AllDirectories);
+                    if (found.Length == 0) found = Directory.GetFiles(dir, "*.ttf", SearchOption.AllDirectories);
+                    if (found.Length > 0) return File.ReadAllBytes(found[0]);
+                }
+                throw new FileNotFoundException("no TrueType font for the PDF");
             }
         }
     }

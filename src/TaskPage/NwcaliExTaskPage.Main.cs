@@ -76,7 +76,7 @@ namespace TorvaNex.TaskPage
             _AutoWnd.switchCalibrationTypeEvemt += _AutoWnd_switchCalibrationTypeEvemt;
             _AutoWnd.actAutoLineEnd += _AutoWnd_actAutoLineEnd;
             _manual_EquipAdjustWnd = new Manual_EquipAdjustWnd(_listClient, configCali, _caliFunction, _caliSelectDev, new MultimeterImp(configCali), _caliOnline, this);
-            _manual_caliAccuWnd = new Manual_CaliAccuWnd();
+            _manual_caliAccuWnd = new Manual_CaliAccuWnd(_listClient, configCali, _caliFunction, _caliSelectDev, new MultimeterImp(configCali), this);
             _AutoWnd.Show();
             _manual_EquipAdjustWnd.Show();
             _manual_caliAccuWnd.Show();

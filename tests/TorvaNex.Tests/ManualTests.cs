@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -74,6 +75,95 @@ namespace TorvaNex.Tests
                 Assert.Equal(sheet.LastRowNum - 1, text.Split(new[] { "(Not adjusted)" }, StringSplitOptions.None).Length - 1);
                 File.Delete(xlsx);
                 File.Delete(pdf);
+            }
+        }
+        /// <summary>Sets the DA coefficients of one key of a channel on the bench, as another client would.</summary>
+        private static void PresetKB(PageFixture f, int devId, int xwj, int chl, CailEnum.StepADType stepAD, int range, int k)
+        {
+            CailBox box = f.Bench.Clients[0].LookForBox(Common.DevType.type.AD422, devId).Single(x => x.xwjID == xwj);
+            box.GetChlKBValue(chl).GetKB((byte)CailEnum.StepType(stepAD), range, 0).lDA_K = k;
+            Assert.True(f.Other.QccupyXwjChl(box, chl, true) && f.Other.ChlStartCali(box, chl));
+            Assert.True(f.Other.SetBoxCaliDatKBa(box, chl, stepAD, 0, (byte)range));
+            Assert.True(f.Other.QccupyXwjChl(box, chl, false));
+        }
+
+        /// <summary>Puts out row <paramref name="row"/>, reads the meter and judges it; the point afterwards.</summary>
+        private static CaliGridDate RunPoint(PageFixture f, TaskPage.Manual_CaliAccuWnd page, int row)
+        {
+            DataGridView grid = (DataGridView)f.Control("dataGridViewAccu");
+            grid.CurrentCell = grid.Rows[row].Cells[0];
+            ((Button)f.Control("btnStart")).PerformClick();
+            ((Button)f.Control("btnGet")).PerformClick();
+            ((Button)f.Control("btnFill")).PerformClick();
+            return page.ListPoint[row];
+        }
+
+        [Fact]
+        public void ManualAccuracyJudgesPointsOfCcAndCvChannelsAndStopReleasesTheChannel()
+        {
+            // Tolerance 10 ‰ of the range: the bench's own errors pass on the high ranges.
+            using (PageFixture f = new PageFixture(c => c.currentPrecisRange = c.voltagePrecisRange = 10))
+            {
+                ((RadioButton)f.Control("rbManualCaliAccu")).Checked = true;
+                TaskPage.Manual_CaliAccuWnd page = (TaskPage.Manual_CaliAccuWnd)f.Page.Manual_CaliAccuWnd;
+                PresetKB(f, 1, 4, 1, CailEnum.StepADType.CC1_DA, 2, 1100000);
+                f.Click(f.Node("127.0.0.2", "CC 4", "CH1"));
+                Assert.All(page.ListPoint, p => Assert.Equal((byte)CaliType.eStepType.CC1, p.byCaliType));
+                int pass = page.ListPoint.FindIndex(p => p.nRangeIndex == 1 && Math.Abs(p.SetValue - 0.7) < 1e-9);
+                int fail = page.ListPoint.FindIndex(p => p.nRangeIndex == 2 && Math.Abs(p.SetValue - 7) < 1e-9);
+                Assert.False(RunPoint(f, page, pass).bError);
+                Assert.True(RunPoint(f, page, fail).bError);
+
+                PresetKB(f, 2, 2, 1, CailEnum.StepADType.CV1_DA, 0, 1100000);
+                f.Click(f.Node("127.0.0.3", "CV 2", "CH2"));
+                Assert.All(page.ListPoint, p => Assert.Equal((byte)CaliType.eStepType.CV1, p.byCaliType));
+                Assert.False(RunPoint(f, page, page.ListPoint.FindIndex(p => Math.Abs(p.SetValue - 3.5) < 1e-9)).bError);
+                f.Click(f.Node("127.0.0.3", "CV 2", "CH1"));
+                Assert.True(RunPoint(f, page, page.ListPoint.FindIndex(p => Math.Abs(p.SetValue - 3.5) < 1e-9)).bError);
+
+                DataGridView grid = (DataGridView)f.Control("dataGridViewAccu");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                ((Button)f.Control("btnStart")).PerformClick();
+                CailBox cv = f.Bench.Clients[0].LookForBox(Common.DevType.type.AD422, 2).Single(x => x.xwjID == 2);
+                Assert.True(f.Other.QueryDevOccupied(cv.dev));
+                Assert.Contains("2_1", cv.dev.OccupiedChl);
+                f.Control("txtMult").Text = "";
+                List<string> refused = new List<string>();
+                UiDriver.WhenOpen(m => m is NWControl.frmMessageBox, m => { refused.Add(string.Join("|", UiDriver.All(m).Select(c => c.Text))); m.DialogResult = DialogResult.OK; });
+                ((Button)f.Control("btnFill")).PerformClick();
+                Assert.Contains(Common.Resource.Resource.MultimeterValue + Common.Resource.Resource.cannotBeEmpty, refused.Single());
+                ((Button)f.Control("btnStop")).PerformClick();
+                Assert.True(f.Other.QueryDevOccupied(cv.dev));
+                Assert.DoesNotContain("2_1", cv.dev.OccupiedChl);
+            }
+        }
+
+        [Fact]
+        public void AccuracyPointsFollowTheSettingsForTheBoxAndAreJudgedInPerMilleOfTheRange()
+        {
+            using (BenchFixture bench = new BenchFixture())
+            {
+                CailBox cc = bench.Clients[0].LookForBox(Common.DevType.type.AD422, 1).Single(x => x.xwjID == 4);
+                CaliSystemConfig config = new CaliSystemConfig { precisionSelectType = CailEnum.SelectType.Custom };
+                config.listPrecisionPointCustom.AddRange(new[]
+                {
+                    new PrecisionPoint { IsSelect = true, CaliStepType = CaliType.eStepType.直流电流基本误差, nRangeID = 2, dProportion = 50 },
+                    new PrecisionPoint { IsSelect = false, CaliStepType = CaliType.eStepType.直流电流基本误差, nRangeID = 1, dProportion = 50 },
+                    new PrecisionPoint { IsSelect = true, CaliStepType = CaliType.eStepType.直流电压基本误差, nRangeID = 1, dProportion = 50 },
+                    new PrecisionPoint { IsSelect = true, CaliStepType = CaliType.eStepType.直流电流基本误差, nRangeID = 5, dProportion = 50 },
+                });
+                CaliGridDate point = TaskPage.Manual_CaliAccuWnd.GetAccuPoints(config, new CaliChannel(cc, 1)).Single();
+                Assert.Equal(0.5, point.SetValue, 9);
+                Assert.Equal(1, point.nRangeIndex);
+
+                config.PrecTypeSel.bCC = false;
+                Assert.Empty(TaskPage.Manual_CaliAccuWnd.GetAccuPoints(config, new CaliChannel(cc, 1)));
+
+                // 0.05 ‰ of the 1 A range is 50 µA.
+                point.MeterValue = 0.50004;
+                Assert.True(TaskPage.Manual_CaliAccuWnd.Judge(config, point));
+                point.MeterValue = 0.50006;
+                Assert.False(TaskPage.Manual_CaliAccuWnd.Judge(config, point));
             }
         }
     }

@@ -30,7 +30,17 @@ namespace Common.Cail
 
         public static string Text(this type t)
         {
-            return t.ToString();
+            switch (t)
+            {
+                case type.RowType: return Resource.Resource.type;
+                case type.Range: return Resource.Resource.range;
+                case type.Theors: return Resource.Resource.Settings;
+                case type.Display: return Resource.Resource.DisplayValue;
+                case type.Metered: return Resource.Resource.MultimeterValue;
+                case type.Channel: return Resource.Resource.chlID;
+                case type.LAHW: return Resource.Resource.BoxID;
+                default: return t.ToString();
+            }
         }
 
         public static int Width(this type t)

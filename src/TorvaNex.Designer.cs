@@ -21,6 +21,9 @@ namespace TorvaNex
             this.menuSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSkin = new System.Windows.Forms.ToolStripMenuItem();
             this.menuCaliConfig = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuReportTemplate = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStandardSource = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLabConfig = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlMain = new NWControl.NwPanel();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
@@ -45,6 +48,9 @@ namespace TorvaNex
             // 
             this.menuSettings.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuCaliConfig,
+            this.menuLabConfig,
+            this.menuStandardSource,
+            this.menuReportTemplate,
             this.menuSkin});
             this.menuSettings.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.menuSettings.Name = "menuSettings";
@@ -64,6 +70,27 @@ namespace TorvaNex
             this.menuCaliConfig.Size = new System.Drawing.Size(200, 22);
             this.menuCaliConfig.Text = "Calibration config";
             this.menuCaliConfig.Click += new System.EventHandler(this.menuCaliConfig_Click);
+            // 
+            // menuReportTemplate
+            // 
+            this.menuReportTemplate.Name = "menuReportTemplate";
+            this.menuReportTemplate.Size = new System.Drawing.Size(200, 22);
+            this.menuReportTemplate.Text = "Report template";
+            this.menuReportTemplate.Click += new System.EventHandler(this.menuReportTemplate_Click);
+            // 
+            // menuStandardSource
+            // 
+            this.menuStandardSource.Name = "menuStandardSource";
+            this.menuStandardSource.Size = new System.Drawing.Size(200, 22);
+            this.menuStandardSource.Text = "Select standard source";
+            this.menuStandardSource.Click += new System.EventHandler(this.menuStandardSource_Click);
+            // 
+            // menuLabConfig
+            // 
+            this.menuLabConfig.Name = "menuLabConfig";
+            this.menuLabConfig.Size = new System.Drawing.Size(200, 22);
+            this.menuLabConfig.Text = "Laboratory config";
+            this.menuLabConfig.Click += new System.EventHandler(this.menuLabConfig_Click);
             // 
             // pnlMain
             // 
@@ -98,6 +125,9 @@ namespace TorvaNex
         private System.Windows.Forms.ToolStripMenuItem menuSettings;
         private System.Windows.Forms.ToolStripMenuItem menuSkin;
         private System.Windows.Forms.ToolStripMenuItem menuCaliConfig;
+        private System.Windows.Forms.ToolStripMenuItem menuReportTemplate;
+        private System.Windows.Forms.ToolStripMenuItem menuStandardSource;
+        private System.Windows.Forms.ToolStripMenuItem menuLabConfig;
         private NWControl.NwPanel pnlMain;
     }
 }

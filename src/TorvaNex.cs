@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Common;
 using Common.Cail;
 using NWControl;
@@ -43,6 +44,46 @@ namespace TorvaNex
             using (Config.CaliConfigWnd wnd = new Config.CaliConfigWnd(_configCali, _taskPage.CaliSelectDev))
             {
                 wnd.ShowDialog(this);
+            }
+        }
+
+        private void menuLabConfig_Click(object sender, EventArgs e)
+        {
+            using (Laboratory.config.LabConfigWnd wnd = new Laboratory.config.LabConfigWnd(_configCali))
+            {
+                wnd.ShowDialog(this);
+            }
+        }
+
+        /// <summary>The standards for the main box of the device tree; the choice goes to the output log.</summary>
+        private void menuStandardSource_Click(object sender, EventArgs e)
+        {
+            CailBox mainBox, auxBox;
+            _taskPage.CaliSelectDev.GetBoxRangeValue(out mainBox, out auxBox);
+            if (mainBox == null)
+            {
+                frmMessageBox.Show(Common.Resource.Resource.NotFoundCaliDev, Common.Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
+            using (Laboratory.SelectStandardSourceWnd wnd = new Laboratory.SelectStandardSourceWnd(_configCali) { box = mainBox, listResisMeterInfo = _configCali.listResisMeterInfo })
+            {
+                if (wnd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                {
+                    _taskPage.SendTip(Common.Log.Leaver.Info, string.Format("{0}: {1} {2}; {3} {4}", mainBox, Common.Resource.Resource.Multimeter, wnd.meterCalInfo.SerialNumber,
+                        Common.Resource.Resource.Shunt, string.Join(", ", wnd.dicResisCalInfo.Select(r => (r.Key + 1) + ": " + r.Value.AssetNumber))));
+                }
+            }
+        }
+
+        private void menuReportTemplate_Click(object sender, EventArgs e)
+        {
+            using (CExportModelConfigWnd wnd = new CExportModelConfigWnd { ExperTemplInfo = _configCali.ExperTemplInfo })
+            {
+                if (wnd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                {
+                    _configCali.ExperTemplInfo = wnd.ExperTemplInfo;
+                    _configCali.Save();
+                }
             }
         }
 

@@ -286,10 +286,10 @@ namespace TorvaNex.Laboratory
                 // The due date is read from the device's first calibration record. A date with no
                 // time of day parses to midnight, so the due day itself already counts as expired.
                 // An unparsable string throws and is reported by the catch.
-                DateTime calDueDateMeter = DateTime.Parse(_digitalMeterDevInfo.lCalInfo[0].DueDate);//今日超过到期日
+                DateTime calDueDateMeter = DateTime.Parse(_meterCalInfo.DueDate);//今日超过到期日
                 if (calculateDay > calDueDateMeter)
                 {
-                    NWControl.frmMessageBox.Show(string.Format(Common.Resource.Resource2.selStandardSourceErrTipFormat1, _digitalMeterDevInfo.lCalInfo[0].Model, _digitalMeterDevInfo.lCalInfo[0].SerialNumber), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    NWControl.frmMessageBox.Show(string.Format(Common.Resource.Resource2.selStandardSourceErrTipFormat1, _meterCalInfo.Model, _meterCalInfo.SerialNumber), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 foreach (var item in _dicResisCalInfo)

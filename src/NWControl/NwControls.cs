@@ -25,6 +25,15 @@ namespace NWControl
 
     public class NwLabel : Label
     {
+        /// <summary>
+        /// A clipped label keeps at least one line of its font: the designers size labels for a
+        /// 9-pt Windows font, and mono draws nothing of an ellipsis label that is too low for its text.
+        /// </summary>
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            if (AutoEllipsis && Height < Font.Height + 2) Height = Font.Height + 2;
+            base.OnSizeChanged(e);
+        }
     }
 
     /// <summary>Flat check box; <see cref="SelectColor"/> fills the box when it is checked.</summary>

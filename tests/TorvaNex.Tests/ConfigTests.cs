@@ -110,7 +110,7 @@ namespace TorvaNex.Tests
                 ConfigFixture.Field<ComboBox>(page, "cmbTempTypeSelect").SelectedIndex = 2;
                 ConfigFixture.Field<TextBox>(page, "txtvoltagePrecisRange").Text = "";
                 Assert.Contains(Resource.AccuracyJudgmentTextBoxCannotBeEmpty, f.SaveRefused());
-                Assert.Equal(0.05, CaliSystemConfig.Load().voltagePrecisRange);
+                Assert.Equal(0.5, CaliSystemConfig.Load().voltagePrecisRange);
 
                 ConfigFixture.Field<TextBox>(page, "txtvoltagePrecisRange").Text = "0.2";
                 Assert.True(f.Wnd.SaveAll());

@@ -144,7 +144,7 @@ namespace TorvaNex.Tests
             using (BenchFixture bench = new BenchFixture())
             {
                 CailBox cc = bench.Clients[0].LookForBox(Common.DevType.type.AD422, 1).Single(x => x.xwjID == 4);
-                CaliSystemConfig config = new CaliSystemConfig { precisionSelectType = CailEnum.SelectType.Custom };
+                CaliSystemConfig config = new CaliSystemConfig { precisionSelectType = CailEnum.SelectType.Custom, currentPrecisRange = 0.05 };
                 config.listPrecisionPointCustom.AddRange(new[]
                 {
                     new PrecisionPoint { IsSelect = true, CaliStepType = CaliType.eStepType.直流电流基本误差, nRangeID = 2, dProportion = 50 },

@@ -330,5 +330,35 @@ namespace Common.Cail
             T value;
             return Enum.TryParse(text, out value) && Enum.IsDefined(typeof(T), value) ? value : unknown;
         }
+        /// <summary>The direction in which the accuracy points of a check run.</summary>
+        public enum CheckCycle : byte
+        {
+            PositiveToZeroVolt,
+            ZeroToNegativeVolt,
+            PositiveToZeroCurr,
+            ZeroToNegativeCurr,
+        }
+
+        /// <summary>The TUR (test uncertainty ratio) the standards must reach (two spellings each).</summary>
+        public enum eTUR
+        {
+            TUR4 = 0,
+            Tur4 = 0,
+            TUR3 = 1,
+            Tur3 = 1,
+            NoTURuncertainty = 2,
+            NoTURNouncertainty = 3,
+            Custom = 4,
+            Tur_Custom = 4,
+        }
+
+        /// <summary>The acceptance limit (guard band) of a result.</summary>
+        public enum eAcceptanceLimit
+        {
+            M0,
+            M1,
+            M2PerCent,
+            Custom,
+        }
     }
 }

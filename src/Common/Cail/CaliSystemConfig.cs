@@ -29,9 +29,9 @@ namespace Common.Cail
         public List<ResisMeterInfo> listResisMeterInfo = new List<ResisMeterInfo>();
         /// <summary>Current ranges (1-based) that the manual adjustment adjusts beyond the first.</summary>
         public List<int> listEquipAdjustNeedCaliRange = new List<int> { 1, 2, 3, 4, 5, 6, 7, 8 };
-        /// <summary>Accuracy class of the current and voltage checks, in % of range.</summary>
-        public double currentPrecisRange = 0.05;
-        public double voltagePrecisRange = 0.05;
+        /// <summary>Accuracy the device reaches in the current and voltage checks, in ‰ of the range.</summary>
+        public double currentPrecisRange = 0.5;
+        public double voltagePrecisRange = 0.5;
 
         /// <summary>The new box model (CaliXwjBox, XwjHelper) instead of the old one.</summary>
         public bool IsNewCali;
@@ -137,6 +137,9 @@ namespace Common.Cail
         public int nStability = 3;
         public int nStabilityInterval = 50;
         public int RetryTestTimes = 1;
+
+        /// <summary>The report template of the calibration certificates.</summary>
+        public ExperTemplInfo_C ExperTemplInfo;
 
         public static string FilePath()
         {

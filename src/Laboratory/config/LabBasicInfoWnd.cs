@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using NWControl;
 using Common.Log;
-using Common.Config;
 using Common.Resource;
 using Common.Cail;
 

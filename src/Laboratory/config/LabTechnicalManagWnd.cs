@@ -334,17 +334,16 @@ namespace TorvaNex.Laboratory.config
             }
             if (_resisMeterInfo.bResisMeter)
             {
-                // The comparison is made on SerialNumber, not AssetNumber. A true result means the
-                // given string is already used by a record of this instrument. The match is exact
-                // and case-sensitive.
-                if (_resisMeterInfo.digitalMeterDevInfo.lCalInfo.Where(f => f.SerialNumber == str).Count() > 0)
+                // A true result means the given asset number is already used by a record of this
+                // instrument. The match is exact and case-sensitive.
+                if (_resisMeterInfo.digitalMeterDevInfo.lCalInfo.Where(f => f.AssetNumber == str).Count() > 0)
                 {
                     return true;
                 }
             }
             else
             {
-                if (_resisMeterInfo.resisDevInfo.lCalInfo.Where(f => f.SerialNumber == str).Count() > 0)
+                if (_resisMeterInfo.resisDevInfo.lCalInfo.Where(f => f.AssetNumber == str).Count() > 0)
                 {
                     return true;
                 }

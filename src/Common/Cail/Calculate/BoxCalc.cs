@@ -14,6 +14,12 @@ namespace Common.Cail.Calculate
             return box.VoltRange;
         }
 
+        /// <summary>The highest voltage range of the box in V.</summary>
+        public static double GetBoxMaxVoltRangeVal(CailBox box)
+        {
+            return box.VoltRange;
+        }
+
         /// <summary>The charge current range <paramref name="index"/> (0-based) in A; -1 for the highest.</summary>
         public static double GetBoxCurrRangeVal(CailBox box, int index)
         {

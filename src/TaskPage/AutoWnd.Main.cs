@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
@@ -28,6 +29,9 @@ namespace TorvaNex.TaskPage
         private AutoLineInfo _autoLineInfo;
         private string _ERPToken = string.Empty;
         private bool _isQuality;
+        private CaliSelectDev _caliSelectDev;
+        private ManualEquipAdjust _manualEquipAdjust;
+        private MultimeterImp _multimeter;
 
         /// <summary>A result text for the page's result box.</summary>
         public event Action<Leaver, string> actTxtResultsEvent;
@@ -90,16 +94,65 @@ namespace TorvaNex.TaskPage
             StartThread();
         }
 
-        /// <summary>
-        /// The automatic calibration run. Its engine is not part of this program yet: the run only
-        /// reports that, and ends.
-        /// </summary>
+        /// <summary>The device tree, the channel commands and the output log the runs work through.</summary>
+        public void SetDevices(List<Network.Client> listClient, CaliFunction caliFunction, CaliSelectDev caliSelectDev, ITipLog logInfo)
+        {
+            _caliSelectDev = caliSelectDev;
+            _manualEquipAdjust = new ManualEquipAdjust(listClient, _configCali, caliFunction, logInfo);
+            _multimeter = new MultimeterImp(_configCali);
+        }
+
+        /// <summary>The ticked channels (or those of the production line's run) of the chosen type, on the meter of the device tree; ends with a summary.</summary>
         private void StartAutoThread()
         {
-            actTxtResultsEvent?.Invoke(Leaver.Error, _caliType + ": automatic calibration is not available");
-            if (_autoLineInfo != null)
+            try
             {
-                actAutoLineEnd?.Invoke();
+                Common.FunctionalFormula.CrossThreadAccess.ControlInvoke(this, () => _caliSelectDev.Init());
+                List<CaliChannel> chls = _autoLineInfo != null
+                    ? _caliSelectDev.GetlistCaliChl(_autoLineInfo.listChannel, _autoLineInfo.caliMainAuxChl)
+                    : _caliSelectDev.GetlistCaliChl();
+                if (!_multimeter.Connect(_caliSelectDev.GetMultiBox())) throw new Exception(Common.Resource.Resource.NoDirectConnMulti);
+                Func<CaliGridDate, double> read = point =>
+                {
+                    _multimeter.Config(point.caliChl, point.nRangeIndex, point.byCaliType, false, 0);
+                    _multimeter.StartMeasurement();
+                    return _multimeter.GetMultValues(point.byCaliType);
+                };
+                NwDataGridView grid;
+                List<CaliGridDate> list;
+                switch (_caliType)
+                {
+                    case CailEnum.AutoCaliType.CaliFacility:
+                        grid = dataGridViewEquipAdjust;
+                        list = _autoEquipAdjust.listCaliGridDate;
+                        _autoEquipAdjust.Run(_configCali, chls, _manualEquipAdjust, read, () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
+                        break;
+                    case CailEnum.AutoCaliType.CaliAccuracy3:
+                    case CailEnum.AutoCaliType.CaliAccuracy7:
+                        bool three = _caliType == CailEnum.AutoCaliType.CaliAccuracy3;
+                        grid = three ? dataGridViewCaliAccu : dataGridViewCaliAccu2;
+                        list = three ? _autoCaliAccu.listCaliGridDate : _autoCaliAccu.listSecondCaliGridDate;
+                        _autoCaliAccu.Run(_configCali, chls, chl => Manual_CaliAccuWnd.GetAccuPoints(_configCali, chl), three, _manualEquipAdjust, read, Manual_CaliAccuWnd.Judge,
+                            () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
+                        break;
+                    default:
+                        throw new Exception(_caliType + ": " + Common.Resource.Resource.NotSupport);
+                }
+                int failed = list.Count(p => p.bError);
+                actTxtResultsEvent?.Invoke(failed == 0 ? Leaver.Info : Leaver.Error, string.Format("{0}: {1} OK, {2} {3}", _caliType, list.Count - failed, failed, Common.Resource.Resource.failed));
+            }
+            catch (Exception ex)
+            {
+                LogNC.LogErr("AutoWnd StartAutoThread Exception:" + ex.ToString());
+                actTxtResultsEvent?.Invoke(Leaver.Error, ex.Message);
+            }
+            finally
+            {
+                _multimeter?.Stop();
+                if (_autoLineInfo != null)
+                {
+                    actAutoLineEnd?.Invoke();
+                }
             }
         }
     }

@@ -27,6 +27,8 @@ namespace Bench
         public Dictionary<int, int> ZeroPoint = new Dictionary<int, int>();
         public double Output;
         public bool OutputOn;
+        /// <summary>The channel reports a hardware fault and puts nothing out.</summary>
+        public bool Faulty;
     }
 
     public class BenchBox
@@ -114,6 +116,10 @@ namespace Bench
                     foreach (int c in (b["occupied"] as JArray ?? new JArray()).Select(t => (int)t))
                     {
                         box.Channels[c - 1].Owner = "another client";
+                    }
+                    foreach (int c in (b["faulty"] as JArray ?? new JArray()).Select(t => (int)t))
+                    {
+                        box.Channels[c - 1].Faulty = true;
                     }
                     middle.Boxes.Add(box);
                 }
@@ -442,7 +448,7 @@ namespace Bench
                         // Puts out the set value through the channel's DA coefficients of that key:
                         // out = gain * (set * K / 1e6 + B / 1e6) + offset.
                         BenchChannel c = Channel(req);
-                        string err = CheckWritable(c, owner);
+                        string err = CheckWritable(c, owner) ?? (c.Faulty ? "channel " + c.Id + " reports a hardware fault" : null);
                         if (err != null) return Fail(err);
                         int[] kb;
                         if (!c.KB.TryGetValue((string)req["key"], out kb)) kb = new[] { 1000000, 0 };

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Common;
 using Common.Cail;
 using Common.Resource;
@@ -48,17 +49,141 @@ namespace NwCaliEx.BLL
         }
     }
 
-    /// <summary>The points of the automatic equipment adjustment.</summary>
+    /// <summary>
+    /// The automatic equipment adjustment: for each channel, each step type of its box, each range
+    /// the settings adjust and each segment, the low and the high point are put out and read on
+    /// the meter, and K and B are worked out and written (the manual adjustment's classes).
+    /// </summary>
     public class AutoEquipAdjust
     {
         public List<CaliGridDate> listCaliGridDate = new List<CaliGridDate>();
+
+        /// <summary>The low and high points of the channel's segments, as the settings ask for.</summary>
+        public static List<ManualEquipAdjustData> GetAdjustData(CaliSystemConfig config, CaliChannel chl)
+        {
+            List<ManualEquipAdjustData> list = new List<ManualEquipAdjustData>();
+            CailBox box = chl.Box;
+            List<KeyValuePair<byte, int>> typeRanges = new List<KeyValuePair<byte, int>>();
+            if (box.boxType != CailEnum.BoxType.CV && box.boxType != CailEnum.BoxType.Aux && box.boxType != CailEnum.BoxType.Tool && box.boxType != CailEnum.BoxType.Unknow)
+            {
+                foreach (int range in box.CCRangeHigh.Keys.Where(r => config.listEquipAdjustNeedCaliRange.Contains(r + 1)).OrderBy(r => r))
+                    typeRanges.Add(new KeyValuePair<byte, int>((byte)CaliType.eStepType.CC1, range));
+            }
+            if (box.boxType != CailEnum.BoxType.CC && box.boxType != CailEnum.BoxType.Aux && box.boxType != CailEnum.BoxType.Tool && box.boxType != CailEnum.BoxType.Unknow && box.VoltRange > 0)
+            {
+                typeRanges.Add(new KeyValuePair<byte, int>((byte)CaliType.eStepType.CV1, 0));
+            }
+            foreach (KeyValuePair<byte, int> typeRange in typeRanges)
+            {
+                List<CaliSegmParamValue> segms = new List<CaliSegmParamValue>();
+                if (!new CaliPeriod().GetAdjustSegm(config, box, typeRange.Value, typeRange.Key, ref segms)) continue;
+                foreach (CaliSegmParamValue segm in segms)
+                {
+                    list.Add(new ManualEquipAdjustData
+                    {
+                        lowCaliDate = CaliCallMethod.GetInitCaliDate(chl, null, null, typeRange.Value, segm.SegmID - 1, typeRange.Key, CailEnum.PointLoc.First, segm.Low),
+                        highCaliDate = CaliCallMethod.GetInitCaliDate(chl, null, null, typeRange.Value, segm.SegmID - 1, typeRange.Key, CailEnum.PointLoc.Second, segm.High),
+                    });
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Adjusts every segment of <paramref name="chls"/>; <paramref name="readMeter"/> reads the
+        /// meter for a point put out. A segment that fails (a faulty channel, no reading) is marked
+        /// in error with the reason; <paramref name="update"/> runs after each row.
+        /// </summary>
+        public void Run(CaliSystemConfig config, List<CaliChannel> chls, ManualEquipAdjust adjust, Func<CaliGridDate, double> readMeter, Action update)
+        {
+            foreach (CaliChannel chl in chls)
+            {
+                try
+                {
+                    foreach (ManualEquipAdjustData data in GetAdjustData(config, chl))
+                    {
+                        listCaliGridDate.Add(data.lowCaliDate);
+                        listCaliGridDate.Add(data.highCaliDate);
+                        try
+                        {
+                            string err = string.Empty;
+                            if (!adjust.RunLow(data, ref err)) throw new Exception(err);
+                            data.lowCaliDate.MeterValue = readMeter(data.lowCaliDate);
+                            if (!adjust.RunHigh(data, ref err)) throw new Exception(err);
+                            data.highCaliDate.MeterValue = readMeter(data.highCaliDate);
+                            adjust.CalculateKB(data);
+                        }
+                        catch (Exception ex)
+                        {
+                            data.lowCaliDate.bError = data.highCaliDate.bError = true;
+                            data.lowCaliDate.strErr = data.highCaliDate.strErr = ex.Message;
+                        }
+                        update?.Invoke();
+                    }
+                }
+                finally
+                {
+                    adjust.Stop(chl);
+                }
+            }
+        }
     }
 
-    /// <summary>The points of the automatic accuracy check (first and second pass).</summary>
+    /// <summary>
+    /// The automatic accuracy check: each accuracy point of the settings for each channel's box is
+    /// put out, read on the meter and judged against the tolerance; the 3-point check takes the
+    /// lowest, a middle and the highest point of each type and range, the 7-point check all of them.
+    /// </summary>
     public class AutoCaliAccu
     {
         public List<CaliGridDate> listCaliGridDate = new List<CaliGridDate>();
         public List<CaliGridDate> listSecondCaliGridDate = new List<CaliGridDate>();
+
+        /// <summary>The points of a 3-point check: per type and range, the lowest, a middle and the highest value.</summary>
+        public static List<CaliGridDate> ThreePoints(List<CaliGridDate> points)
+        {
+            List<CaliGridDate> list = new List<CaliGridDate>();
+            foreach (var group in points.Where(p => p.SetValue > 0).GroupBy(p => new { p.byCaliType, p.nRangeIndex }))
+            {
+                List<CaliGridDate> sorted = group.OrderBy(p => p.SetValue).ToList();
+                list.AddRange(new[] { sorted.First(), sorted[sorted.Count / 2], sorted.Last() }.Distinct());
+            }
+            return list;
+        }
+
+        /// <summary>Checks the points of <paramref name="chls"/> (<paramref name="getPoints"/>) into the first or the second grid.</summary>
+        public void Run(CaliSystemConfig config, List<CaliChannel> chls, Func<CaliChannel, List<CaliGridDate>> getPoints, bool threePoints, ManualEquipAdjust adjust, Func<CaliGridDate, double> readMeter, Func<CaliSystemConfig, CaliGridDate, bool> judge, Action update)
+        {
+            List<CaliGridDate> grid = threePoints ? listCaliGridDate : listSecondCaliGridDate;
+            foreach (CaliChannel chl in chls)
+            {
+                try
+                {
+                    List<CaliGridDate> points = getPoints(chl);
+                    foreach (CaliGridDate point in threePoints ? ThreePoints(points) : points)
+                    {
+                        grid.Add(point);
+                        try
+                        {
+                            string err = string.Empty;
+                            if (!adjust.RunLow(new ManualEquipAdjustData { lowCaliDate = point, highCaliDate = point }, ref err)) throw new Exception(err);
+                            point.MeterValue = readMeter(point);
+                            judge(config, point);
+                        }
+                        catch (Exception ex)
+                        {
+                            point.bError = true;
+                            point.strErr = ex.Message;
+                        }
+                        update?.Invoke();
+                    }
+                }
+                finally
+                {
+                    adjust.Stop(chl);
+                }
+            }
+        }
     }
 
     /// <summary>The points of the wire-sequence (line) test.</summary>

@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Common.Cail;
+using NwCaliEx.BLL;
+using Xunit;
+
+namespace TorvaNex.Tests
+{
+    /// <summary>The automatic runs of the task page's auto window, on ticked channels of the bench.</summary>
+    public class AutoTests
+    {
+        /// <summary>Ticks the channels, picks the mode and runs it to its end; the rows of the mode's grid.</summary>
+        private static List<CaliGridDate> Run(PageFixture f, string mode, string grid, params TreeNode[] chls)
+        {
+            foreach (TreeNode chl in chls) chl.Checked = true;
+            ((RadioButton)f.Control(mode)).Checked = true;
+            ((Button)f.Control("btnStart")).PerformClick();
+            TaskPage.AutoWnd auto = f.Page.AutoWnd;
+            Assert.True(UiDriver.WaitFor(() => auto.threadRun != null && !auto.threadRun.IsAlive));
+            Application.DoEvents();
+            List<CaliGridDate> rows = ((System.Collections.IDictionary)auto.GetType().GetField("_dicGridData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(auto))
+                [f.Control(grid)] as List<CaliGridDate>;
+            Assert.Equal(rows.Count, ((DataGridView)f.Control(grid)).RowCount);
+            return rows;
+        }
+
+        [Fact]
+        public void AutoAdjustmentWritesKBForEverySegmentAndMarksAFaultyChannel()
+        {
+            using (PageFixture f = new PageFixture(c => c.listEquipAdjustNeedCaliRange = new List<int> { 2 }))
+            {
+                // Main 1 (127.0.0.3): current range 2 and the voltage range, one segment each, low
+                // and high point: 4 rows a channel; the bench reports CH4 faulty.
+                List<CaliGridDate> rows = Run(f, "rbAutoEquipAdjust", "dataGridViewEquipAdjust", f.Node("127.0.0.3", "Main 1", "CH1"), f.Node("127.0.0.3", "Main 1", "CH4"));
+                Assert.Equal(8, rows.Count);
+                Assert.All(rows.Where(r => r.ChlID == 1), r => Assert.False(r.bError, r.strErr));
+                Assert.All(rows.Where(r => r.ChlID == 4), r => Assert.True(r.bError));
+
+                // After the adjustment the channel puts out what it is set to: the accuracy check passes.
+                f.Node("127.0.0.3", "Main 1", "CH4").Checked = false;
+                List<CaliGridDate> accu = Run(f, "rbAutoCaliAccu", "dataGridViewCaliAccu", f.Node("127.0.0.3", "Main 1", "CH1"));
+                List<CaliGridDate> adjusted = accu.Where(r => r.nRangeIndex == 1 && r.byCaliType == (byte)CaliType.eStepType.CC1 || r.byCaliType == (byte)CaliType.eStepType.CV1).ToList();
+                Assert.Equal(6, adjusted.Count);
+                Assert.All(adjusted, r => Assert.False(r.bError, r.strErr));
+
+                ((RadioButton)f.Control("rbAutoEquipAdjust")).Checked = true;
+                f.Page.AutoWnd.ClearHistory();
+                Application.DoEvents();
+                Assert.Empty(rows);
+                Assert.Equal(0, ((DataGridView)f.Control("dataGridViewEquipAdjust")).RowCount);
+            }
+        }
+
+        [Fact]
+        public void ThreePointCheckTakesTheLowestAMiddleAndTheHighestPointOfEachRange()
+        {
+            List<CaliGridDate> points = new[] { 0.7, 0.2, 0.45, 1.0, 0.07 }.Select(v => new CaliGridDate { byCaliType = 17, nRangeIndex = 0, SetValue = v })
+                .Concat(new[] { new CaliGridDate { byCaliType = 17, nRangeIndex = 0, SetValue = -0.5 } }).ToList();
+            Assert.Equal(new[] { 0.07, 0.45, 1.0 }, AutoCaliAccu.ThreePoints(points).Select(p => p.SetValue));
+        }
+    }
+}

@@ -21,6 +21,7 @@ namespace TorvaNex
             this.menuSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSkin = new System.Windows.Forms.ToolStripMenuItem();
             this.menuCaliConfig = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRepeatability = new System.Windows.Forms.ToolStripMenuItem();
             this.menuReportTemplate = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStandardSource = new System.Windows.Forms.ToolStripMenuItem();
             this.menuLabConfig = new System.Windows.Forms.ToolStripMenuItem();
@@ -51,6 +52,7 @@ namespace TorvaNex
             this.menuLabConfig,
             this.menuStandardSource,
             this.menuReportTemplate,
+            this.menuRepeatability,
             this.menuSkin});
             this.menuSettings.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.menuSettings.Name = "menuSettings";
@@ -70,6 +72,13 @@ namespace TorvaNex
             this.menuCaliConfig.Size = new System.Drawing.Size(200, 22);
             this.menuCaliConfig.Text = "Calibration config";
             this.menuCaliConfig.Click += new System.EventHandler(this.menuCaliConfig_Click);
+            // 
+            // menuRepeatability
+            // 
+            this.menuRepeatability.Name = "menuRepeatability";
+            this.menuRepeatability.Size = new System.Drawing.Size(200, 22);
+            this.menuRepeatability.Text = "Repeatability config";
+            this.menuRepeatability.Click += new System.EventHandler(this.menuRepeatability_Click);
             // 
             // menuReportTemplate
             // 
@@ -125,6 +134,7 @@ namespace TorvaNex
         private System.Windows.Forms.ToolStripMenuItem menuSettings;
         private System.Windows.Forms.ToolStripMenuItem menuSkin;
         private System.Windows.Forms.ToolStripMenuItem menuCaliConfig;
+        private System.Windows.Forms.ToolStripMenuItem menuRepeatability;
         private System.Windows.Forms.ToolStripMenuItem menuReportTemplate;
         private System.Windows.Forms.ToolStripMenuItem menuStandardSource;
         private System.Windows.Forms.ToolStripMenuItem menuLabConfig;

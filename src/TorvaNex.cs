@@ -87,6 +87,18 @@ namespace TorvaNex
             }
         }
 
+        /// <summary>The repeatability measurement: types, ranges and sample count into the settings, channels kept by the dialog.</summary>
+        private void menuRepeatability_Click(object sender, EventArgs e)
+        {
+            using (SELRONIX.AClassConfig wnd = new SELRONIX.AClassConfig(_configCali, _taskPage.ListClient))
+            {
+                if (wnd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                {
+                    _configCali.Save();
+                }
+            }
+        }
+
         private void menuSkin_Click(object sender, EventArgs e)
         {
             using (CustomizeSkinWnd wnd = new CustomizeSkinWnd())

@@ -105,6 +105,7 @@ namespace NWControl
 
     public class NwTreeView : TreeView
     {
+        public Color SelectColor { get; set; }
     }
 
     public class NwTabControl : TabControl

@@ -30,6 +30,9 @@ namespace TorvaNex.TaskPage
         private readonly CaliFunction _modifyBoxInfo;
         private readonly CaliSelectDev _caliSelectDev;
 
+        /// <summary>The BTS servers' connections, for the settings windows.</summary>
+        public List<Client> ListClient { get { return _listClient; } }
+
         /// <summary>The device tree, for the settings windows.</summary>
         public CaliSelectDev CaliSelectDev { get { return _caliSelectDev; } }
         // New box model.
@@ -69,7 +72,7 @@ namespace TorvaNex.TaskPage
             this.TopLevel = false;
             this.Dock = DockStyle.Fill;
             _caliSelectDev = new CaliSelectDev(tvBox, configCali, _listClient);
-            _updateTreeViewBox = UpdateTree;
+            _updateTreeViewBox = new CaliMethodsEx.UpdateTreeViewBox(_listClient, tvBox, configCali, this);
 
             _AutoWnd = new AutoWnd(configCali);
             _AutoWnd.actTxtResultsEvent += _AutoWnd_actTxtResultsEvent;

@@ -59,5 +59,35 @@ namespace TorvaNex.Tests
                 .Concat(new[] { new CaliGridDate { byCaliType = 17, nRangeIndex = 0, SetValue = -0.5 } }).ToList();
             Assert.Equal(new[] { 0.07, 0.45, 1.0 }, AutoCaliAccu.ThreePoints(points).Select(p => p.SetValue));
         }
+        [Fact]
+        public void RepeatabilityConfigKeepsTypesRangesCountAndChannelsAndRefusesNoType()
+        {
+            using (PageFixture f = new PageFixture())
+            using (SELRONIX.AClassConfig wnd = new SELRONIX.AClassConfig(f.Bench.Config, f.Bench.Clients))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                TreeView tree = ConfigFixture.Field<TreeView>(wnd, "tvAClassBox");
+                Assert.Equal(new[] { "Main 1", "Aux 3" }, tree.Nodes["127.0.0.3"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                tree.Nodes["127.0.0.3"].Nodes["1"].Nodes["4"].Checked = true;
+                foreach (string name in new[] { "ckbCCsel", "ckbDCsel", "ckbCVsel", "ckbDVsel", "ckbStyeFollow", "ckbAux", "ckbNCVsel", "ckbNDVsel" })
+                    ConfigFixture.Field<CheckBox>(wnd, name).Checked = false;
+                UiDriver.Answer(DialogResult.OK);
+                wnd.GetType().GetMethod("btnOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(wnd, new object[] { wnd, System.EventArgs.Empty });
+                Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
+
+                ConfigFixture.Field<CheckBox>(wnd, "ckbCVsel").Checked = true;
+                ConfigFixture.Field<CheckBox>(wnd, "ckbRangFollow").Checked = false;
+                for (int r = 1; r <= 8; r++) ConfigFixture.Field<CheckBox>(wnd, "ckbRang" + r).Checked = r == 2;
+                ConfigFixture.Field<TextBox>(wnd, "txtTimes").Text = "5";
+                wnd.GetType().GetMethod("btnOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(wnd, new object[] { wnd, System.EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal(5, f.Bench.Config.nRepetition);
+                Assert.Equal(new[] { 2 }, f.Bench.Config.listCaliAccuNeedCaliRange);
+                Assert.True(f.Bench.Config.PrecTypeSel.bCV);
+                Assert.False(f.Bench.Config.PrecTypeSel.bCC);
+                Assert.Equal("127.0.0.3-1-4", wnd.GetSelectChannel().Single().ToString());
+            }
+        }
     }
 }

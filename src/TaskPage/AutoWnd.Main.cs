@@ -32,6 +32,7 @@ namespace TorvaNex.TaskPage
         private CaliSelectDev _caliSelectDev;
         private ManualEquipAdjust _manualEquipAdjust;
         private MultimeterImp _multimeter;
+        private CaliFunction _caliFunction;
 
         /// <summary>A result text for the page's result box.</summary>
         public event Action<Leaver, string> actTxtResultsEvent;
@@ -98,6 +99,7 @@ namespace TorvaNex.TaskPage
         public void SetDevices(List<Network.Client> listClient, CaliFunction caliFunction, CaliSelectDev caliSelectDev, ITipLog logInfo)
         {
             _caliSelectDev = caliSelectDev;
+            _caliFunction = caliFunction;
             _manualEquipAdjust = new ManualEquipAdjust(listClient, _configCali, caliFunction, logInfo);
             _multimeter = new MultimeterImp(_configCali);
         }
@@ -111,7 +113,8 @@ namespace TorvaNex.TaskPage
                 List<CaliChannel> chls = _autoLineInfo != null
                     ? _caliSelectDev.GetlistCaliChl(_autoLineInfo.listChannel, _autoLineInfo.caliMainAuxChl)
                     : _caliSelectDev.GetlistCaliChl();
-                if (!_multimeter.Connect(_caliSelectDev.GetMultiBox())) throw new Exception(Common.Resource.Resource.NoDirectConnMulti);
+                bool line = _caliType == CailEnum.AutoCaliType.CaliLine8 || _caliType == CailEnum.AutoCaliType.CaliLine9;
+                if (!line && !_multimeter.Connect(_caliSelectDev.GetMultiBox())) throw new Exception(Common.Resource.Resource.NoDirectConnMulti);
                 Func<CaliGridDate, double> read = point =>
                 {
                     _multimeter.Config(point.caliChl, point.nRangeIndex, point.byCaliType, false, 0);
@@ -136,7 +139,11 @@ namespace TorvaNex.TaskPage
                             () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
                         break;
                     default:
-                        throw new Exception(_caliType + ": " + Common.Resource.Resource.NotSupport);
+                        bool test2 = _caliType == CailEnum.AutoCaliType.CaliLine9;
+                        grid = test2 ? dataGridViewLineSequence2 : dataGridViewLineSequence;
+                        list = test2 ? _lineSequence2.listCaliGridDate : _lineSequence.listCaliGridDate;
+                        (test2 ? _lineSequence2 : _lineSequence).Run(_configCali, chls, _caliFunction, test2, () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
+                        break;
                 }
                 int failed = list.Count(p => p.bError);
                 actTxtResultsEvent?.Invoke(failed == 0 ? Leaver.Info : Leaver.Error, string.Format("{0}: {1} OK, {2} {3}", _caliType, list.Count - failed, failed, Common.Resource.Resource.failed));

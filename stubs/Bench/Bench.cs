@@ -29,6 +29,12 @@ namespace Bench
         public bool OutputOn;
         /// <summary>The channel reports a hardware fault and puts nothing out.</summary>
         public bool Faulty;
+        /// <summary>
+        /// The cell on the channel: 3.6 V behind 0.1 Ω of wires. The output is a current (CC key)
+        /// or a voltage with a current limit (CV key).
+        /// </summary>
+        public bool VoltageMode;
+        public double Limit;
     }
 
     public class BenchBox
@@ -121,6 +127,7 @@ namespace Bench
                     {
                         box.Channels[c - 1].Faulty = true;
                     }
+
                     middle.Boxes.Add(box);
                 }
                 _middles.Add(middle);
@@ -455,8 +462,22 @@ namespace Bench
                         double set = (double)req["value"];
                         c.Output = c.Gain * (set * kb[0] / 1e6 + kb[1] / 1e6) + c.Offset;
                         c.OutputOn = true;
+                        c.VoltageMode = ((string)req["key"]).StartsWith("CV");
+                        c.Limit = (double?)req["limit"] ?? double.MaxValue;
                         _meterChannel = c;
                         return Ok();
+                    }
+                case "sample":
+                    {
+                        // What the channel itself measures on its cell.
+                        BenchChannel c = Channel(req);
+                        double current = 0;
+                        if (c.OutputOn)
+                        {
+                            current = c.VoltageMode ? Math.Max(-c.Limit, Math.Min(c.Limit, (c.Output - 3.6) / 0.1)) : c.Output;
+                        }
+                        double voltage = 3.6 + current * 0.1;
+                        return Ok(new JObject { ["current"] = current, ["voltage"] = voltage });
                     }
                 case "stop":
                     foreach (BenchChannel c in Channels(req)) c.OutputOn = false;

@@ -89,5 +89,48 @@ namespace TorvaNex.Tests
                 Assert.Equal("127.0.0.3-1-4", wnd.GetSelectChannel().Single().ToString());
             }
         }
+        [Fact]
+        public void LineSequenceTestsPassAWellChannelAndFailAFaultyOne()
+        {
+            using (PageFixture f = new PageFixture())
+            {
+                foreach (string mode in new[] { "rbAutoLineSequence", "rbAutoLineSequence2" })
+                {
+                    string grid = mode == "rbAutoLineSequence" ? "dataGridViewLineSequence" : "dataGridViewLineSequence2";
+                    List<CaliGridDate> rows = Run(f, mode, grid, f.Node("127.0.0.3", "Main 1", "CH1"), f.Node("127.0.0.3", "Main 1", "CH4"));
+                    Assert.False(rows.Single(r => r.ChlID == 1).bError, rows.Single(r => r.ChlID == 1).strErr);
+                    Assert.True(rows.Single(r => r.ChlID == 4).bError);
+                }
+            }
+        }
+
+        [Fact]
+        public void LineSequenceJudgesCurrentLoopVoltageAndVoltageLimits()
+        {
+            CaliSystemConfig config = new CaliSystemConfig();
+            Assert.Equal("", LineSequence.JudgeTest1(config, 1, 1.02, 0.1));
+            Assert.NotEqual("", LineSequence.JudgeTest1(config, 1, 0.9, 0.1));
+            Assert.NotEqual("", LineSequence.JudgeTest1(config, 1, 1, 0.6));
+            Assert.Equal("", LineSequence.JudgeTest2(config, 3.61, 0.1));
+            Assert.NotEqual("", LineSequence.JudgeTest2(config, 4.6, 0.1));
+            Assert.NotEqual("", LineSequence.JudgeTest2(config, 4.2, 0));
+        }
+
+        [Fact]
+        public void AutoLineRunsTheChosenTestOnItsChannelsAndEnds()
+        {
+            using (PageFixture f = new PageFixture())
+            {
+                CailBox main = ((CaliChlNode)f.Node("127.0.0.3", "Main 1", "CH1")).caliChl.Box;
+                bool ended = false;
+                f.Page.AutoWnd.actAutoLineEnd += () => ended = true;
+                AutoLineInfo line = new AutoLineInfo { caliType = CailEnum.AutoCaliType.CaliLine8, caliMainAuxChl = 1 };
+                line.listChannel.Add(new Common.Channel { RealChlID = main.LogicStart + 1, DevUid = new CaliChannel(main, 1).DevUid });
+                f.Page.AutoWnd.AutoStart(line);
+                Assert.True(UiDriver.WaitFor(() => ended));
+                Application.DoEvents();
+                Assert.Equal(1, ((DataGridView)f.Control("dataGridViewLineSequence")).RowCount);
+            }
+        }
     }
 }

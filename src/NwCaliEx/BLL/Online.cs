@@ -4,6 +4,7 @@ using System.Linq;
 using Common;
 using Common.Cail;
 using Common.Resource;
+using Newtonsoft.Json.Linq;
 
 namespace NwCaliEx.BLL
 {
@@ -186,9 +187,87 @@ namespace NwCaliEx.BLL
         }
     }
 
-    /// <summary>The points of the wire-sequence (line) test.</summary>
+    /// <summary>
+    /// The wire-sequence (line) tests, on the channel's own measurements. Test 1 puts out a share
+    /// of the highest current range and wants that current back and a loop voltage between the
+    /// protection limits; test 2 puts out the set voltage with the set current as its limit and
+    /// wants a voltage within the range limits (times the limit scale) and the limit current, and,
+    /// where the settings ask, a voltage within the CC limits at the set current.
+    /// </summary>
     public class LineSequence
     {
         public List<CaliGridDate> listCaliGridDate = new List<CaliGridDate>();
+
+        /// <summary>Test 1: the current (A) and loop voltage (V) a channel measured with and without <paramref name="set"/>.</summary>
+        public static string JudgeTest1(CaliSystemConfig config, double set, double current, double loopVoltage)
+        {
+            if (Math.Abs(current - set) > Math.Abs(set) * config.SeqCurrJudgePerc2 / 100) return string.Format("I {0:G6} A ≠ {1:G6} A", current, set);
+            if (loopVoltage < config.ProtVoltMin2 || loopVoltage > config.ProtVoltMax2) return string.Format("ΔU {0:G6} V ∉ [{1:G6}, {2:G6}]", loopVoltage, config.ProtVoltMin2, config.ProtVoltMax2);
+            return string.Empty;
+        }
+
+        /// <summary>Test 2: the voltage and current measured at the set voltage with the set current as limit.</summary>
+        public static string JudgeTest2(CaliSystemConfig config, double voltage, double current)
+        {
+            double low = config.WireSeqLowRangeLimitValue * config.WireSeqLimitScale, high = config.WireSeqHighRangeLimitValue * config.WireSeqLimitScale;
+            if (voltage < low || voltage > high) return string.Format("U {0:G6} V ∉ [{1:G6}, {2:G6}]", voltage, low, high);
+            if (Math.Abs(Math.Abs(current) - config.WireSeqCurSetValue) > config.WireSeqCurSetValue * config.Seq2CurrJudgePerc / 100) return string.Format("I {0:G6} A ≠ {1:G6} A", current, config.WireSeqCurSetValue);
+            return string.Empty;
+        }
+
+        /// <summary>Runs test 1 or 2 on each channel: one row a channel, in error with the reason where it fails.</summary>
+        public void Run(CaliSystemConfig config, List<CaliChannel> chls, CaliFunction caliFunction, bool test2, Action update)
+        {
+            foreach (CaliChannel chl in chls)
+            {
+                CailBox box = chl.Box;
+                double set = test2 ? config.WireSeqVoltSetValue : Common.Cail.Calculate.BoxCalc.GetBoxCurrRangeVal(box, -1) * config.WireSeqOutPutCurrPerc2 / 100;
+                byte type = (byte)(test2 ? CaliType.eStepType.CV1 : CaliType.eStepType.CC1);
+                CaliGridDate row = CaliCallMethod.GetInitCaliDate(chl, null, null, test2 ? 0 : box.CurrRangeNum - 1, 0, type, CailEnum.PointLoc.First, set);
+                listCaliGridDate.Add(row);
+                try
+                {
+                    if (!caliFunction.QccupyXwjChl(box, chl.ChlID, true) || !caliFunction.ChlStartCali(box, chl.ChlID)) throw new Exception(string.Format(Common.Resource.Resource1.ChlFailedOccupyEndAdjustment, chl.ChlID));
+                    Func<string, double, double, JObject> output = (key, value, limit) => caliFunction.Send(box.dev, box.DevID, chl.xwjID, "output", new JObject { ["chl"] = chl.ChlID, ["key"] = key, ["value"] = value, ["limit"] = limit });
+                    Func<JObject> sample = () => caliFunction.Send(box.dev, box.DevID, chl.xwjID, "sample", new JObject { ["chl"] = chl.ChlID });
+                    row.StartTime = DateTime.Now;
+                    if (!test2)
+                    {
+                        double idle = (double)sample()["voltage"];
+                        output(CaliFunction.KBKey(CailEnum.StepADType.CC1_DA, row.nRangeIndex, 0), set, double.MaxValue);
+                        JObject measured = sample();
+                        row.MeterValue = (double)measured["current"];
+                        row.ShowValue = (double)measured["voltage"] - idle;
+                        row.strErr = JudgeTest1(config, set, row.MeterValue, row.ShowValue);
+                    }
+                    else
+                    {
+                        output(CaliFunction.KBKey(CailEnum.StepADType.CV1_DA, 0, 0), set, config.WireSeqCurSetValue);
+                        JObject measured = sample();
+                        row.MeterValue = (double)measured["voltage"];
+                        row.strErr = JudgeTest2(config, row.MeterValue, (double)measured["current"]);
+                        if (row.strErr.Length == 0 && config.CheckWireSeqTestByCC)
+                        {
+                            output(CaliFunction.KBKey(CailEnum.StepADType.CC1_DA, 0, 0), config.WireSeqCurSetValue, double.MaxValue);
+                            double voltage = (double)sample()["voltage"];
+                            if (voltage < config.WireSeq2LowRangeLimitValueCC || voltage > config.WireSeq2HighRangeLimitValueCC) row.strErr = string.Format("CC U {0:G6} V ∉ [{1:G6}, {2:G6}]", voltage, config.WireSeq2LowRangeLimitValueCC, config.WireSeq2HighRangeLimitValueCC);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    row.strErr = ex.Message;
+                }
+                finally
+                {
+                    row.bError = row.strErr.Length > 0;
+                    row.EndTime = DateTime.Now;
+                    caliFunction.Send(box.dev, box.DevID, chl.xwjID, "stop", new JObject { ["chl"] = chl.ChlID });
+                    caliFunction.ChlEndCali(box, chl.ChlID);
+                    caliFunction.QccupyXwjChl(box, chl.ChlID, false);
+                }
+                update?.Invoke();
+            }
+        }
     }
 }

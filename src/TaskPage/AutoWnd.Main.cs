@@ -121,6 +121,11 @@ namespace TorvaNex.TaskPage
                     _multimeter.StartMeasurement();
                     return _multimeter.GetMultValues(point.byCaliType);
                 };
+                Func<CaliGridDate, double> readOwn = point =>
+                {
+                    Newtonsoft.Json.Linq.JObject sample = _caliFunction.Send(point.caliChl.Box.dev, point.caliChl.Box.DevID, point.caliChl.xwjID, "sample", new Newtonsoft.Json.Linq.JObject { ["chl"] = point.caliChl.ChlID });
+                    return (double)sample[CaliType.GetMultType(point.byCaliType) == CailEnum.MultType.Current ? "current" : "voltage"];
+                };
                 NwDataGridView grid;
                 List<CaliGridDate> list;
                 switch (_caliType)
@@ -135,7 +140,7 @@ namespace TorvaNex.TaskPage
                         bool three = _caliType == CailEnum.AutoCaliType.CaliAccuracy3;
                         grid = three ? dataGridViewCaliAccu : dataGridViewCaliAccu2;
                         list = three ? _autoCaliAccu.listCaliGridDate : _autoCaliAccu.listSecondCaliGridDate;
-                        _autoCaliAccu.Run(_configCali, chls, chl => Manual_CaliAccuWnd.GetAccuPoints(_configCali, chl), three, _manualEquipAdjust, read, Manual_CaliAccuWnd.Judge,
+                        _autoCaliAccu.Run(_configCali, chls, chl => Manual_CaliAccuWnd.GetAccuPoints(_configCali, chl), three, _manualEquipAdjust, read, readOwn, Manual_CaliAccuWnd.Judge,
                             () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
                         break;
                     default:

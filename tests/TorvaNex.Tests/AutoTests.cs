@@ -43,6 +43,8 @@ namespace TorvaNex.Tests
                 List<CaliGridDate> adjusted = accu.Where(r => r.nRangeIndex == 1 && r.byCaliType == (byte)CaliType.eStepType.CC1 || r.byCaliType == (byte)CaliType.eStepType.CV1).ToList();
                 Assert.Equal(6, adjusted.Count);
                 Assert.All(adjusted, r => Assert.False(r.bError, r.strErr));
+                List<CaliGridDate> seven = Run(f, "rbAutoCaliAccu2", "dataGridViewCaliAccu2");
+                Assert.True(seven.Count > accu.Count);
 
                 ((RadioButton)f.Control("rbAutoEquipAdjust")).Checked = true;
                 f.Page.AutoWnd.ClearHistory();

@@ -152,8 +152,12 @@ namespace NwCaliEx.BLL
             return list;
         }
 
-        /// <summary>Checks the points of <paramref name="chls"/> (<paramref name="getPoints"/>) into the first or the second grid.</summary>
-        public void Run(CaliSystemConfig config, List<CaliChannel> chls, Func<CaliChannel, List<CaliGridDate>> getPoints, bool threePoints, ManualEquipAdjust adjust, Func<CaliGridDate, double> readMeter, Func<CaliSystemConfig, CaliGridDate, bool> judge, Action update)
+        /// <summary>
+        /// Checks the points of <paramref name="chls"/> (<paramref name="getPoints"/>) into the first
+        /// or the second grid: the meter reading against the set value, and the channel's own
+        /// reading (<paramref name="readOwn"/>) against the meter, each within the tolerance.
+        /// </summary>
+        public void Run(CaliSystemConfig config, List<CaliChannel> chls, Func<CaliChannel, List<CaliGridDate>> getPoints, bool threePoints, ManualEquipAdjust adjust, Func<CaliGridDate, double> readMeter, Func<CaliGridDate, double> readOwn, Func<CaliSystemConfig, CaliGridDate, bool> judge, Action update)
         {
             List<CaliGridDate> grid = threePoints ? listCaliGridDate : listSecondCaliGridDate;
             foreach (CaliChannel chl in chls)
@@ -169,7 +173,13 @@ namespace NwCaliEx.BLL
                             string err = string.Empty;
                             if (!adjust.RunLow(new ManualEquipAdjustData { lowCaliDate = point, highCaliDate = point }, ref err)) throw new Exception(err);
                             point.MeterValue = readMeter(point);
-                            judge(config, point);
+                            point.ShowValue = readOwn(point);
+                            CaliGridDate own = new CaliGridDate { byCaliType = point.byCaliType, nRangeVal = point.nRangeVal, SetValue = point.MeterValue, MeterValue = point.ShowValue };
+                            if (judge(config, point) && !judge(config, own))
+                            {
+                                point.bError = true;
+                                point.strErr = own.strErr;
+                            }
                         }
                         catch (Exception ex)
                         {

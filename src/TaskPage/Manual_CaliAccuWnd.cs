@@ -113,8 +113,8 @@ namespace TorvaNex.TaskPage
         public static List<CaliGridDate> GetAccuPoints(CaliSystemConfig config, CaliChannel chl)
         {
             CailBox box = chl.Box;
-            bool checkCurrent = box.boxType != CailEnum.BoxType.CV && box.boxType != CailEnum.BoxType.Aux && box.boxType != CailEnum.BoxType.Tool && box.boxType != CailEnum.BoxType.Unknow;
-            bool checkVoltage = box.boxType != CailEnum.BoxType.CC && box.boxType != CailEnum.BoxType.Aux && box.boxType != CailEnum.BoxType.Tool && box.boxType != CailEnum.BoxType.Unknow;
+            bool checkCurrent = Common.Cail.Calculate.BoxCalc.OutputsCurrent(box);
+            bool checkVoltage = Common.Cail.Calculate.BoxCalc.OutputsVoltage(box);
             CaliPrecType types = config.PrecTypeSel ?? new CaliPrecType();
             BoxRangeValueClass ranges = new BoxRangeValueClass(box, null);
             List<PrecisionPoint> points;

@@ -141,6 +141,9 @@ namespace Common.Cail
         /// <summary>The report template of the calibration certificates.</summary>
         public ExperTemplInfo_C ExperTemplInfo;
 
+        /// <summary>How saved settings are read: lists and objects replace the defaults.</summary>
+        public static readonly JsonSerializerSettings ReadSettings = new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace };
+
         public static string FilePath()
         {
             return Path.Combine(BTS.ConfigDir(), FileName);
@@ -154,8 +157,7 @@ namespace Common.Cail
             {
                 if (File.Exists(path))
                 {
-                    CaliSystemConfig config = JsonConvert.DeserializeObject<CaliSystemConfig>(File.ReadAllText(path, Encoding.UTF8),
-                        new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
+                    CaliSystemConfig config = JsonConvert.DeserializeObject<CaliSystemConfig>(File.ReadAllText(path, Encoding.UTF8), ReadSettings);
                     if (config != null)
                     {
                         return config;

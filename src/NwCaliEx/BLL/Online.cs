@@ -65,12 +65,12 @@ namespace NwCaliEx.BLL
             List<ManualEquipAdjustData> list = new List<ManualEquipAdjustData>();
             CailBox box = chl.Box;
             List<KeyValuePair<byte, int>> typeRanges = new List<KeyValuePair<byte, int>>();
-            if (box.boxType != CailEnum.BoxType.CV && box.boxType != CailEnum.BoxType.Aux && box.boxType != CailEnum.BoxType.Tool && box.boxType != CailEnum.BoxType.Unknow)
+            if (Common.Cail.Calculate.BoxCalc.OutputsCurrent(box))
             {
                 foreach (int range in box.CCRangeHigh.Keys.Where(r => config.listEquipAdjustNeedCaliRange.Contains(r + 1)).OrderBy(r => r))
                     typeRanges.Add(new KeyValuePair<byte, int>((byte)CaliType.eStepType.CC1, range));
             }
-            if (box.boxType != CailEnum.BoxType.CC && box.boxType != CailEnum.BoxType.Aux && box.boxType != CailEnum.BoxType.Tool && box.boxType != CailEnum.BoxType.Unknow && box.VoltRange > 0)
+            if (Common.Cail.Calculate.BoxCalc.OutputsVoltage(box) && box.VoltRange > 0)
             {
                 typeRanges.Add(new KeyValuePair<byte, int>((byte)CaliType.eStepType.CV1, 0));
             }

@@ -32,12 +32,14 @@ namespace NwCaliEx.Models
         }
 
         /// <summary>Runs <paramref name="job"/> on a background thread and reports its end in the output log.</summary>
-        private void StartThread(string what, CaliXwjBox box, Action job)
+        /// <param name="report">The output-log text of the result; by default "box what: succeeded/failed".</param>
+        private void StartThread(string what, CaliXwjBox box, Action job, Func<bool, string> report = null)
         {
             new Thread(() =>
             {
                 bool ok = Try(what, job);
-                _logInfo?.SendTip(ok ? Leaver.Info : Leaver.Error, string.Format("{0} {1}: {2}", box, what, ok ? Common.Resource.Resource.success : Common.Resource.Resource.failed));
+                _logInfo?.SendTip(ok ? Leaver.Info : Leaver.Error, report != null ? report(ok)
+                    : string.Format("{0} {1}: {2}", box, what, ok ? Common.Resource.Resource.success : Common.Resource.Resource.failed));
             }) { IsBackground = true }.Start();
         }
 
@@ -241,15 +243,11 @@ namespace NwCaliEx.Models
         /// <summary>Zero-point calibration of the box's main (0) or auxiliary (2) channels on a background thread.</summary>
         public void StartZeroPointCali(CaliXwjBox box, byte zeroCaliType)
         {
-            new Thread(() =>
+            StartThread("ZeroPointCali", box, () => WithChannels(box, () =>
             {
-                bool ok = Try("ZeroPointCali", () => WithChannels(box, () =>
-                {
-                    JArray ranges = zeroCaliType == 0 ? new JArray(Enumerable.Range(0, Math.Max(1, (int)box.CurrRangeNum))) : new JArray(0);
-                    Send(box, "zeroCali", new JObject { ["chl"] = 0, ["ranges"] = ranges });
-                }));
-                _logInfo?.SendTip(ok ? Leaver.Info : Leaver.Error, ok ? box + ": " + Common.Resource.Resource.queryZeroCaliSuccess : string.Format(Common.Resource.Resource1.startZeroCaliFailTip, box));
-            }) { IsBackground = true }.Start();
+                JArray ranges = zeroCaliType == 0 ? new JArray(Enumerable.Range(0, Math.Max(1, (int)box.CurrRangeNum))) : new JArray(0);
+                Send(box, "zeroCali", new JObject { ["chl"] = 0, ["ranges"] = ranges });
+            }), ok => ok ? box + ": " + Common.Resource.Resource.queryZeroCaliSuccess : string.Format(Common.Resource.Resource1.startZeroCaliFailTip, box));
         }
 
         private static bool Try(string what, Action action)

@@ -14,6 +14,23 @@ namespace Common.Cail.Calculate
             return box.VoltRange;
         }
 
+        /// <summary>Whether the box's channels put out a current (every output box but a CV box).</summary>
+        public static bool OutputsCurrent(CailBox box)
+        {
+            return IsOutputBox(box) && box.boxType != CailEnum.BoxType.CV;
+        }
+
+        /// <summary>Whether the box's channels put out a voltage (every output box but a CC box).</summary>
+        public static bool OutputsVoltage(CailBox box)
+        {
+            return IsOutputBox(box) && box.boxType != CailEnum.BoxType.CC;
+        }
+
+        private static bool IsOutputBox(CailBox box)
+        {
+            return box.boxType != CailEnum.BoxType.Aux && box.boxType != CailEnum.BoxType.Tool && box.boxType != CailEnum.BoxType.Unknow;
+        }
+
         /// <summary>The highest voltage range of the box in V.</summary>
         public static double GetBoxMaxVoltRangeVal(CailBox box)
         {

@@ -25,6 +25,7 @@ namespace TorvaNex
             this.menuReportTemplate = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStandardSource = new System.Windows.Forms.ToolStripMenuItem();
             this.menuLabConfig = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCertificateUpload = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlMain = new NWControl.NwPanel();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
@@ -38,7 +39,8 @@ namespace TorvaNex
             this.menuMain.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.menuMain.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuSettings});
+            this.menuSettings,
+            this.menuCertificateUpload});
             this.menuMain.Location = new System.Drawing.Point(0, 34);
             this.menuMain.Name = "menuMain";
             this.menuMain.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
@@ -101,6 +103,14 @@ namespace TorvaNex
             this.menuLabConfig.Text = "Laboratory config";
             this.menuLabConfig.Click += new System.EventHandler(this.menuLabConfig_Click);
             // 
+            // menuCertificateUpload
+            // 
+            this.menuCertificateUpload.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.menuCertificateUpload.Name = "menuCertificateUpload";
+            this.menuCertificateUpload.Size = new System.Drawing.Size(140, 21);
+            this.menuCertificateUpload.Text = "Upload certificate data";
+            this.menuCertificateUpload.Click += new System.EventHandler(this.menuCertificateUpload_Click);
+            // 
             // pnlMain
             // 
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -138,6 +148,7 @@ namespace TorvaNex
         private System.Windows.Forms.ToolStripMenuItem menuReportTemplate;
         private System.Windows.Forms.ToolStripMenuItem menuStandardSource;
         private System.Windows.Forms.ToolStripMenuItem menuLabConfig;
+        private System.Windows.Forms.ToolStripMenuItem menuCertificateUpload;
         private NWControl.NwPanel pnlMain;
     }
 }

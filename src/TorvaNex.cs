@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Common.Cail;
+using NwCaliEx.BLL;
 using NWControl;
 using TorvaNex.Skin;
 using TorvaNex.TaskPage;
@@ -30,6 +31,17 @@ namespace TorvaNex
             _taskPage = new NwcaliExTaskPage(configCali);
             pnlMain.Controls.Add(_taskPage);
             _taskPage.Show();
+            // The multimeters in use are those of the settings. The login is the one kept in
+            // GetCaliTaskID.ini (token, quality account, departments); with an account but no
+            // token it logs in first.
+            listMultiAsset.Clear();
+            listMultiAsset.AddRange(configCali.listResisMeterInfo.Where(r => r.bResisMeter).SelectMany(r => r.digitalMeterDevInfo.lCalInfo).Select(c => c.AssetNumber).Distinct());
+            if (CaliRTData_Upload.ReadIni_GetCaliTaskID("Token", "").Length == 0 && CaliRTData_Upload.ReadIni_GetCaliTaskID("account", "").Length > 0)
+            {
+                CaliRTData_Upload.Login();
+            }
+            _taskPage.UpdateERPInfo(CaliRTData_Upload.ReadIni_GetCaliTaskID("Token", ""), CaliRTData_Upload.ReadIni_GetCaliTaskID("Quality", "") == "1",
+                CaliRTData_Upload.ReadIni_GetCaliTaskID("Department", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList());
         }
 
         protected override void OnLoad(EventArgs e)
@@ -95,6 +107,35 @@ namespace TorvaNex
                 if (wnd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     _configCali.Save();
+                }
+            }
+        }
+
+        /// <summary>Uploads a certificate data file (.xls) for the main box of the device tree to the laboratory's upload URL.</summary>
+        private void menuCertificateUpload_Click(object sender, EventArgs e)
+        {
+            using (System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog { Filter = "Excel (*.xls;*.xlsx)|*.xls;*.xlsx" })
+            {
+                if (dlg.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                {
+                    return;
+                }
+                CailBox mainBox, auxBox;
+                _taskPage.CaliSelectDev.GetBoxRangeValue(out mainBox, out auxBox);
+                using (SELRONIX.UploadWaitWnd wnd = new SELRONIX.UploadWaitWnd(_configCali, CaliRTData_Upload.ReadIni_GetCaliTaskID("Token", ""), dlg.FileName)
+                {
+                    SvrIP = _configCali.listServerIP.FirstOrDefault(),
+                    ListClient = _taskPage.ListClient,
+                    SerialNumber = mainBox == null ? string.Empty : mainBox.SerialNumber,
+                })
+                {
+                    bool ok = wnd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
+                    if (wnd.strPostFileInfo.Length > 0)
+                    {
+                        _taskPage.SendTip(Common.Log.Leaver.Info, wnd.strLogInfo + ": " + wnd.strPostFileInfo);
+                        frmMessageBox.Show(wnd.strPostFileInfo, ok ? Common.Resource.Resource.tipMsg : Common.Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK,
+                            ok ? System.Windows.Forms.MessageBoxIcon.Information : System.Windows.Forms.MessageBoxIcon.Error);
+                    }
                 }
             }
         }

@@ -27,6 +27,8 @@ namespace Network
 
         public string SvrIP { get; private set; }
         public int Port { get; private set; }
+        /// <summary>The server's software version, known once its middle machines were listed.</summary>
+        public uint SvrVersion { get; private set; }
 
         public Client(string svrIP, int port = DefaultPort)
         {
@@ -86,6 +88,7 @@ namespace Network
             try
             {
                 JObject reply = Request(new JObject { ["cmd"] = "devs" });
+                SvrVersion = (uint?)reply["svrVer"] ?? 0;
                 return reply["devs"].Select(d => new Device
                 {
                     IP = (string)d["ip"],

@@ -439,7 +439,7 @@ namespace TorvaNex.SELRONIX
         {
             try
             {
-                string url = "https://service.example/bts/LanguageSwitch/SaveSwitchLanguageRecord";
+                string url = Common.Helper.WebUrl.Of("https://service.example/bts/LanguageSwitch/SaveSwitchLanguageRecord");
 
                 XWJModifyLangUpload upload = new XWJModifyLangUpload();
                 string guid = (box.UniqueGUID == null) ? "" : BitConverter.ToString(box.UniqueGUID).Replace("-", "");
@@ -605,7 +605,7 @@ namespace TorvaNex.SELRONIX
                 SwaggerLoginType login = new SwaggerLoginType() { account = "<ERP_ACCOUNT>", password = "<ERP_PASSWORD>", systemKey = "<ERP_SYSTEM_KEY>" };
                 string jsonStr = JsonConvert.SerializeObject(login);
 
-                var client = new RestSharp.RestClient("http://erp-api.example:9696/api/Check/Login");
+                var client = new RestSharp.RestClient(Common.Helper.WebUrl.Of("http://erp-api.example:9696/api/Check/Login"));
                 client.Timeout = -1;
                 var request = new RestSharp.RestRequest(RestSharp.Method.POST);
                 request.AddParameter("application/json", jsonStr, RestSharp.ParameterType.RequestBody);
@@ -662,7 +662,7 @@ namespace TorvaNex.SELRONIX
                 upload.guid = (box.UniqueGUID == null) ? "" : BitConverter.ToString(box.UniqueGUID).Replace("-", "");
                 upload.Sn = box.SerialNumber;
 
-                string url2 = "http://erp-api.example:9696/api/Material/BindGuidSn";
+                string url2 = Common.Helper.WebUrl.Of("http://erp-api.example:9696/api/Material/BindGuidSn");
                 var client2 = new RestSharp.RestClient(url2);
                 client2.Timeout = -1;
                 var request2 = new RestSharp.RestRequest(RestSharp.Method.GET);
@@ -759,7 +759,7 @@ namespace TorvaNex.SELRONIX
                 SwaggerUploadType upload = new SwaggerUploadType();
                 string guid = (box.UniqueGUID == null) ? "" : BitConverter.ToString(box.UniqueGUID).Replace("-", "");
                 upload.guid = guid;
-                string url = "http://erp-api.example:9696/api/Material/GetXWJVersion";
+                string url = Common.Helper.WebUrl.Of("http://erp-api.example:9696/api/Material/GetXWJVersion");
                 var client = new RestSharp.RestClient(url);
                 client.Timeout = -1;
                 var request = new RestSharp.RestRequest(RestSharp.Method.GET);

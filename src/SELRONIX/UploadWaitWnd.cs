@@ -151,7 +151,7 @@ namespace TorvaNex.SELRONIX
                 };
                 string res = JsonConvert.SerializeObject(loginBean);
 
-                var client = new RestClient("https://calibration-gateway.example/api/Check/Login");
+                var client = new RestClient(Common.Helper.WebUrl.Of("https://calibration-gateway.example/api/Check/Login"));
                 client.Timeout = -1;
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("Content-Type", "application/json");

@@ -138,7 +138,7 @@ namespace TorvaNex.TaskPage
         {
             // Input counts as scanned only when the key is released within 100 ms of _dt. Anything
             // slower is treated as manual typing and cleared.
-            if ((DateTime.Now.Subtract(_dt)).Milliseconds > 100)
+            if ((DateTime.Now.Subtract(_dt)).TotalMilliseconds > 100)
             {
                 frmMessageBox.Show(Resource.forbidManualInput, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tb.Text = "";
@@ -151,7 +151,7 @@ namespace TorvaNex.TaskPage
             try
             {
 
-                string url = "https://assets-api.example/v3.49.1/AssetsErp/GetAssetsDetail";
+                string url = Common.Helper.WebUrl.Of("https://assets-api.example/v3.49.1/AssetsErp/GetAssetsDetail");
                 string tokenDate = Common.Cali.Encryption.GenerateToken();
                 // Type 1 selects scanner lookup.
                 uint type = 1; //type 1为扫描枪，2代表扫描固定二维码(系统中没有，只是为了方便测试)
@@ -169,6 +169,7 @@ namespace TorvaNex.TaskPage
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 StreamReader sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 string content = sr.ReadToEnd();
+                response.Close();
                 var CaliShuntInfo = JsonConvert.DeserializeObject<GetAssetsByMesReq>(content);
                 if (CaliShuntInfo != null)
                 {
@@ -231,7 +232,7 @@ namespace TorvaNex.TaskPage
                 List<double> ListCurrRange = dicCCRange.Select(p => SystemUnit.ToDisplayValue(p.Value, UnitIndex.BTUnit_A)).ToList();
 
 
-                if (this.dataGridViewMeterAssetInfo.Rows[0].Cells["dgvMeterColEffective"].Value == null || this.dataGridViewMeterAssetInfo.Rows[0].Cells["dgvMeterColEffective"].Value.ToString() == "false")
+                if (this.dataGridViewMeterAssetInfo.Rows[0].Cells["dgvMeterColEffective"].Value == null || this.dataGridViewMeterAssetInfo.Rows[0].Cells["dgvMeterColEffective"].Value.ToString() == "False")
                 {
                     frmMessageBox.Show(Resource.AutoWndTip1, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -247,7 +248,7 @@ namespace TorvaNex.TaskPage
                     // The last grid row is left out of the validity check.
                     if (item.Index < dataGridViewMeterAssetInfo.RowCount - 1)
                     {
-                        if (item.Cells["dgvMeterColEffective"].Value == null || item.Cells["dgvMeterColEffective"].Value.ToString() == "false")
+                        if (item.Cells["dgvMeterColEffective"].Value == null || item.Cells["dgvMeterColEffective"].Value.ToString() == "False")
                         {
                             frmMessageBox.Show(Resource.AutoWndTip5, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return false;
@@ -423,7 +424,7 @@ namespace TorvaNex.TaskPage
                 };
                 string strPostData = JsonConvert.SerializeObject(selronixLoginType);
 
-                string url = "https://gateway.example/api/Check/Login";
+                string url = Common.Helper.WebUrl.Of("https://gateway.example/api/Check/Login");
                 LogNC.LogHit($"ERP登录接口:{url}");
                 var client = new RestClient(url);
                 // A RestSharp timeout of -1 means the login call waits without a limit.
@@ -570,7 +571,7 @@ namespace TorvaNex.TaskPage
                 string strPostData = JsonConvert.SerializeObject(lstDataUpload);
 
                 //发送请求
-                string url = "https://calibration-api.example/calibration/api/Calibration/v3/task_betch";
+                string url = Common.Helper.WebUrl.Of("https://calibration-api.example/calibration/api/Calibration/v3/task_betch");
                 LogNC.LogHit($"获取校准任务接口:{url}\n上传参数为:{strPostData}");
 
 

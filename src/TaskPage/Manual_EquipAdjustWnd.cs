@@ -60,8 +60,8 @@ namespace TorvaNex.TaskPage
 
         #region V1.5.0.9-定时上报实时数据线程
         private System.Timers.Timer _timer;
-        public CaliRTData_Upload _caliRTData_Upload;
-        public CaliKBValue_Upload _caliKBValue_Upload;//V8.0.1.55
+        public CaliRTData_Upload _caliRTData_Upload = new CaliRTData_Upload();
+        public CaliKBValue_Upload _caliKBValue_Upload = new CaliKBValue_Upload();//V8.0.1.55
         private bool _isManualAdjustRun = false;
         #endregion
 
@@ -386,6 +386,7 @@ namespace TorvaNex.TaskPage
                 WebResponse response = request.GetResponse();
                 StreamReader reader = new StreamReader(response.GetResponseStream());
                 string jsonContent = reader.ReadToEnd();
+                response.Close();
                 // v8.0.1.6 [修復]获取万用表的资产时存入基站配置文件的类型采用能兼容多个版本校准仪的，否则反序列化时会出现赋值问题导致后续切换旧版本校准仪时读取资产的指标出现问题。
                 ResisMeterInfo resisMeterInfo = new ResisMeterInfo();
 
@@ -500,7 +501,7 @@ namespace TorvaNex.TaskPage
         {
             try
             {
-                string baseUrl = "https://api.assets.example/v3.49.1/AssetsErp/GetAssetsInfo";
+                string baseUrl = Common.Helper.WebUrl.Of("https://api.assets.example/v3.49.1/AssetsErp/GetAssetsInfo");
 
                 string postData = JsonConvert.SerializeObject(listAssetsNo);
 
@@ -520,6 +521,7 @@ namespace TorvaNex.TaskPage
 
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 string responseContent = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd();
+                response.Close();
                 GetShuntAssetsResponse getShuntAssetsResponse = JsonConvert.DeserializeObject<GetShuntAssetsResponse>(responseContent);
                 if (getShuntAssetsResponse != null)
                 {

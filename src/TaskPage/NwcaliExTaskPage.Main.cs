@@ -87,7 +87,7 @@ namespace TorvaNex.TaskPage
 
             // The tools below exist only for the new box model.
             foreach (ToolStripItem item in new ToolStripItem[] { ToolStripImpedance, ToolStripSetMeter, ToolStripModifyBoxConfig, ToolStripClearEE,
-                ToolStripThermistorTempeTable, ToolStripThermosensitiveTempeTable, ToolStripSerialNumberInput })
+                ToolStripThermistorTempeTable, ToolStripThermosensitiveTempeTable })
             {
                 item.Visible = _isNewCali;
             }
@@ -250,7 +250,31 @@ namespace TorvaNex.TaskPage
 
         private void ToolStripSerialNumberInput_Click(object sender, EventArgs e)
         {
-            if (_isNewCali) NewCali_ToolStripSerialNumberInput_Click(sender, e);
+            if (_isNewCali)
+            {
+                NewCali_ToolStripSerialNumberInput_Click(sender, e);
+                return;
+            }
+            // The boxes of the selected middle machine (or of the selected box's); the language
+            // switch results go to the start check of the manual adjustment.
+            DevNode devNode = (tvBox.SelectedNode is BoxNode ? tvBox.SelectedNode.Parent : tvBox.SelectedNode) as DevNode;
+            if (devNode == null)
+                return;
+            using (SELRONIX.SerialNumberInput wnd = new SELRONIX.SerialNumberInput(_listClient)
+            {
+                IpAddr = devNode.dev.IP,
+                IsQuality = _isQuality,
+                DicXWJWOandLang = _caliOnline.DicXWJWOandLang,
+                _configCali = _configCali,
+            })
+            {
+                wnd._listbox.AddRange(devNode.Nodes.OfType<BoxNode>().Select(n => n.box));
+                if (wnd.ShowDialog() == DialogResult.OK)
+                {
+                    foreach (KeyValuePair<string, bool> result in wnd.DicXWJLangIsTrue)
+                        DicXWJLangIsTrue[result.Key] = result.Value;
+                }
+            }
         }
     }
 }

@@ -81,6 +81,7 @@ namespace Bench
         private TcpListener _server;
         private TcpListener _meter;
         private BenchChannel _meterChannel;
+        private readonly uint _svrVer;
 
         public int Port { get; private set; }
         public int MeterPort { get; private set; }
@@ -88,6 +89,7 @@ namespace Bench
         public BenchServer(string layoutPath)
         {
             JObject layout = JObject.Parse(File.ReadAllText(layoutPath));
+            _svrVer = (uint)layout["svrVer"];
             foreach (JObject m in layout["middleMachines"])
             {
                 BenchMiddle middle = new BenchMiddle { IP = (string)m["ip"], DevID = (int)m["devId"], Guid = (string)m["guid"], Ver = (string)m["ver"] };
@@ -298,6 +300,7 @@ namespace Bench
                 case "devs":
                     return Ok(new JObject
                     {
+                        ["svrVer"] = _svrVer,
                         ["devs"] = new JArray(_middles.Select(m => new JObject { ["ip"] = m.IP, ["devId"] = m.DevID, ["guid"] = m.Guid, ["ver"] = m.Ver }))
                     });
                 case "boxes":

@@ -18,12 +18,21 @@ namespace TorvaNex.Tests
         /// <summary>Commands to the bench on a connection of its own (another client).</summary>
         public CaliFunction Other { get; }
 
-        public PageFixture(Action<CaliSystemConfig> setup = null)
+        /// <param name="mainWindow">The page inside the program's main window rather than on its own.</param>
+        public PageFixture(Action<CaliSystemConfig> setup = null, bool mainWindow = false)
         {
             setup?.Invoke(Bench.Config);
-            Page = new NwcaliExTaskPage(Bench.Config);
-            Host.Controls.Add(Page);
-            Page.Show();
+            if (mainWindow)
+            {
+                Host = new global::TorvaNex.TorvaNex(Bench.Config);
+                Page = UiDriver.All(Host).OfType<NwcaliExTaskPage>().Single();
+            }
+            else
+            {
+                Page = new NwcaliExTaskPage(Bench.Config);
+                Host.Controls.Add(Page);
+                Page.Show();
+            }
             Host.Show();
             Application.DoEvents();
             Tree = (TreeView)Control("tvBox");

@@ -138,6 +138,12 @@ namespace Common.Cail
         public int nStabilityInterval = 50;
         public int RetryTestTimes = 1;
 
+        /// <summary>
+        /// Scheme and host (with port) that the web services' requests go to instead of the ones
+        /// in their addresses (<see cref="Helper.WebUrl"/>); empty: their own.
+        /// </summary>
+        public string ServiceUrl = string.Empty;
+
         /// <summary>The report template of the calibration certificates.</summary>
         public ExperTemplInfo_C ExperTemplInfo;
 
@@ -160,6 +166,7 @@ namespace Common.Cail
                     CaliSystemConfig config = JsonConvert.DeserializeObject<CaliSystemConfig>(File.ReadAllText(path, Encoding.UTF8), ReadSettings);
                     if (config != null)
                     {
+                        Helper.WebUrl.Host = config.ServiceUrl;
                         return config;
                     }
                 }

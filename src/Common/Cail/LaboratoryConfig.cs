@@ -25,8 +25,8 @@ namespace Common.Cail
         public double AcceptanceLimitSetCustom;
         /// <summary>Recheck interval in years.</summary>
         public double RecheckInterval = 1;
-        public string UrlLogin = "http://127.0.0.1/api/Check/Login";
-        public string UrlPostFile = "http://127.0.0.1/api/File/Upload";
+        public string UrlLogin = "http://127.0.0.1:5030/api/Check/Login";
+        public string UrlPostFile = "http://127.0.0.1:5030/api/File/Upload";
         public bool WithACAL;
     }
 }

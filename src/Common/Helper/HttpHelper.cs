@@ -6,10 +6,10 @@ namespace Common.Helper
 {
     public static class HttpHelper
     {
-        /// <summary>Posts <paramref name="body"/> to <paramref name="url"/> and returns the answer's text.</summary>
+        /// <summary>Posts <paramref name="body"/> to <paramref name="url"/> (through <see cref="WebUrl"/>) and returns the answer's text.</summary>
         public static string HttpPostToJsWeb(string url, string body, string contentType)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(WebUrl.Of(url));
             request.Method = "POST";
             request.ContentType = contentType;
             byte[] data = Encoding.UTF8.GetBytes(body);

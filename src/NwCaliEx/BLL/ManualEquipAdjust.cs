@@ -139,20 +139,44 @@ namespace NwCaliEx.BLL
             }
             low.bError = high.bError = false;
             low.EndTime = high.EndTime = DateTime.Now;
-            _caliKBValue_Upload?.AddUploadKBValue(chl, kb);
+            _caliKBValue_Upload?.AddUploadKBValue(chl, stepAD, range, seg, kb);
         }
     }
 
-    /// <summary>K/B values waiting to be uploaded to the task server.</summary>
+    /// <summary>K/B values written by the adjustment, uploaded to the channel's sub-task when logged in.</summary>
     public class CaliKBValue_Upload
     {
-        public readonly List<KeyValuePair<string, KBValue>> listKBValue = new List<KeyValuePair<string, KBValue>>();
+        public const string UrlKBValue = "https://calibration-api.example/calibration/api/Calibration/v3/kb_value";
 
-        public void AddUploadKBValue(CaliChannel chl, KBValue kb)
+        /// <summary>K/B values waiting to be uploaded (each request's body).</summary>
+        public readonly List<object> listKBValue = new List<object>();
+
+        /// <summary>
+        /// Uploads the K/B of a step type, range and segment with the values that could not be
+        /// uploaded before; nothing without a login token.
+        /// </summary>
+        public void AddUploadKBValue(CaliChannel chl, CailEnum.StepADType stepAD, byte range, byte seg, KBValue kb)
         {
+            if (string.IsNullOrWhiteSpace(CaliRTData_Upload.ReadIni_GetCaliTaskID("Token", "")))
+            {
+                return;
+            }
             lock (listKBValue)
             {
-                listKBValue.Add(new KeyValuePair<string, KBValue>(chl.ToString(), kb));
+                listKBValue.Add(new
+                {
+                    sub_task_id = CaliRTData_Upload.SubTaskID(chl.Box, chl.ChlID),
+                    production_code = chl.Box.SerialNumber,
+                    type = stepAD.ToString(),
+                    range,
+                    segment = seg,
+                    da_k = kb.lDA_K,
+                    da_b = kb.lDA_B,
+                    ad_k = kb.lAD_K,
+                    ad_b = kb.lAD_B,
+                });
+                string err;
+                listKBValue.RemoveAll(body => CaliRTData_Upload.Post(UrlKBValue, body, out err));
             }
         }
     }

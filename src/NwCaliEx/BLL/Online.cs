@@ -21,20 +21,61 @@ namespace NwCaliEx.BLL
         /// <summary>Raised with the multimeter assets (by asset number) when they are known.</summary>
         public event Action<Dictionary<string, AssetsDetailModel>> actdicMutiMeterAssetInfo;
 
+        /// <summary>Takes the login; with a token, the multimeters in use are looked up for the windows that show them.</summary>
         public void UpdateERPInfo(string strERPToken, bool isQuality)
         {
             ERPToken = strERPToken ?? string.Empty;
             IsQuality = isQuality;
+            if (ERPToken.Length > 0 && actdicMutiMeterAssetInfo != null)
+            {
+                GetMultiMeterAssetInfo(global::TorvaNex.TorvaNex.listMultiAsset);
+            }
+        }
+
+        /// <summary>
+        /// Looks the multimeters up on the asset service by asset number and raises
+        /// <see cref="actdicMutiMeterAssetInfo"/> with those it knows.
+        /// </summary>
+        public void GetMultiMeterAssetInfo(List<string> listAssetsNo)
+        {
+            Dictionary<string, AssetsDetailModel> dic = new Dictionary<string, AssetsDetailModel>();
+            foreach (string assetsNo in listAssetsNo)
+            {
+                try
+                {
+                    // Type 2: the value is the asset number.
+                    string url = Common.Helper.WebUrl.Of("https://assets-api.example/v3.49.1/AssetsErp/GetAssetsDetail?type=2&value=" + Uri.EscapeDataString(assetsNo));
+                    System.Net.WebRequest request = System.Net.WebRequest.Create(url);
+                    request.Headers["EncryToken"] = Common.Cali.Encryption.GenerateToken();
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(request.GetResponse().GetResponseStream()))
+                    {
+                        GetAssetsByMesReq res = Newtonsoft.Json.JsonConvert.DeserializeObject<GetAssetsByMesReq>(reader.ReadToEnd());
+                        if (res != null && res.Success)
+                        {
+                            dic[res.Data.AssetsNo] = res.Data;
+                        }
+                        else
+                        {
+                            LogNC.LogErr("CaliOnline GetMultiMeterAssetInfo " + assetsNo + ": " + (res == null ? Resource.networkErr : res.ErrorMessage));
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogNC.LogErr("CaliOnline GetMultiMeterAssetInfo " + assetsNo + " Exception:" + ex.Message);
+                }
+            }
+            actdicMutiMeterAssetInfo?.Invoke(dic);
         }
     }
 
     /// <summary>
-    /// Upload of an auxiliary box's zero-point calibration result. It needs the login token of the
-    /// task server; no upload address is configured in this program, so with a token the upload
-    /// is refused with a message too.
+    /// Upload of an auxiliary box's zero-point calibration result to the calibration-task
+    /// service; it needs the login token of <c>GetCaliTaskID.ini</c>.
     /// </summary>
     public static class AuxZeroPointCaliResult_Up
     {
+        public const string UrlZeroPoint = "https://calibration-api.example/calibration/api/Calibration/v3/zero_point_result";
         public static string _strErr = string.Empty;
 
         public static bool ZeroPointCaliResult_Upload(CailBox box)
@@ -44,9 +85,26 @@ namespace NwCaliEx.BLL
                 _strErr = Resource.erpNotLogin;
                 return false;
             }
-            _strErr = string.Format(Resource1.startZeroCaliFailTip, box) + ": no upload address";
-            LogNC.LogWarning("AuxZeroPointCaliResult_Up " + _strErr);
-            return false;
+            long id;
+            return Upload(new
+            {
+                task_id = box.dicCaliTaskID.TryGetValue(string.Format("{0}_{1}", box.dev.IP, box.xwjID), out id) ? id : (long?)null,
+                production_code = box.SerialNumber,
+                low_guid = box.UniqueGUID == null ? "" : BitConverter.ToString(box.UniqueGUID).Replace("-", ""),
+                mid_ip = box.dev.IP,
+                unit_id = box.xwjID,
+                temp_type = box.TempType.ToString(),
+                success = box.IsZeroPointCaliSuccess,
+            });
+        }
+
+        /// <summary>Posts a zero-point result; <see cref="_strErr"/> gets the service's message when it is refused.</summary>
+        public static bool Upload(object body)
+        {
+            string err;
+            bool ok = CaliRTData_Upload.Post(UrlZeroPoint, body, out err);
+            _strErr = ok ? string.Empty : Resource.post + Resource.failed + ": " + err;
+            return ok;
         }
     }
 

@@ -61,6 +61,14 @@ namespace NwCaliEx.Models
             }));
         }
 
+        /// <summary>Whether the box has finished the zero-point calibration it was last asked for.</summary>
+        public bool ZeroPointCaliDone(CaliXwjBox box)
+        {
+            bool done = false;
+            Try("ZeroPointCaliDone", () => done = (bool)_caliFunction.Send(box.Dev, box.Dev.DevID, box.XwjID, "zeroDone")["done"]);
+            return done;
+        }
+
         /// <summary>Writes the measurement settings of a multimeter box (<see cref="CaliXwjBox.XwjMultimeter"/>).</summary>
         public bool SetConfigMultimeterXwjInfo(CaliXwjBox box)
         {
@@ -71,8 +79,8 @@ namespace NwCaliEx.Models
     }
 
     /// <summary>
-    /// The tokens of the web services the user is logged in to. Nothing in the program logs in
-    /// yet, so no token is held and the uploads that need one are skipped.
+    /// The login to the web services, as kept in <c>GetCaliTaskID.ini</c>: its token, and whether
+    /// the account is a quality-inspection one (key Quality = 1).
     /// </summary>
     public class CaliWebManage
     {
@@ -82,20 +90,20 @@ namespace NwCaliEx.Models
             ERP,
         }
 
-        private readonly Dictionary<TokenTypes, string> _tokens = new Dictionary<TokenTypes, string>();
-
-        public bool IsQuality;
+        public bool IsQuality
+        {
+            get { return CaliRTData_Upload.ReadIni_GetCaliTaskID("Quality", "") == "1"; }
+        }
 
         public bool IsLogin
         {
-            get { return _tokens.Values.Any(t => !string.IsNullOrEmpty(t)); }
+            get { return LookToken(TokenTypes.ERP).Length > 0; }
         }
 
-        /// <summary>The token of the service; empty when not logged in to it.</summary>
+        /// <summary>The token of the service; empty when not logged in to it (the MES has no login here).</summary>
         public string LookToken(TokenTypes type)
         {
-            string token;
-            return _tokens.TryGetValue(type, out token) ? token : string.Empty;
+            return type == TokenTypes.ERP ? CaliRTData_Upload.ReadIni_GetCaliTaskID("Token", "").Trim() : string.Empty;
         }
     }
 }

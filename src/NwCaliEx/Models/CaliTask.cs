@@ -57,8 +57,8 @@ namespace NwCaliEx.Models
         }
 
         /// <summary>
-        /// Uploads the auxiliary zero-point result of a thermocouple box; it needs a logged-in
-        /// web service.
+        /// Uploads the auxiliary zero-point result of a thermocouple box once the box has finished
+        /// its calibration (up to 30 s); it needs a logged-in web service.
         /// </summary>
         public bool ZeroPointCaliResult_Upload(CaliXwjBox box, out string errinfo)
         {
@@ -67,8 +67,22 @@ namespace NwCaliEx.Models
                 errinfo = Common.Resource.Resource.erpNotLogin;
                 return false;
             }
-            errinfo = string.Empty;
-            return true;
+            bool done = false;
+            for (DateTime end = DateTime.Now.AddSeconds(30); !done && DateTime.Now < end; System.Threading.Thread.Sleep(100))
+            {
+                done = _caliProcess.CmdManage.ZeroPointCaliDone(box);
+            }
+            bool ok = NwCaliEx.BLL.AuxZeroPointCaliResult_Up.Upload(new
+            {
+                production_code = box.SerialNumber,
+                low_guid = box.GetGuidStr(),
+                mid_ip = box.Dev.IP,
+                unit_id = box.XwjID,
+                temp_type = box.TempRange.TempType.ToString(),
+                success = done,
+            });
+            errinfo = NwCaliEx.BLL.AuxZeroPointCaliResult_Up._strErr;
+            return ok;
         }
     }
 }

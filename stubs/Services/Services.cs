@@ -2,13 +2,12 @@
 // binding, box languages), the asset service, the calibration-task service, the BI service and
 // the certificate upload. One small HTTP server on loopback, not a rebuild of those services.
 // A login hands out a token that the guarded calls must carry (401 without it); what the program
-// sends is kept (Records, and GET /records), and the asset lookups answer from services.json.
+// sends is kept (GET /records lists it), and the asset lookups answer from services.json.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
@@ -32,9 +31,8 @@ namespace Services
         private HttpListener _listener;
         private long _nextTaskId;
 
-        /// <summary>Everything the program sent: {path, body}, oldest first.</summary>
-        public readonly List<JObject> Records = new List<JObject>();
-        public int Port { get; private set; }
+        /// <summary>Everything the program sent: {path, body, time}, oldest first (GET /records).</summary>
+        private readonly List<JObject> _records = new List<JObject>();
 
         public ServiceServer(string dataPath)
         {
@@ -43,49 +41,28 @@ namespace Services
             _nextTaskId = (long)_data["firstTaskId"];
         }
 
-        /// <summary>Listens on 127.0.0.1:<paramref name="port"/> (0: a free port).</summary>
+        /// <summary>Listens on 127.0.0.1:<paramref name="port"/>.</summary>
         public void Start(int port)
         {
-            if (port == 0)
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            Port = port;
             _listener = new HttpListener();
             _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             _listener.Start();
-            new Thread(() =>
+            _listener.BeginGetContext(Accept, null);
+        }
+
+        private void Accept(IAsyncResult ar)
+        {
+            HttpListenerContext ctx;
+            try
             {
-                while (_listener.IsListening)
-                {
-                    try
-                    {
-                        HttpListenerContext ctx = _listener.GetContext();
-                        ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-                    }
-                    catch (Exception) { }
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void Stop()
-        {
-            _listener?.Close();
-        }
-
-        /// <summary>Forgets every token, as when the services' sessions expire.</summary>
-        public void ExpireTokens()
-        {
-            lock (_lock) _tokens.Clear();
-        }
-
-        /// <summary>The kept bodies sent to the calls whose path ends with <paramref name="name"/>.</summary>
-        public List<JToken> Kept(string name)
-        {
-            lock (_lock) return Records.Where(r => ((string)r["path"]).EndsWith(name)).Select(r => r["body"]).ToList();
+                ctx = _listener.EndGetContext(ar);
+            }
+            catch (Exception)
+            {
+                return; // closed
+            }
+            _listener.BeginGetContext(Accept, null);
+            Serve(ctx);
         }
 
         private void Serve(HttpListenerContext ctx)
@@ -133,6 +110,7 @@ namespace Services
                 answer = Encoding.UTF8.GetBytes(new JObject { ["code"] = 500, ["message"] = ex.Message }.ToString());
             }
             ctx.Response.StatusCode = status;
+            ctx.Response.KeepAlive = false;
             ctx.Response.ContentLength64 = answer.Length;
             ctx.Response.OutputStream.Write(answer, 0, answer.Length);
             ctx.Response.Close();
@@ -140,7 +118,7 @@ namespace Services
 
         private void Keep(string path, JToken body)
         {
-            Records.Add(new JObject { ["path"] = path, ["body"] = body, ["time"] = DateTime.Now });
+            _records.Add(new JObject { ["path"] = path, ["body"] = body, ["time"] = DateTime.Now });
         }
 
         private JObject Asset(string key, string value)
@@ -155,7 +133,7 @@ namespace Services
             switch (name)
             {
                 case "records":
-                    return new JArray(Records);
+                    return new JArray(_records);
                 case "Login":
                     {
                         JObject body = JObject.Parse(text);
@@ -225,8 +203,8 @@ namespace Services
                 case "zero_point_result":
                     {
                         JObject body = JObject.Parse(text);
-                        JToken task = body["sub_task_id"] ?? body["task_id"];
-                        if (task != null && !_taskIds.Contains((long)task)) return new JObject { ["success"] = false, ["message"] = "unknown task " + task };
+                        long? task = (long?)body["sub_task_id"] ?? (long?)body["task_id"];
+                        if (task != null && !_taskIds.Contains(task.Value)) return new JObject { ["success"] = false, ["message"] = "unknown task " + task };
                         Keep(req.Url.AbsolutePath, body);
                         return new JObject { ["success"] = true, ["message"] = "ok" };
                     }
@@ -293,8 +271,9 @@ namespace Services
         {
             string data = args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "services.json");
             ServiceServer server = new ServiceServer(data);
-            server.Start(args.Length > 1 ? int.Parse(args[1]) : 5030);
-            Console.WriteLine("services: HTTP on 127.0.0.1:{0}", server.Port);
+            int port = args.Length > 1 ? int.Parse(args[1]) : 5030;
+            server.Start(port);
+            Console.WriteLine("services: HTTP on 127.0.0.1:{0}", port);
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -40,17 +40,6 @@ namespace TorvaNex.Tests
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
         }
 
-        private static List<string> AnswerOK()
-        {
-            List<string> shown = new List<string>();
-            UiDriver.WhenOpen(m => m is NWControl.frmMessageBox, m =>
-            {
-                shown.Add(string.Join("|", UiDriver.All(m).Select(c => c.Text)));
-                m.DialogResult = DialogResult.OK;
-            });
-            return shown;
-        }
-
         [Fact]
         public void LabBasicInfoAndCharacteristicsAreSavedAndBlankValuesAreRefused()
         {
@@ -62,7 +51,7 @@ namespace TorvaNex.Tests
                     Application.DoEvents();
                     TextBox temperature = ConfigFixture.Field<TextBox>(wnd.BasicInfo, "txtTemperature");
                     temperature.Text = "";
-                    List<string> refused = AnswerOK();
+                    List<string> refused = UiDriver.AnswerOK();
                     Assert.False(wnd.SaveAll());
                     Assert.Contains(Resource.BasicInforTemperHumidityNoEmpty, refused.Single());
                     temperature.Text = "21.5";
@@ -71,7 +60,7 @@ namespace TorvaNex.Tests
                     ConfigFixture.Field<RadioButton>(wnd.Oter, "rbTURCustom").Checked = true;
                     TextBox tur = ConfigFixture.Field<TextBox>(wnd.Oter, "txtTURCustom");
                     tur.Text = "";
-                    refused = AnswerOK();
+                    refused = UiDriver.AnswerOK();
                     Assert.False(wnd.SaveAll());
                     Assert.Contains(Resource.TUROrAcceptanceCustomNpeEmpty, refused.Single());
                     Assert.Equal(23, CaliSystemConfig.Load().laboratoryConfig.Temperature);
@@ -126,7 +115,7 @@ namespace TorvaNex.Tests
                         duplicate.funJudgeAssetNumberEvent += s2 => (bool)page.GetType().GetMethod("CaliInfoWnd_funJudgeAssetNumberEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { s2 });
                         duplicate.Show();
                         ConfigFixture.Field<TextBox>(duplicate, "txtAssetNumber").Text = "A-2";
-                        List<string> refused = AnswerOK();
+                        List<string> refused = UiDriver.AnswerOK();
                         Invoke(duplicate, "btnOK_Click");
                         Assert.Contains(Resource.OutsideShuntAssetDupliate, refused.Single());
                     }
@@ -181,13 +170,13 @@ namespace TorvaNex.Tests
                     config.voltagePrecisRange = config.currentPrecisRange = 0.01;
                     meter.SelectedIndex = 0;
                     shunts.Rows[0].Cells[2].Value = "S2(SH)";
-                    List<string> refused = AnswerOK();
+                    List<string> refused = UiDriver.AnswerOK();
                     Invoke(wnd, "btnOK_Click");
                     Assert.Contains(string.Format(Resource2.selStandardSourceErrTipFormat2, "SH", "A-2"), refused.Single());
 
                     shunts.Rows[0].Cells[2].Value = "S1(SH)";
                     string lowTur = tur.Text;
-                    refused = AnswerOK();
+                    refused = UiDriver.AnswerOK();
                     Invoke(wnd, "btnOK_Click");
                     Assert.Contains(Resource2.SmallestTURValuNotGreaterThan.Split('{')[0], refused.Single());
 

@@ -15,7 +15,7 @@ namespace TorvaNex.Tests
     public class ManualTests
     {
         /// <summary>Adjusts the first row (low and high point) of <paramref name="chl"/>, typing the set values as meter readings.</summary>
-        private static void AdjustFirstRow(PageFixture f, TreeNode chl)
+        internal static void AdjustFirstRow(PageFixture f, TreeNode chl)
         {
             f.Click(chl);
             Button start = (Button)f.Control("btnEquipAdjustStart");

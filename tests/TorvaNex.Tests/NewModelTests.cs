@@ -37,18 +37,6 @@ namespace TorvaNex.Tests
             return f.Control("txtOutputLog").Text;
         }
 
-        /// <summary>Answers the next message box with OK and keeps its text.</summary>
-        private static List<string> AnswerOK()
-        {
-            List<string> shown = new List<string>();
-            UiDriver.WhenOpen(m => m is NWControl.frmMessageBox, m =>
-            {
-                shown.Add(string.Join("|", UiDriver.All(m).Select(c => c.Text)));
-                m.DialogResult = DialogResult.OK;
-            });
-            return shown;
-        }
-
         [Fact]
         public void TreeShowsEachBoxUnderItsKindWithItsLayout()
         {
@@ -137,7 +125,7 @@ namespace TorvaNex.Tests
                     DataGridView grid = (DataGridView)w.Controls.Find("dataGridView", true)[0];
                     shown = grid.Rows[0].Cells[1].Value;
                     grid.Rows[0].Cells[1].Value = "abc";
-                    refused = AnswerOK();
+                    refused = UiDriver.AnswerOK();
                     ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
                     grid.Rows[0].Cells[1].Value = "2";
                     ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
@@ -174,7 +162,7 @@ namespace TorvaNex.Tests
                 UiDriver.WhenOpen(w => w is ModifyBoxParam.ModifyMeter, w =>
                 {
                     ConfigFixture.Field<ComboBox>(w, "cmbVoltRange").SelectedIndex = 1;
-                    shown = AnswerOK();
+                    shown = UiDriver.AnswerOK();
                     ConfigFixture.Field<Button>(w, "btnSet").PerformClick();
                 });
                 f.Menu(f.Node("127.0.0.4", Common.Resource.Resource.Multimeter + " 7"), "ToolStripSetMeter");
@@ -195,7 +183,7 @@ namespace TorvaNex.Tests
                     TextBox id = UiDriver.All(w).OfType<boxConfig.Page.BoxIDWnd>().Select(p => ConfigFixture.Field<TextBox>(p, "txtBoxID")).Single();
                     Button modify = ConfigFixture.Field<Button>(w, "btnModify");
                     id.Text = "40";
-                    refused = AnswerOK();
+                    refused = UiDriver.AnswerOK();
                     modify.PerformClick();
                     id.Text = "9";
                     UiDriver.Answer(DialogResult.OK);
@@ -227,13 +215,13 @@ namespace TorvaNex.Tests
                     Button modify = ConfigFixture.Field<Button>(w, "btnModify");
                     first.Text = "SN0041";
                     ConfigFixture.Field<Button>(rows[1], "buttonCopy").PerformClick();
-                    refused = AnswerOK();
+                    refused = UiDriver.AnswerOK();
                     modify.PerformClick();
                     first.Text = "SN-0041";
                     ConfigFixture.Field<Button>(rows[1], "buttonAdd1").PerformClick();
                     ConfigFixture.Field<CheckBox>(rows[1], "abnormalCheckBox").Checked = true;
                     ConfigFixture.Field<TextBox>(rows[1], "abnormalText").Text = "scratch";
-                    saved = AnswerOK();
+                    saved = UiDriver.AnswerOK();
                     modify.PerformClick();
                 });
                 f.Menu(f.Node("127.0.0.4"), "ToolStripSerialNumberInput");

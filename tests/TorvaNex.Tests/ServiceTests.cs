@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -9,22 +10,30 @@ using Common.Cail;
 using Common.Helper;
 using Newtonsoft.Json.Linq;
 using NwCaliEx.BLL;
-using Services;
 using Xunit;
 
 namespace TorvaNex.Tests
 {
-    /// <summary>The web services stand-in on a free port, and the login file GetCaliTaskID.ini.</summary>
+    /// <summary>The web services stand-in (its own process) on a free port, and the login file GetCaliTaskID.ini.</summary>
     public sealed class ServicesFixture : IDisposable
     {
         private readonly string _ini = Path.Combine(BTS.ConfigDir(), "GetCaliTaskID.ini");
-        public ServiceServer Services { get; }
+        private readonly Process _services;
 
         public ServicesFixture(string ini)
         {
-            Services = new ServiceServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "services.json"));
-            Services.Start(0);
-            WebUrl.Host = "http://127.0.0.1:" + Services.Port;
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            _services = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" {2}", Path.Combine(dir, "Services.exe"), Path.Combine(dir, "services.json"), port))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            _services.StandardOutput.ReadLine();
+            WebUrl.Host = "http://127.0.0.1:" + port;
             File.WriteAllText(_ini, "[BTS]\n" + ini);
         }
 
@@ -33,9 +42,19 @@ namespace TorvaNex.Tests
             return CaliRTData_Upload.ReadIni_GetCaliTaskID(key, "");
         }
 
+        /// <summary>The bodies the stand-in kept from the calls whose path ends with <paramref name="name"/>.</summary>
+        public System.Collections.Generic.List<JToken> Kept(string name)
+        {
+            using (WebClient client = new WebClient())
+            {
+                return JArray.Parse(client.DownloadString(WebUrl.Host + "/records")).Where(r => ((string)r["path"]).EndsWith(name)).Select(r => r["body"]).ToList();
+            }
+        }
+
         public void Dispose()
         {
-            Services.Stop();
+            _services.Kill();
+            _services.WaitForExit();
             WebUrl.Host = string.Empty;
             File.Delete(_ini);
         }
@@ -97,15 +116,15 @@ namespace TorvaNex.Tests
 
                 Assert.NotEqual("stale", s.Ini("Token"));
                 Assert.NotEqual("", s.Ini("StartTime"));
-                JToken task = s.Services.Kept("task_betch").Single()[0];
+                JToken task = s.Kept("task_betch").Single()[0];
                 Assert.Equal("SN-0001", (string)task["production_code"]);
                 Assert.Equal(new[] { "A-1001", "A-2003" }, task["works"][0]["kits"].Select(k => (string)k));
                 Assert.Equal(9, box.dicCaliTaskID.Count);
                 Assert.True(f.Control("btnEquipAdjustStop").Enabled);
 
                 ((Button)f.Control("btnEquipAdjustStop")).PerformClick();
-                Assert.Equal(new[] { 0, 1 }, s.Services.Kept("UpdateAssetsUsageRecord").Select(r => (int)r["Type"]));
-                Assert.Equal("Calibration-Engineer", (string)s.Services.Kept("UpdateAssetsUsageRecord")[0]["UserName"]);
+                Assert.Equal(new[] { 0, 1 }, s.Kept("UpdateAssetsUsageRecord").Select(r => (int)r["Type"]));
+                Assert.Equal("Calibration-Engineer", (string)s.Kept("UpdateAssetsUsageRecord")[0]["UserName"]);
             }
         }
 
@@ -132,7 +151,143 @@ namespace TorvaNex.Tests
                     Assert.True(UiDriver.WaitFor(() => boxes > 0));
                     Assert.False(f.Control("btnEquipAdjustStop").Enabled);
                 }
-                Assert.Empty(s.Services.Kept("UpdateAssetsUsageRecord"));
+                Assert.Empty(s.Kept("UpdateAssetsUsageRecord"));
+            }
+        }
+
+        [Fact]
+        public void AnAdjustedRowInProductionUploadsItsTwoPointsAndTheKBToTheChannelsSubTask()
+        {
+            using (ServicesFixture s = new ServicesFixture(Login + "Token=stale\n"))
+            using (PageFixture f = Production())
+            {
+                Scan(f, "https://assets.example/scan?AssetId=2003&t=1");
+                TreeNode chl = f.Node("127.0.0.2", "CC 4", "CH1");
+                CailBox box = ((CaliChlNode)chl).caliChl.Box;
+                box.SerialNumber = "SN-0001";
+                ManualTests.AdjustFirstRow(f, chl);
+
+                long sub = box.dicCaliTaskID["127.0.0.2_4_1"];
+                Assert.Equal(new[] { "First", "Second" }, s.Kept("rt_data").Select(r => (string)r["point"]));
+                Assert.All(s.Kept("rt_data"), r => Assert.Equal(sub, (long)r["sub_task_id"]));
+                JToken kb = s.Kept("kb_value").Single();
+                Assert.Equal(sub, (long)kb["sub_task_id"]);
+                Assert.NotEqual(0, (int)kb["da_k"]);
+            }
+        }
+
+        [Fact]
+        public void AuxZeroPointResultIsUploadedWhenLoggedInInBothBoxModels()
+        {
+            using (ServicesFixture s = new ServicesFixture(Login))
+            {
+                Assert.True(CaliRTData_Upload.Login());
+                using (PageFixture f = new PageFixture())
+                {
+                    f.Page.UpdateERPInfo(s.Ini("Token"), false, new System.Collections.Generic.List<string>());
+                    UiDriver.Answer(DialogResult.Yes, () => UiDriver.Answer(DialogResult.OK));
+                    f.Menu(f.Node("127.0.0.2", "Aux 2"), "nwToolStripStartZeroPoint");
+                    JToken old = s.Kept("zero_point_result").Single();
+                    Assert.Equal("0A1B2C3D4E5F0002", (string)old["low_guid"]);
+                    Assert.True((bool)old["success"]);
+                    Assert.Contains(Common.Resource.Resource.tcAuxChlZeroCaliUploadSuccess, f.Control("txtOutputLog").Text);
+                }
+                using (PageFixture f = new PageFixture(c => c.IsNewCali = true))
+                {
+                    UiDriver.Answer(DialogResult.Yes);
+                    f.Menu(f.Node("127.0.0.4", "WHBPH 2"), "nwToolStripStartZeroPoint");
+                    JToken fresh = s.Kept("zero_point_result").Last();
+                    Assert.Equal("0A1B2C3D4E5F0202", (string)fresh["low_guid"]);
+                    Assert.True((bool)fresh["success"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void CertificateDataIsPostedWithTheServerGuidFromTheDatabase()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "certificate.xls");
+            File.WriteAllText(file, "certificate data");
+            using (ServicesFixture s = new ServicesFixture(Login + "Token=stale\n"))
+            using (PageFixture f = new PageFixture(c => c.laboratoryConfig.UrlPostFile = WebUrl.Host + "/api/File/Upload", true))
+            {
+                CailBox main, aux;
+                f.Page.CaliSelectDev.GetBoxRangeValue(out main, out aux);
+                main.SerialNumber = "SN-7";
+                System.Collections.Generic.List<string> shown = null;
+                UiDriver.WhenOpen(d => d.Text == "Open", d =>
+                {
+                    shown = UiDriver.AnswerOK();
+                    UiDriver.AcceptFile(d, file);
+                });
+                ((ToolStripMenuItem)f.Host.MainMenuStrip.Items["menuCertificateUpload"]).PerformClick();
+
+                JToken posted = s.Kept("Upload").Single();
+                Assert.Equal("校准证书所需数据.xls", (string)posted["file"]);
+                Assert.Equal(16, (int)posted["size"]);
+                Assert.Contains("_SN-7_", (string)posted["loginfo"]);
+                Assert.EndsWith("_5A3C00000000A001", (string)posted["loginfo"]);
+                Assert.Contains(Common.Resource.Resource.post + Common.Resource.Resource.success, shown.Single());
+            }
+        }
+
+        [Fact]
+        public void CertificateUploadCanBeCancelledWhileTheServerDoesNotAnswer()
+        {
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                using (BenchFixture b = new BenchFixture())
+                using (ServicesFixture s = new ServicesFixture(Login))
+                {
+                    b.Config.laboratoryConfig.UrlPostFile = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/api/File/Upload";
+                    using (SELRONIX.UploadWaitWnd wnd = new SELRONIX.UploadWaitWnd(b.Config, "", typeof(ServiceTests).Assembly.Location) { ListClient = b.Clients, SvrIP = "127.0.0.1" })
+                    {
+                        // The aborted upload reports the abort in a message box of its own.
+                        UiDriver.WhenOpen(w => w == wnd, w =>
+                        {
+                            UiDriver.Answer(DialogResult.OK);
+                            ConfigFixture.Field<Button>(w, "btnExit").PerformClick();
+                        });
+                        Assert.NotEqual(DialogResult.OK, wnd.ShowDialog());
+                        Assert.Equal("", wnd.strPostFileInfo);
+                    }
+                }
+            }
+            finally
+            {
+                silent.Stop();
+            }
+        }
+
+        [Fact]
+        public void OldModelSerialNumbersAreSavedAndAQualityAccountBindsThemAndSwitchesTheLanguage()
+        {
+            using (ServicesFixture s = new ServicesFixture(Login))
+            using (PageFixture f = new PageFixture())
+            {
+                f.Page.UpdateERPInfo("", true, new System.Collections.Generic.List<string>());
+                System.Collections.Generic.List<string> saved = null;
+                UiDriver.WhenOpen(w => w is SELRONIX.SerialNumberInput, w =>
+                {
+                    System.Collections.Generic.List<SerialNumberBase> rows = ConfigFixture.Field<System.Collections.Generic.List<SerialNumberBase>>(w, "listSNB");
+                    ConfigFixture.Field<TextBox>(rows[0], "SerialNumberText").Text = "SN-100";
+                    ConfigFixture.Field<Button>(rows[1], "buttonAdd1").PerformClick();
+                    saved = UiDriver.AnswerOK();
+                    ConfigFixture.Field<Button>(w, "btnModify").PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.2"), "ToolStripSerialNumberInput");
+
+                Assert.Equal("SN-104", (string)JObject.Parse(File.ReadAllText(Path.Combine("GuidToSerial", "0A1B2C3D4E5F0005.json")))["SerialNumber"]);
+                JToken bound = s.Kept("BindGuidSn").Single();
+                Assert.Equal("0A1B2C3D4E5F0005", (string)bound["guid"]);
+                Assert.Equal("SN-104", (string)bound["sn"]);
+                JToken record = s.Kept("SaveSwitchLanguageRecord").Single();
+                Assert.True((bool)record["switchStatus"]);
+                Assert.Equal("engineer", (string)record["switchUser"]);
+                Assert.Equal("CN", f.Bench.Clients[0].LookForBox(Common.DevType.type.AD422, 1).Single(x => x.xwjID == 5).DeviceLanguageIsChinese());
+                Assert.Contains(Common.Resource.Resource.SerialNum + Common.Resource.Resource.SetSuccessfully, saved.Single());
             }
         }
 
@@ -144,16 +299,16 @@ namespace TorvaNex.Tests
                 string err;
                 Assert.True(CaliRTData_Upload.Post(AuxZeroPointCaliResult_Up.UrlZeroPoint, new { unit_id = 1 }, out err));
                 Assert.NotEqual("stale", s.Ini("Token"));
-                Assert.Single(s.Services.Kept("zero_point_result"));
+                Assert.Single(s.Kept("zero_point_result"));
 
                 // A sub-task the service never gave is refused with its message.
                 Assert.False(CaliRTData_Upload.Post(CaliRTData_Upload.UrlRTData, new { sub_task_id = 1 }, out err));
                 Assert.Contains("unknown task", err);
 
-                s.Services.ExpireTokens();
+                IniFile.Write(Path.Combine(BTS.ConfigDir(), "GetCaliTaskID.ini"), "BTS", "Token", "stale");
                 IniFile.Write(Path.Combine(BTS.ConfigDir(), "GetCaliTaskID.ini"), "BTS", "password", "wrong");
                 Assert.False(CaliRTData_Upload.Post(AuxZeroPointCaliResult_Up.UrlZeroPoint, new { unit_id = 1 }, out err));
-                Assert.Single(s.Services.Kept("zero_point_result"));
+                Assert.Single(s.Kept("zero_point_result"));
             }
         }
     }

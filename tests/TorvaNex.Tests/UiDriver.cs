@@ -23,7 +23,7 @@ namespace TorvaNex.Tests
         /// <summary>Enters <paramref name="path"/> as the file name of an open or save dialog and accepts it.</summary>
         public static void AcceptFile(Form dialog, string path)
         {
-            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.StartsWith("*")).Text = path;
+            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = path;
             All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
         }
 
@@ -35,6 +35,18 @@ namespace TorvaNex.Tests
                 f.DialogResult = answer;
                 then?.Invoke();
             });
+        }
+
+        /// <summary>Answers the next message box with OK and keeps its text.</summary>
+        public static System.Collections.Generic.List<string> AnswerOK()
+        {
+            System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+            WhenOpen(m => m is NWControl.frmMessageBox, m =>
+            {
+                shown.Add(string.Join("|", All(m).Select(c => c.Text)));
+                m.DialogResult = DialogResult.OK;
+            });
+            return shown;
         }
 
         /// <summary>Pumps the UI until <paramref name="done"/> holds (at most 20 s).</summary>

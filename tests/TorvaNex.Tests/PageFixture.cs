@@ -12,7 +12,7 @@ namespace TorvaNex.Tests
     public sealed class PageFixture : IDisposable
     {
         public BenchFixture Bench { get; } = new BenchFixture();
-        public Form Host { get; } = new Form { Width = 1200, Height = 800 };
+        public Form Host { get; }
         public NwcaliExTaskPage Page { get; }
         public TreeView Tree { get; }
         /// <summary>Commands to the bench on a connection of its own (another client).</summary>
@@ -29,6 +29,7 @@ namespace TorvaNex.Tests
             }
             else
             {
+                Host = new Form { Width = 1200, Height = 800 };
                 Page = new NwcaliExTaskPage(Bench.Config);
                 Host.Controls.Add(Page);
                 Page.Show();

@@ -305,8 +305,8 @@ namespace TorvaNex.Tests
                 Assert.False(CaliRTData_Upload.Post(CaliRTData_Upload.UrlRTData, new { sub_task_id = 1 }, out err));
                 Assert.Contains("unknown task", err);
 
-                IniFile.Write(Path.Combine(BTS.ConfigDir(), "GetCaliTaskID.ini"), "BTS", "Token", "stale");
-                IniFile.Write(Path.Combine(BTS.ConfigDir(), "GetCaliTaskID.ini"), "BTS", "password", "wrong");
+                CaliRTData_Upload.WriteIni_GetCaliTaskID("Token", "stale");
+                CaliRTData_Upload.WriteIni_GetCaliTaskID("password", "wrong");
                 Assert.False(CaliRTData_Upload.Post(AuxZeroPointCaliResult_Up.UrlZeroPoint, new { unit_id = 1 }, out err));
                 Assert.Single(s.Kept("zero_point_result"));
             }

@@ -30,30 +30,23 @@ namespace NwCaliEx.BLL
             lock (listRTData)
             {
                 listRTData.Add(data);
-                foreach (CaliGridDate point in listRTData.ToArray())
+                string err;
+                listRTData.RemoveAll(point => Post(UrlRTData, new
                 {
-                    CailBox box = point.caliChl.Box;
-                    string err;
-                    if (Post(UrlRTData, new
-                    {
-                        sub_task_id = SubTaskID(box, point.caliChl.ChlID),
-                        production_code = box.SerialNumber,
-                        type = point.RowType.ToString(),
-                        range = point.nRangeVal,
-                        segment = point.segIndex,
-                        point = point.loc.ToString(),
-                        set_value = point.SetValue,
-                        meter_value = point.MeterValue,
-                        temperature = point.Temperature,
-                        humidity = point.Humidity,
-                        error = point.bError,
-                        message = point.strErr,
-                        end_time = point.EndTime,
-                    }, out err))
-                    {
-                        listRTData.Remove(point);
-                    }
-                }
+                    sub_task_id = SubTaskID(point.caliChl.Box, point.caliChl.ChlID),
+                    production_code = point.caliChl.Box.SerialNumber,
+                    type = point.RowType.ToString(),
+                    range = point.nRangeVal,
+                    segment = point.segIndex,
+                    point = point.loc.ToString(),
+                    set_value = point.SetValue,
+                    meter_value = point.MeterValue,
+                    temperature = point.Temperature,
+                    humidity = point.Humidity,
+                    error = point.bError,
+                    message = point.strErr,
+                    end_time = point.EndTime,
+                }, out err));
             }
         }
 
@@ -117,8 +110,8 @@ namespace NwCaliEx.BLL
                 LogNC.LogErr("CaliRTData_Upload Login: " + (res == null ? Common.Resource.Resource.networkErr : res.message));
                 return false;
             }
-            IniFile.Write(BTS.ConfigDir() + "\\GetCaliTaskID.ini", "BTS", "Token", res.token);
-            IniFile.Write(BTS.ConfigDir() + "\\GetCaliTaskID.ini", "BTS", "StartTime", DateTime.Now.ToString());
+            WriteIni_GetCaliTaskID("Token", res.token);
+            WriteIni_GetCaliTaskID("StartTime", DateTime.Now.ToString());
             return true;
         }
 
@@ -151,6 +144,11 @@ namespace NwCaliEx.BLL
         public static string ReadIni_GetCaliTaskID(string strKey, string strDefault)
         {
             return IniFile.Read(BTS.ConfigDir() + "\\GetCaliTaskID.ini", "BTS", strKey, strDefault, 1024);
+        }
+
+        public static void WriteIni_GetCaliTaskID(string strKey, string strValue)
+        {
+            IniFile.Write(BTS.ConfigDir() + "\\GetCaliTaskID.ini", "BTS", strKey, strValue);
         }
     }
 }

@@ -141,7 +141,7 @@ namespace TorvaNex.Laboratory
             // lblTUR
             // 
             this.lblTUR.AutoSize = true;
-            this.lblTUR.Location = new System.Drawing.Point(91, 9);
+            this.lblTUR.Location = new System.Drawing.Point(11, 253);
             this.lblTUR.Name = "lblTUR";
             this.lblTUR.Size = new System.Drawing.Size(0, 12);
             this.lblTUR.TabIndex = 6;

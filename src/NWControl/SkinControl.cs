@@ -102,6 +102,24 @@ namespace NWControl
                 if (root is NwCheckBox) ((NwCheckBox)root).SelectColor = s.selectColor;
                 if (root is NwRadioButton) ((NwRadioButton)root).SelectColor = s.selectColor;
             }
+            else if (root is RichTextBox)
+            {
+                root.BackColor = s.background_Deep;
+                root.ForeColor = s.fontColor;
+            }
+            else if (root is FlowLayoutPanel)
+            {
+                root.BackColor = s.background_Shallow;
+            }
+            else if (root is MenuStrip)
+            {
+                root.BackColor = s.background_Shallow;
+                foreach (ToolStripItem item in ((MenuStrip)root).Items)
+                {
+                    item.BackColor = s.background_Shallow;
+                    item.ForeColor = s.fontColor;
+                }
+            }
             else if (root is NwTreeView)
             {
                 root.BackColor = s.background_Shallow;

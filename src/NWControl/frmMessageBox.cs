@@ -87,7 +87,7 @@ namespace NWControl
         {
             using (frmMessageBox box = new frmMessageBox(text, caption, buttons, icon))
             {
-                return box.ShowDialog();
+                return box.ShowDialog(Form.ActiveForm);
             }
         }
     }

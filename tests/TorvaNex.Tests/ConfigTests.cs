@@ -75,12 +75,16 @@ namespace TorvaNex.Tests
             {
                 main.Show();
                 ToolStripItem item = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(i => i.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Name == "menuCaliConfig");
+                bool pagesTakeInput = false;
                 UiDriver.WhenOpen(w => w is CaliConfigWnd, w =>
                 {
+                    // A page shown before the dialog's modal loop starts is disabled by it.
+                    pagesTakeInput = ((CaliConfigWnd)w).listPage.All(p => p.Enabled);
                     ConfigFixture.Field<TextBox>(((CaliConfigWnd)w).listPage.OfType<CaliAccuWnd>().Single(), "txtTempPrecisRange").Text = "2.5";
                     UiDriver.All(w).OfType<Button>().Single(b => b.Text == Resource.ok).PerformClick();
                 });
                 item.PerformClick();
+                Assert.True(pagesTakeInput);
                 Assert.Equal(2.5, CaliSystemConfig.Load().TemperaturePrecisRange);
 
                 string shown = null;

@@ -81,7 +81,7 @@ namespace Common.Resource
         public static string CustomPrecisionPointCannotBeEmpty { get { return "Custom accuracy points are chosen, but there are none"; } }
         public static string CustomType { get { return "Custom"; } }
         public static string CVDChg { get { return "Constant-voltage discharge"; } }
-        public static string DataIndex { get { return "Row"; } }
+        public static string DataIndex { get { return "No."; } }
         public static string Default { get { return "Default"; } }
         public static string DefaultType { get { return "Default"; } }
         public static string delete { get { return "Delete"; } }
@@ -322,6 +322,7 @@ namespace Common.Resource
         public static string TitleColor { get { return "Title colour"; } }
         public static string ToolCutTip { get { return "Wait after switching the tool channel, in ms"; } }
         public static string ToolingSwitch { get { return "Tool"; } }
+        public static string ToolSwitching { get { return "Tool switching (ms) "; } }
         public static string ToolRelayVoltWireCheck { get { return "Check the tool relays and voltage wires"; } }
         public static string TUROrAcceptanceCustomNpeEmpty { get { return "A custom TUR or acceptance limit cannot be empty"; } }
         public static string type { get { return "Type"; } }

@@ -37,7 +37,7 @@ namespace Common.Resource
         public static string TheModifiedBoxNumber { get { return "Box ID changed to: {0}"; } }
         public static string ToolingEquipmentBindingNoEquipment { get { return "Box {0} is not bound to a tool channel"; } }
         public static string ToolingEquipmentBindingWithoutTooling { get { return "Tool channel {0} is not on a tool box of the device tree, or is bound twice"; } }
-        public static string TURResultMinimum { get { return "Smallest TUR: {0}"; } }
+        public static string TURResultMinimum { get { return "Smallest TUR: {0:0.00}"; } }
         public static string UnsToolingBindingSelectionType { get { return "Unknown tool binding type: {0}"; } }
         public static string WarningDeleteAllPoints { get { return "Delete all points?"; } }
         public static string WarningDevFirstSelect { get { return "Select a device first"; } }

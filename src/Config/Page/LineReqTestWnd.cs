@@ -58,7 +58,7 @@ namespace TorvaNex.Config.Page {
             lblCurSetValue.Text = Resource.currSetvalue;
             lblLimitValue.Text = Resource.RangeLimitValue;
             lblLimitValueCC.Text = Resource.RangeLimitValue;
-            ckbCheckByCC.Text = "CC" + Resource.WireSeqTest;
+            ckbCheckByCC.Text = "CC " + Resource.WireSeqTest;
             lblLimitScale.Text = Resource.LimitScaleValue;
         }
 

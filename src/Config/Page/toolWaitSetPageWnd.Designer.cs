@@ -263,7 +263,7 @@ namespace TorvaNex.Config.Page
             this.lblCranialCountL.Name = "lblCranialCountL";
             this.lblCranialCountL.Size = new System.Drawing.Size(51, 17);
             this.lblCranialCountL.TabIndex = 38;
-            this.lblCranialCountL.Text = "Time(1)";
+            this.lblCranialCountL.Text = "times(1)";
             // 
             // lblCranialCount
             // 
@@ -305,7 +305,7 @@ namespace TorvaNex.Config.Page
             this.lblTestOKCountL.Name = "lblTestOKCountL";
             this.lblTestOKCountL.Size = new System.Drawing.Size(51, 17);
             this.lblTestOKCountL.TabIndex = 34;
-            this.lblTestOKCountL.Text = "Time(2)";
+            this.lblTestOKCountL.Text = "times(2)";
             // 
             // lblTestWaitIntervalL
             // 
@@ -413,7 +413,7 @@ namespace TorvaNex.Config.Page
             this.lblMaxTestCountL.Name = "lblMaxTestCountL";
             this.lblMaxTestCountL.Size = new System.Drawing.Size(58, 17);
             this.lblMaxTestCountL.TabIndex = 26;
-            this.lblMaxTestCountL.Text = "Time(40)";
+            this.lblMaxTestCountL.Text = "times(40)";
             // 
             // grpCut
             // 
@@ -563,7 +563,7 @@ namespace TorvaNex.Config.Page
             this.lblRepeatabilityCountL.Name = "lblRepeatabilityCountL";
             this.lblRepeatabilityCountL.Size = new System.Drawing.Size(51, 17);
             this.lblRepeatabilityCountL.TabIndex = 26;
-            this.lblRepeatabilityCountL.Text = "Time(5)";
+            this.lblRepeatabilityCountL.Text = "times(5)";
             // 
             // grpStability
             // 
@@ -648,7 +648,7 @@ namespace TorvaNex.Config.Page
             this.lblStabilityCountL.Name = "lblStabilityCountL";
             this.lblStabilityCountL.Size = new System.Drawing.Size(58, 17);
             this.lblStabilityCountL.TabIndex = 26;
-            this.lblStabilityCountL.Text = "Time(20)";
+            this.lblStabilityCountL.Text = "times(20)";
             // 
             // grpPressureTest
             // 
@@ -698,7 +698,7 @@ namespace TorvaNex.Config.Page
             this.lblPressureTestCountL.Name = "lblPressureTestCountL";
             this.lblPressureTestCountL.Size = new System.Drawing.Size(51, 17);
             this.lblPressureTestCountL.TabIndex = 26;
-            this.lblPressureTestCountL.Text = "Time(1)";
+            this.lblPressureTestCountL.Text = "times(1)";
             // 
             // pnlDVPrecision
             // 

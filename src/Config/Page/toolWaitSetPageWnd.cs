@@ -56,7 +56,7 @@ namespace TorvaNex.Config.Page
             // 0.
             this.lblCranialCount.Text                   = Resource.NumberOfRetests + "[0,+∞)";
             this.grpCut.Text                            = Resource.Switch;
-            this.lblToolCut.Text                        = Resource.ToolingSwitch + "[1,+∞)";
+            this.lblToolCut.Text                        = Resource.ToolSwitching + "[1,+∞)";
             this.lblChlCut.Text                         = Resource.ChannelSwitching + "[1,+∞)";
             this.grpRepeatability.Text                  = Resource.Repeatability;
             this.lblRepeatabilityCount.Text             = Resource.TestCount + "[1,+∞)";

@@ -40,15 +40,15 @@ namespace TorvaNex.Laboratory.config
             lbLoginUrl.Text = Common.Resource.Resource.login + "Url";
             lbPostUrl.Text = Common.Resource.Resource.post + "Url";
             grpTURSet.Text = "TUR" + Common.Resource.Resource.SetUp;
-            rbTUR4.Text = ">4,Z540.3" + Common.Resource.Resource.Claim;
-            rbTUR3.Text = ">3,JJF1094-2002" + Common.Resource.Resource.Claim;
+            rbTUR4.Text = ">4, Z540.3" + Common.Resource.Resource.Claim;
+            rbTUR3.Text = ">3, JJF1094-2002" + Common.Resource.Resource.Claim;
             rbNoTURuncertainty.Text = Common.Resource.Resource.NoTURuncertainty;
             rbNoTURNouncertainty.Text = Common.Resource.Resource.NoTURNouncertainty;
             rbTURCustom.Text = Common.Resource.Resource.custom;
             grpAcceptanceLimitSet.Text = Common.Resource.Resource.AcceptanceLimitSetting;
             rbM0.Text = "M=0," + Common.Resource.Resource.SpecificLimitIsTheAcceptLimit;
             rbM1.Text = "M=1," + Common.Resource.Resource.TightenTheStrictestRules;
-            rbM2PerCent.Text = "M2%,Z540.3" + Common.Resource.Resource.M2PerCent;
+            rbM2PerCent.Text = "M2%, Z540.3" + Common.Resource.Resource.M2PerCent;
             rbMCustom.Text = Common.Resource.Resource.custom;
 
 

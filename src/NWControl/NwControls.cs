@@ -106,6 +106,32 @@ namespace NWControl
     public class NwTreeView : TreeView
     {
         public Color SelectColor { get; set; }
+
+        /// <summary>
+        /// Owner-drawn (<see cref="TreeViewDrawMode.OwnerDrawAll"/>), a node shows its check box
+        /// and its text, the selected node on <see cref="SelectColor"/>.
+        /// </summary>
+        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
+        {
+            if (this.DrawMode != TreeViewDrawMode.OwnerDrawAll || e.Bounds.IsEmpty)
+            {
+                base.OnDrawNode(e);
+                return;
+            }
+            using (SolidBrush back = new SolidBrush(e.Node.IsSelected ? SelectColor : this.BackColor))
+            {
+                e.Graphics.FillRectangle(back, e.Bounds);
+            }
+            // The node's own bounds hold its text; its check box stands just left of them.
+            int x = e.Node.Bounds.Left;
+            if (this.CheckBoxes)
+            {
+                Rectangle box = new Rectangle(x - 16, e.Bounds.Top + (e.Bounds.Height - 12) / 2, 12, 12);
+                ControlPaint.DrawCheckBox(e.Graphics, box, ButtonState.Flat | (e.Node.Checked ? ButtonState.Checked : ButtonState.Normal));
+            }
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, this.Font, new Rectangle(x, e.Bounds.Top, e.Bounds.Right - x, e.Bounds.Height), this.ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
     }
 
     public class NwTabControl : TabControl

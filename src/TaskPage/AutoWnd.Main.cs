@@ -34,6 +34,8 @@ namespace TorvaNex.TaskPage
         private MultimeterImp _multimeter;
         private CaliFunction _caliFunction;
 
+        /// <summary>The text of the page's mode button of the chosen run, which names the run in its summary.</summary>
+        public Func<string> RunName;
         /// <summary>A result text for the page's result box.</summary>
         public event Action<Leaver, string> actTxtResultsEvent;
         /// <summary>The calibration type the page should show.</summary>
@@ -60,7 +62,9 @@ namespace TorvaNex.TaskPage
             _dicGridData[dataGridViewLineSequence2] = _lineSequence2.listCaliGridDate;
             foreach (NwDataGridView grid in _dicGridData.Keys)
             {
-                _caliDataGridView.InitDataGridView(grid, columns);
+                // The line tests read no meter: their grids show the voltage the channel measured instead.
+                bool lineGrid = grid == dataGridViewLineSequence || grid == dataGridViewLineSequence2;
+                _caliDataGridView.InitDataGridView(grid, lineGrid ? columns.Select(c => c == ReportColumn.type.Metered ? ReportColumn.type.InstrumentVOL : c).ToArray() : columns);
                 grid.CellValueNeeded += (o, e) => _caliDataGridView.dataGridView_CellValueNeeded(o, e, (DataGridView)o, _dicGridData[(NwDataGridView)o]);
             }
             btnStart.Text = Common.Resource.Resource.begin;
@@ -101,6 +105,7 @@ namespace TorvaNex.TaskPage
             _caliSelectDev = caliSelectDev;
             _caliFunction = caliFunction;
             _manualEquipAdjust = new ManualEquipAdjust(listClient, _configCali, caliFunction, logInfo);
+            _manualEquipAdjust.actAutoCaliSamp += LogNC.LogHit;
             _multimeter = new MultimeterImp(_configCali);
         }
 
@@ -109,7 +114,12 @@ namespace TorvaNex.TaskPage
         {
             try
             {
-                Common.FunctionalFormula.CrossThreadAccess.ControlInvoke(this, () => _caliSelectDev.Init());
+                string runName = _caliType.ToString();
+                Common.FunctionalFormula.CrossThreadAccess.ControlInvoke(this, () =>
+                {
+                    _caliSelectDev.Init();
+                    runName = RunName?.Invoke() ?? runName;
+                });
                 List<CaliChannel> chls = _autoLineInfo != null
                     ? _caliSelectDev.GetlistCaliChl(_autoLineInfo.listChannel, _autoLineInfo.caliMainAuxChl)
                     : _caliSelectDev.GetlistCaliChl();
@@ -117,9 +127,13 @@ namespace TorvaNex.TaskPage
                 if (!line && !_multimeter.Connect(_caliSelectDev.GetMultiBox())) throw new Exception(Common.Resource.Resource.NoDirectConnMulti);
                 Func<CaliGridDate, double> read = point =>
                 {
+                    // The settings' wait after an output, before the meter is read.
+                    Thread.Sleep(_configCali.VoltOutputWait);
                     _multimeter.Config(point.caliChl, point.nRangeIndex, point.byCaliType, false, 0);
                     _multimeter.StartMeasurement();
-                    return _multimeter.GetMultValues(point.byCaliType);
+                    double value = _multimeter.GetMultValues(point.byCaliType);
+                    LogNC.LogHit(string.Format("{0} {1}: {2}", point.caliChl, Common.Resource.Resource.MultimeterValue, CaliType.byCaliTypeDisplayValue(point.byCaliType, value)));
+                    return value;
                 };
                 Func<CaliGridDate, double> readOwn = point =>
                 {
@@ -128,11 +142,13 @@ namespace TorvaNex.TaskPage
                 };
                 NwDataGridView grid;
                 List<CaliGridDate> list;
+                int first;
                 switch (_caliType)
                 {
                     case CailEnum.AutoCaliType.CaliFacility:
                         grid = dataGridViewEquipAdjust;
                         list = _autoEquipAdjust.listCaliGridDate;
+                        first = list.Count;
                         _autoEquipAdjust.Run(_configCali, chls, _manualEquipAdjust, read, () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
                         break;
                     case CailEnum.AutoCaliType.CaliAccuracy3:
@@ -140,6 +156,7 @@ namespace TorvaNex.TaskPage
                         bool three = _caliType == CailEnum.AutoCaliType.CaliAccuracy3;
                         grid = three ? dataGridViewCaliAccu : dataGridViewCaliAccu2;
                         list = three ? _autoCaliAccu.listCaliGridDate : _autoCaliAccu.listSecondCaliGridDate;
+                        first = list.Count;
                         _autoCaliAccu.Run(_configCali, chls, chl => Manual_CaliAccuWnd.GetAccuPoints(_configCali, chl), three, _manualEquipAdjust, read, readOwn, Manual_CaliAccuWnd.Judge,
                             () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
                         break;
@@ -147,11 +164,13 @@ namespace TorvaNex.TaskPage
                         bool test2 = _caliType == CailEnum.AutoCaliType.CaliLine9;
                         grid = test2 ? dataGridViewLineSequence2 : dataGridViewLineSequence;
                         list = test2 ? _lineSequence2.listCaliGridDate : _lineSequence.listCaliGridDate;
+                        first = list.Count;
                         (test2 ? _lineSequence2 : _lineSequence).Run(_configCali, chls, _caliFunction, test2, () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
                         break;
                 }
-                int failed = list.Count(p => p.bError);
-                actTxtResultsEvent?.Invoke(failed == 0 ? Leaver.Info : Leaver.Error, string.Format("{0}: {1} OK, {2} {3}", _caliType, list.Count - failed, failed, Common.Resource.Resource.failed));
+                // This run's rows only: the grid keeps those of the runs before it.
+                int failed = list.Skip(first).Count(p => p.bError);
+                actTxtResultsEvent?.Invoke(failed == 0 ? Leaver.Info : Leaver.Error, string.Format("{0}: {1} OK, {2} {3}", runName, list.Count - first - failed, failed, Common.Resource.Resource.failed));
             }
             catch (Exception ex)
             {

@@ -53,13 +53,13 @@ namespace TorvaNex.TaskPage
                     dataGridView.Columns.Add(col);
                 }
 
-                // A trailing header-less Fill column takes up the leftover width. Its ColType is
-                // Hint, so it shows the row's error text.
+                // A trailing Fill column takes up the leftover width. Its ColType is Hint, so it
+                // shows the row's result.
                 CailDataGridViewCol col1 = new CailDataGridViewCol
                 {
                     ColType = ReportColumn.type.Hint,
                     AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
-                    HeaderText = "",
+                    HeaderText = Common.Resource.Resource.Result,
                     Name = "colFill",
                     ReadOnly = true,
                     SortMode = DataGridViewColumnSortMode.NotSortable
@@ -75,6 +75,12 @@ namespace TorvaNex.TaskPage
                 Common.LogNC.LogErr("AutoWnd CaliDataGridView InitDataGridView Exception:" + ex.ToString());
             }
         }
+        /// <summary>The unit that a row's values are shown in: mA for a current, V for a voltage.</summary>
+        private static string Unit(CaliGridDate row)
+        {
+            return CaliType.GetMultType(row.byCaliType) == CailEnum.MultType.Current ? " mA" : " V";
+        }
+
         /// <summary>
         /// 需要刷新信息
         /// </summary>
@@ -176,7 +182,7 @@ namespace TorvaNex.TaskPage
                     }
                     else
                     {
-                        e.Value = CaliType.byCaliTypeDisplayValue(listTemp[e.RowIndex].byCaliType, listTemp[e.RowIndex].SetValue).ToString("f4");
+                        e.Value = CaliType.byCaliTypeDisplayValue(listTemp[e.RowIndex].byCaliType, listTemp[e.RowIndex].SetValue).ToString("f4") + Unit(listTemp[e.RowIndex]);
                     }
                     return;
                 }
@@ -188,7 +194,7 @@ namespace TorvaNex.TaskPage
                     }
                     else
                     {
-                        e.Value = CaliType.byCaliTypeDisplayValue(listTemp[e.RowIndex].byCaliType, listTemp[e.RowIndex].ShowValue).ToString("f6");
+                        e.Value = CaliType.byCaliTypeDisplayValue(listTemp[e.RowIndex].byCaliType, listTemp[e.RowIndex].ShowValue).ToString("f6") + Unit(listTemp[e.RowIndex]);
                     }
                     return;
                 }
@@ -200,7 +206,7 @@ namespace TorvaNex.TaskPage
                     }
                     else
                     {
-                        e.Value = CaliType.byCaliTypeDisplayValue(listTemp[e.RowIndex].byCaliType, listTemp[e.RowIndex].MeterValue).ToString("f6");
+                        e.Value = CaliType.byCaliTypeDisplayValue(listTemp[e.RowIndex].byCaliType, listTemp[e.RowIndex].MeterValue).ToString("f6") + Unit(listTemp[e.RowIndex]);
                     }
                     return;
                 }
@@ -233,7 +239,8 @@ namespace TorvaNex.TaskPage
                 }
                 if (dataGridViewCol.ColType == ReportColumn.type.Hint)
                 {
-                    e.Value = err;
+                    // A judged row that passed says so; a failed one shows why.
+                    e.Value = err.Length == 0 && listTemp[e.RowIndex].EndTime != DateTime.MinValue ? "OK" : err;
                     return;
                 }
             }

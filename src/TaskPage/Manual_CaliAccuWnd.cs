@@ -41,11 +41,11 @@ namespace TorvaNex.TaskPage
             Location = new Point(8, 32), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
         };
         private readonly NwPanel pnlRight = new NwPanel { Dock = DockStyle.Right, Width = 300 };
-        private readonly NwLimitTextBox txtMult = new NwLimitTextBox { Name = "txtMult", Location = new Point(100, 10), Width = 110 };
-        private readonly NwLabel lblMultL = new NwLabel { Name = "lblMultL", AutoSize = true, Location = new Point(215, 13) };
+        private readonly NwLimitTextBox txtMult = new NwLimitTextBox { Name = "txtMult", Location = new Point(125, 10), Width = 110 };
+        private readonly NwLabel lblMultL = new NwLabel { Name = "lblMultL", AutoSize = true, Location = new Point(240, 13) };
         private readonly NwCheckBox ckbShuntResistance = new NwCheckBox { Name = "ckbShuntResistance", AutoSize = true, Location = new Point(8, 42) };
-        private readonly NwLimitTextBox txtShuntResistance = new NwLimitTextBox { Name = "txtShuntResistance", Location = new Point(100, 40), Width = 110, Enabled = false };
-        private readonly NwButton btnGet = new NwButton { Name = "btnGet", Location = new Point(100, 72), Size = new Size(110, 26) };
+        private readonly NwLimitTextBox txtShuntResistance = new NwLimitTextBox { Name = "txtShuntResistance", Location = new Point(125, 40), Width = 110, Enabled = false };
+        private readonly NwButton btnGet = new NwButton { Name = "btnGet", Location = new Point(125, 72), Size = new Size(110, 26) };
         private readonly NwButton btnStart = new NwButton { Name = "btnStart", Location = new Point(8, 112), Size = new Size(90, 28) };
         private readonly NwButton btnFill = new NwButton { Name = "btnFill", Location = new Point(104, 112), Size = new Size(90, 28) };
         private readonly NwButton btnStop = new NwButton { Name = "btnStop", Location = new Point(200, 112), Size = new Size(90, 28) };
@@ -153,7 +153,10 @@ namespace TorvaNex.TaskPage
                 double value = byValue ? point.dValue : full * point.dProportion / 100;
                 bool current = byCaliType == (byte)CaliType.eStepType.CC1;
                 double setValue = SystemUnit.ToBaseValue(value, current ? Common.Unit.UnitIndex.ElectricCurrentMainUnitIndex : Common.Unit.UnitIndex.ElectricVoltageMainUnitIndex);
-                list.Add(CaliCallMethod.GetInitCaliDate(chl, null, null, point.nRangeID - 1, Segment(config, box, point.nRangeID - 1, byCaliType, setValue), byCaliType, CailEnum.PointLoc.First, setValue));
+                CaliGridDate row = CaliCallMethod.GetInitCaliDate(chl, null, null, point.nRangeID - 1, Segment(config, box, point.nRangeID - 1, byCaliType, setValue), byCaliType, CailEnum.PointLoc.First, setValue);
+                // The row shows the point's own step type (basic error, daily drift); it is put out as its channel type.
+                row.RowType = point.CaliStepType;
+                list.Add(row);
             }
             return list;
         }
@@ -177,7 +180,8 @@ namespace TorvaNex.TaskPage
             double limit = Math.Abs(point.nRangeVal) * (current ? config.currentPrecisRange : config.voltagePrecisRange) / 1000;
             double error = Math.Abs(point.MeterValue - point.SetValue);
             point.bError = error > limit;
-            point.strErr = point.bError ? string.Format("|{0:G6} - {1:G6}| > {2:G6}", point.MeterValue, point.SetValue, limit) : string.Empty;
+            Func<double, double> shown = v => CaliType.byCaliTypeDisplayValue(point.byCaliType, v);
+            point.strErr = point.bError ? string.Format("|{0:G6} - {1:G6}| > {2:G6} {3}", shown(point.MeterValue), shown(point.SetValue), shown(limit), current ? "mA" : "V") : string.Empty;
             point.EndTime = DateTime.Now;
             return !point.bError;
         }

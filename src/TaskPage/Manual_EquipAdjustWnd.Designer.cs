@@ -124,6 +124,8 @@ namespace TorvaNex.TaskPage
             this.colZeroPointInfo.Name = "colZeroPointInfo";
             this.colkong.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.colkong.Name = "colkong";
+            // A blank header: mono heads a column without header text with its name.
+            this.colkong.HeaderText = " ";
             // 
             // contextMenuStrip1
             // 

@@ -79,6 +79,7 @@ namespace TorvaNex.TaskPage
             _AutoWnd.switchCalibrationTypeEvemt += _AutoWnd_switchCalibrationTypeEvemt;
             _AutoWnd.actAutoLineEnd += _AutoWnd_actAutoLineEnd;
             _AutoWnd.SetDevices(_listClient, _caliFunction, _caliSelectDev, this);
+            _AutoWnd.RunName = () => pnlRadio.Controls.OfType<RadioButton>().First(r => r.Checked).Text;
             _manual_EquipAdjustWnd = new Manual_EquipAdjustWnd(_listClient, configCali, _caliFunction, _caliSelectDev, new MultimeterImp(configCali), _caliOnline, this);
             _manual_caliAccuWnd = new Manual_CaliAccuWnd(_listClient, configCali, _caliFunction, _caliSelectDev, new MultimeterImp(configCali), this);
             _AutoWnd.Show();

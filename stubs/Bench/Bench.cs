@@ -81,6 +81,9 @@ namespace Bench
         private TcpListener _server;
         private TcpListener _meter;
         private BenchChannel _meterChannel;
+        /// <summary>The shunt wired between a current channel and the meter (Ω), and whether the meter is set to voltage.</summary>
+        private readonly double _meterShunt;
+        private bool _meterVolt = true;
         private readonly uint _svrVer;
 
         public int Port { get; private set; }
@@ -90,6 +93,7 @@ namespace Bench
         {
             JObject layout = JObject.Parse(File.ReadAllText(layoutPath));
             _svrVer = (uint)layout["svrVer"];
+            _meterShunt = (double?)layout["meterShunt"] ?? 0.1;
             foreach (JObject m in layout["middleMachines"])
             {
                 BenchMiddle middle = new BenchMiddle { IP = (string)m["ip"], DevID = (int)m["devId"], Guid = (string)m["guid"], Ver = (string)m["ver"] };
@@ -512,10 +516,16 @@ namespace Bench
                             lock (_lock)
                             {
                                 value = _meterChannel != null && _meterChannel.OutputOn ? _meterChannel.Output : 0;
+                                // Set to voltage on a channel that puts out current, the meter reads the voltage across the shunt.
+                                if (_meterVolt && _meterChannel != null && !_meterChannel.VoltageMode) value *= _meterShunt;
                             }
                             writer.WriteLine(value.ToString("E9", System.Globalization.CultureInfo.InvariantCulture));
                         }
-                        // Settings (CONF..., *RST) take no answer.
+                        else if (q.StartsWith("CONF"))
+                        {
+                            _meterVolt = q.StartsWith("CONF:VOLT");
+                        }
+                        // Other settings (*RST, INIT) take no answer.
                     }
                 }
                 catch (IOException)

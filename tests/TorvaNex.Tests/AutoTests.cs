@@ -55,6 +55,33 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
+        public void AutoAdjustmentLeavesAChannelThatAnotherClientHoldsHeld()
+        {
+            using (PageFixture f = new PageFixture(c => c.listEquipAdjustNeedCaliRange = new List<int> { 2 }))
+            {
+                // The layout's other client holds CH2 and CH3 of Main 1 (127.0.0.3).
+                List<CaliGridDate> rows = Run(f, "rbAutoEquipAdjust", "dataGridViewEquipAdjust", f.Node("127.0.0.3", "Main 1", "CH1"), f.Node("127.0.0.3", "Main 1", "CH2"));
+                Assert.All(rows.Where(r => r.ChlID == 1), r => Assert.False(r.bError, r.strErr));
+                Assert.All(rows.Where(r => r.ChlID == 2), r => Assert.True(r.bError));
+                CailBox main = ((CaliChlNode)f.Node("127.0.0.3", "Main 1", "CH1")).caliChl.Box;
+                Assert.False(f.Other.QccupyXwjChl(main, 2, true));
+            }
+        }
+
+        [Fact]
+        public void AccuracyCheckWaitsAfterEachOutputAndReadsAFailingPointAgain()
+        {
+            // Unadjusted, Main 1 CH1 puts out 2 ‰ too little: its points fail the 0.5 ‰ tolerance.
+            using (PageFixture f = new PageFixture(c => { c.listCaliAccuNeedCaliRange = new List<int> { 2 }; c.VoltOutputWait = 200; c.MaxRetestCount = 3; }))
+            {
+                List<CaliGridDate> rows = Run(f, "rbAutoCaliAccu", "dataGridViewCaliAccu", f.Node("127.0.0.3", "Main 1", "CH1"));
+                Assert.All(rows, r => Assert.True((r.EndTime - r.StartTime).TotalMilliseconds >= 200));
+                Assert.NotEmpty(rows.Where(r => r.bError));
+                Assert.All(rows.Where(r => r.bError), r => Assert.True((r.EndTime - r.StartTime).TotalMilliseconds >= 3 * 200, (r.EndTime - r.StartTime).ToString()));
+            }
+        }
+
+        [Fact]
         public void ThreePointCheckTakesTheLowestAMiddleAndTheHighestPointOfEachRange()
         {
             List<CaliGridDate> points = new[] { 0.7, 0.2, 0.45, 1.0, 0.07 }.Select(v => new CaliGridDate { byCaliType = 17, nRangeIndex = 0, SetValue = v })

@@ -18,7 +18,8 @@ namespace TorvaNex.Tests
         {
             Bench = new BenchServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bench.json"));
             Bench.Start(0, 0);
-            Config = new CaliSystemConfig { ServerPort = Bench.Port, MultPort = Bench.MeterPort };
+            // No wait after an output: the bench puts it out at once.
+            Config = new CaliSystemConfig { ServerPort = Bench.Port, MultPort = Bench.MeterPort, VoltOutputWait = 0 };
             Clients = new List<Client> { new Client("127.0.0.1", Bench.Port) };
         }
 

@@ -53,6 +53,24 @@ namespace TorvaNex.Tests
             using (PageFixture f = new PageFixture())
             {
                 AdjustFirstRow(f, f.Node("127.0.0.2", "CC 4", "CH1"));
+                // The second row fails: its two readings are equal.
+                Button start = (Button)f.Control("btnEquipAdjustStart");
+                start.PerformClick();
+                f.Control("txtMult").Text = "50";
+                ((Button)f.Control("btnFirstPointFill")).PerformClick();
+                start.PerformClick();
+                f.Control("txtMult").Text = "50";
+                List<string> refused = UiDriver.AnswerOK();
+                ((Button)f.Control("btnSecondPointFill")).PerformClick();
+                Assert.Contains(Common.Resource.Resource.ReadingsEqualNoKB, refused.Single());
+                // A later check run of the first row, never filled in, leaves its times alone.
+                DataGridView grid = (DataGridView)f.Control("dataGridViewEquipAdjust");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                f.Page.Manual_EquipAdjustWnd.GetType().GetMethod("dataGridViewEquipAdjust_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f.Page.Manual_EquipAdjustWnd, new object[] { grid, null });
+                System.Threading.Thread.Sleep(1100);
+                start.PerformClick();
+                ((Button)f.Control("btnEquipAdjustStop")).PerformClick();
                 string xlsx = Path.Combine(Path.GetTempPath(), "adjust.xlsx");
                 string pdf = Path.Combine(Path.GetTempPath(), "adjust.pdf");
                 File.Delete(xlsx);
@@ -66,13 +84,16 @@ namespace TorvaNex.Tests
                 NPOI.SS.UserModel.ISheet sheet = book.GetSheetAt(0);
                 Assert.Equal("OK", sheet.GetRow(1).GetCell(8).StringCellValue);
                 Assert.NotEqual("", sheet.GetRow(1).GetCell(7).StringCellValue);
-                Assert.True(sheet.LastRowNum > 1);
-                Assert.All(Enumerable.Range(2, sheet.LastRowNum - 1), r => Assert.Equal("Not adjusted", sheet.GetRow(r).GetCell(8).StringCellValue));
+                Assert.True(string.CompareOrdinal(sheet.GetRow(1).GetCell(9).StringCellValue, sheet.GetRow(1).GetCell(10).StringCellValue) <= 0);
+                Assert.Equal(Common.Resource.Resource.ReadingsEqualNoKB, sheet.GetRow(2).GetCell(8).StringCellValue);
+                Assert.True(sheet.LastRowNum > 2);
+                Assert.All(Enumerable.Range(3, sheet.LastRowNum - 2), r => Assert.Equal("Not adjusted", sheet.GetRow(r).GetCell(8).StringCellValue));
 
                 string text = Encoding.ASCII.GetString(File.ReadAllBytes(pdf));
                 Assert.StartsWith("%PDF", text);
                 Assert.Contains("(OK)", text);
-                Assert.Equal(sheet.LastRowNum - 1, text.Split(new[] { "(Not adjusted)" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("(" + Common.Resource.Resource.ReadingsEqualNoKB + ")", text);
+                Assert.Equal(sheet.LastRowNum - 2, text.Split(new[] { "(Not adjusted)" }, StringSplitOptions.None).Length - 1);
                 File.Delete(xlsx);
                 File.Delete(pdf);
             }
@@ -113,6 +134,13 @@ namespace TorvaNex.Tests
                 int fail = page.ListPoint.FindIndex(p => p.nRangeIndex == 2 && Math.Abs(p.SetValue - 7) < 1e-9);
                 Assert.False(RunPoint(f, page, pass).bError);
                 Assert.True(RunPoint(f, page, fail).bError);
+                // Through the bench's 100 mΩ shunt the meter reads the voltage across it, judged as the current.
+                ((CheckBox)f.Control("ckbShuntResistance")).Checked = true;
+                f.Control("txtShuntResistance").Text = "100";
+                CaliGridDate shunted = RunPoint(f, page, pass);
+                Assert.False(shunted.bError, shunted.strErr);
+                Assert.Equal(0.7 * 0.1, double.Parse(f.Control("txtMult").Text), 3);
+                ((CheckBox)f.Control("ckbShuntResistance")).Checked = false;
 
                 PresetKB(f, 2, 2, 1, CailEnum.StepADType.CV1_DA, 0, 1100000);
                 f.Click(f.Node("127.0.0.3", "CV 2", "CH2"));

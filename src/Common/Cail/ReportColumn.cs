@@ -32,7 +32,11 @@ namespace Common.Cail
         {
             switch (t)
             {
-                case type.RowType: return Resource.Resource.type;
+                case type.RowType: return string.Empty;
+                case type.Point: return Resource.Resource.type;
+                case type.InstrumentVOL: return Resource.Resource.volt + " (V)";
+                case type.StartTime: return Resource.Resource.StartTime;
+                case type.EndTime: return Resource.Resource.EndTime;
                 case type.Range: return Resource.Resource.range;
                 case type.Theors: return Resource.Resource.Settings;
                 case type.Display: return Resource.Resource.DisplayValue;
@@ -54,6 +58,8 @@ namespace Common.Cail
                     return 140;
                 case type.IP:
                     return 100;
+                case type.Metered:
+                    return 120;
                 default:
                     return 80;
             }

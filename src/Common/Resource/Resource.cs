@@ -326,6 +326,10 @@ namespace Common.Resource
         public static string ToolRelayVoltWireCheck { get { return "Check the tool relays and voltage wires"; } }
         public static string TUROrAcceptanceCustomNpeEmpty { get { return "A custom TUR or acceptance limit cannot be empty"; } }
         public static string type { get { return "Type"; } }
+        public static string Result { get { return "Result"; } }
+        public static string ReadingsEqualNoKB { get { return "The two points are set or read equal: no K/B can be worked out"; } }
+        public static string StartTime { get { return "Start time"; } }
+        public static string EndTime { get { return "End time"; } }
         public static string UploadUrlIsWrong { get { return "The upload URL is wrong"; } }
         public static string UrlIsEmpty { get { return "The URL cannot be empty"; } }
         public static string ValidityPeriod { get { return "Valid until"; } }

@@ -57,7 +57,9 @@ namespace NwCaliEx.BLL
             CaliChannel chl = FindChannel(point);
             try
             {
-                if (!_caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, true) || !_caliFunction.ChlStartCali(chl.Box, chl.ChlID))
+                bool occupied = _caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, true);
+                if (occupied) _occupied.Add(Tuple.Create(chl.Box, chl.ChlID));
+                if (!occupied || !_caliFunction.ChlStartCali(chl.Box, chl.ChlID))
                 {
                     strErr = string.Format(Resource1.ChlFailedOccupyEndAdjustment, chl.ChlID);
                     return false;
@@ -65,10 +67,12 @@ namespace NwCaliEx.BLL
                 _caliFunction.Send(chl.Box.dev, chl.Box.DevID, chl.xwjID, "output", new JObject
                 {
                     ["chl"] = chl.ChlID,
-                    ["key"] = CaliFunction.KBKey(DAType(point.RowType), point.nRangeIndex, point.segIndex),
+                    ["key"] = CaliFunction.KBKey(DAType((CaliType.eStepType)point.byCaliType), point.nRangeIndex, point.segIndex),
                     ["value"] = point.SetValue,
                 });
-                point.StartTime = DateTime.Now;
+                _begun[point] = DateTime.Now;
+                // A point whose K/B is worked out keeps the start of that adjustment: a later check run does not move it.
+                if (point.EndTime == DateTime.MinValue) point.StartTime = _begun[point];
                 point.ShowValue = point.SetValue;
                 actSamplValues?.Invoke(point);
                 actAutoCaliSamp?.Invoke(string.Format("{0} {1}", chl, CaliType.byCaliTypeDisplayValue(point.byCaliType, point.SetValue)));
@@ -91,10 +95,16 @@ namespace NwCaliEx.BLL
             return point.caliChl;
         }
 
-        /// <summary>Stops the output, ends calibration and releases the channel.</summary>
+        /// <summary>When each point was last put out: an adjustment begins when its low point is.</summary>
+        private readonly Dictionary<CaliGridDate, DateTime> _begun = new Dictionary<CaliGridDate, DateTime>();
+
+        /// <summary>The channels this adjustment occupied itself; a channel another client holds is left alone.</summary>
+        private readonly HashSet<Tuple<CailBox, int>> _occupied = new HashSet<Tuple<CailBox, int>>();
+
+        /// <summary>Stops the output, ends calibration and releases the channel, where this adjustment occupied it.</summary>
         public void Stop(CaliChannel chl)
         {
-            if (chl == null) return;
+            if (chl == null || !_occupied.Remove(Tuple.Create(chl.Box, chl.ChlID))) return;
             try
             {
                 _caliFunction.Send(chl.Box.dev, chl.Box.DevID, chl.xwjID, "stop", new JObject { ["chl"] = chl.ChlID });
@@ -118,7 +128,7 @@ namespace NwCaliEx.BLL
             CaliChannel chl = FindChannel(low);
             if (high.SetValue == low.SetValue || high.MeterValue == low.MeterValue)
             {
-                throw new Exception(Resource.NotANumberType);
+                throw new Exception(Resource.ReadingsEqualNoKB);
             }
             CailEnum.StepADType stepAD = DAType(low.RowType);
             byte seg = (byte)low.segIndex, range = (byte)low.nRangeIndex;
@@ -138,6 +148,8 @@ namespace NwCaliEx.BLL
                 throw new Exception(string.Format(Resource1.ChlFailedEnterEndAdjustment, chl.ChlID));
             }
             low.bError = high.bError = false;
+            DateTime begun;
+            low.StartTime = high.StartTime = _begun.TryGetValue(low, out begun) ? begun : low.StartTime;
             low.EndTime = high.EndTime = DateTime.Now;
             _caliKBValue_Upload?.AddUploadKBValue(chl, stepAD, range, seg, kb);
         }

@@ -123,12 +123,12 @@ namespace NwCaliEx.BLL
             List<ManualEquipAdjustData> list = new List<ManualEquipAdjustData>();
             CailBox box = chl.Box;
             List<KeyValuePair<byte, int>> typeRanges = new List<KeyValuePair<byte, int>>();
-            if (Common.Cail.Calculate.BoxCalc.OutputsCurrent(box))
+            if (Common.Cail.Calculate.BoxCalc.OutputsCurrent(box) && (config.CalTypeDefault || config.CaliTypeSel.bCC))
             {
                 foreach (int range in box.CCRangeHigh.Keys.Where(r => config.listEquipAdjustNeedCaliRange.Contains(r + 1)).OrderBy(r => r))
                     typeRanges.Add(new KeyValuePair<byte, int>((byte)CaliType.eStepType.CC1, range));
             }
-            if (Common.Cail.Calculate.BoxCalc.OutputsVoltage(box) && box.VoltRange > 0)
+            if (Common.Cail.Calculate.BoxCalc.OutputsVoltage(box) && box.VoltRange > 0 && (config.CalTypeDefault || config.CaliTypeSel.bCV))
             {
                 typeRanges.Add(new KeyValuePair<byte, int>((byte)CaliType.eStepType.CV1, 0));
             }
@@ -170,6 +170,10 @@ namespace NwCaliEx.BLL
                             data.lowCaliDate.MeterValue = readMeter(data.lowCaliDate);
                             if (!adjust.RunHigh(data, ref err)) throw new Exception(err);
                             data.highCaliDate.MeterValue = readMeter(data.highCaliDate);
+                            // Check-adjust-check: a first check worse than the tool-fault limit (‰ of the range) skips this segment.
+                            CaliGridDate low = data.lowCaliDate, high = data.highCaliDate;
+                            double worst = Math.Max(Math.Abs(low.MeterValue - low.SetValue), Math.Abs(high.MeterValue - high.SetValue)) / Math.Abs(low.nRangeVal) * 1000;
+                            if (config.ToolErrPassAdjust && worst > config.OneCaliPrecisRange) throw new Exception(string.Format("{0} {1} {2}", Resource.equipAdjustTip1, config.OneCaliPrecisRange, Resource.equipAdjustTip2));
                             adjust.CalculateKB(data);
                         }
                         catch (Exception ex)
@@ -230,14 +234,21 @@ namespace NwCaliEx.BLL
                         {
                             string err = string.Empty;
                             if (!adjust.RunLow(new ManualEquipAdjustData { lowCaliDate = point, highCaliDate = point }, ref err)) throw new Exception(err);
-                            point.MeterValue = readMeter(point);
-                            point.ShowValue = readOwn(point);
-                            CaliGridDate own = new CaliGridDate { byCaliType = point.byCaliType, nRangeVal = point.nRangeVal, SetValue = point.MeterValue, MeterValue = point.ShowValue };
-                            if (judge(config, point) && !judge(config, own))
+                            // A failing point is read again, up to the settings' maximum tests, until it has passed the settings' number of tests in a row.
+                            int passed = 0;
+                            for (int test = 0; test < config.MaxRetestCount && passed < config.nTestOKCount; test++)
                             {
-                                point.bError = true;
-                                point.strErr = own.strErr;
+                                point.MeterValue = readMeter(point);
+                                point.ShowValue = readOwn(point);
+                                CaliGridDate own = new CaliGridDate { byCaliType = point.byCaliType, nRangeVal = point.nRangeVal, SetValue = point.MeterValue, MeterValue = point.ShowValue };
+                                if (judge(config, point) && !judge(config, own))
+                                {
+                                    point.bError = true;
+                                    point.strErr = own.strErr;
+                                }
+                                passed = point.bError ? 0 : passed + 1;
                             }
+                            point.bError |= passed < config.nTestOKCount;
                         }
                         catch (Exception ex)
                         {
@@ -293,9 +304,11 @@ namespace NwCaliEx.BLL
                 byte type = (byte)(test2 ? CaliType.eStepType.CV1 : CaliType.eStepType.CC1);
                 CaliGridDate row = CaliCallMethod.GetInitCaliDate(chl, null, null, test2 ? 0 : box.CurrRangeNum - 1, 0, type, CailEnum.PointLoc.First, set);
                 listCaliGridDate.Add(row);
+                bool occupied = false;
                 try
                 {
-                    if (!caliFunction.QccupyXwjChl(box, chl.ChlID, true) || !caliFunction.ChlStartCali(box, chl.ChlID)) throw new Exception(string.Format(Common.Resource.Resource1.ChlFailedOccupyEndAdjustment, chl.ChlID));
+                    occupied = caliFunction.QccupyXwjChl(box, chl.ChlID, true);
+                    if (!occupied || !caliFunction.ChlStartCali(box, chl.ChlID)) throw new Exception(string.Format(Common.Resource.Resource1.ChlFailedOccupyEndAdjustment, chl.ChlID));
                     Func<string, double, double, JObject> output = (key, value, limit) => caliFunction.Send(box.dev, box.DevID, chl.xwjID, "output", new JObject { ["chl"] = chl.ChlID, ["key"] = key, ["value"] = value, ["limit"] = limit });
                     Func<JObject> sample = () => caliFunction.Send(box.dev, box.DevID, chl.xwjID, "sample", new JObject { ["chl"] = chl.ChlID });
                     row.StartTime = DateTime.Now;
@@ -304,16 +317,16 @@ namespace NwCaliEx.BLL
                         double idle = (double)sample()["voltage"];
                         output(CaliFunction.KBKey(CailEnum.StepADType.CC1_DA, row.nRangeIndex, 0), set, double.MaxValue);
                         JObject measured = sample();
-                        row.MeterValue = (double)measured["current"];
-                        row.ShowValue = (double)measured["voltage"] - idle;
-                        row.strErr = JudgeTest1(config, set, row.MeterValue, row.ShowValue);
+                        row.ShowValue = (double)measured["current"];
+                        row.VolSampleValue = (double)measured["voltage"] - idle;
+                        row.strErr = JudgeTest1(config, set, row.ShowValue, row.VolSampleValue);
                     }
                     else
                     {
                         output(CaliFunction.KBKey(CailEnum.StepADType.CV1_DA, 0, 0), set, config.WireSeqCurSetValue);
                         JObject measured = sample();
-                        row.MeterValue = (double)measured["voltage"];
-                        row.strErr = JudgeTest2(config, row.MeterValue, (double)measured["current"]);
+                        row.ShowValue = row.VolSampleValue = (double)measured["voltage"];
+                        row.strErr = JudgeTest2(config, row.ShowValue, (double)measured["current"]);
                         if (row.strErr.Length == 0 && config.CheckWireSeqTestByCC)
                         {
                             output(CaliFunction.KBKey(CailEnum.StepADType.CC1_DA, 0, 0), config.WireSeqCurSetValue, double.MaxValue);
@@ -330,9 +343,13 @@ namespace NwCaliEx.BLL
                 {
                     row.bError = row.strErr.Length > 0;
                     row.EndTime = DateTime.Now;
-                    caliFunction.Send(box.dev, box.DevID, chl.xwjID, "stop", new JObject { ["chl"] = chl.ChlID });
-                    caliFunction.ChlEndCali(box, chl.ChlID);
-                    caliFunction.QccupyXwjChl(box, chl.ChlID, false);
+                    // Only a channel this test occupied is stopped and released: another client's stays held.
+                    if (occupied)
+                    {
+                        caliFunction.Send(box.dev, box.DevID, chl.xwjID, "stop", new JObject { ["chl"] = chl.ChlID });
+                        caliFunction.ChlEndCali(box, chl.ChlID);
+                        caliFunction.QccupyXwjChl(box, chl.ChlID, false);
+                    }
                 }
                 update?.Invoke();
             }

@@ -32,10 +32,10 @@ namespace NwCaliEx.BLL.Export
 
         private static readonly string[] Head = { "IP", "Box", "CH", "Type", "Range", "Segment", "Set", "Meter", "Result", "Start", "End" };
 
-        /// <summary>The cells of a point's row; a point without its K/B worked out (no end time) is not adjusted.</summary>
+        /// <summary>The cells of a point's row; a point neither adjusted (no end time) nor failed is not adjusted.</summary>
         public static string[] Cells(CaliGridDate d)
         {
-            bool adjusted = d.EndTime != DateTime.MinValue;
+            bool adjusted = d.EndTime != DateTime.MinValue || d.bError;
             return new[]
             {
                 d.IP, d.Dev.ToString(), d.ChlID.ToString(), CaliType.Text(d.RowType), d.nRangeVal.ToString(), (d.segIndex + 1).ToString(),
@@ -43,7 +43,7 @@ namespace NwCaliEx.BLL.Export
                 adjusted ? CaliType.byCaliTypeDisplayValue(d.byCaliType, d.MeterValue).ToString() : string.Empty,
                 !adjusted ? "Not adjusted" : d.bError ? d.strErr : "OK",
                 adjusted ? d.StartTime.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty,
-                adjusted ? d.EndTime.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty,
+                d.EndTime != DateTime.MinValue ? d.EndTime.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty,
             };
         }
 

@@ -38,7 +38,10 @@ namespace TorvaNex
             listMultiAsset.AddRange(configCali.listResisMeterInfo.Where(r => r.bResisMeter).SelectMany(r => r.digitalMeterDevInfo.lCalInfo).Select(c => c.AssetNumber).Distinct());
             if (CaliRTData_Upload.ReadIni_GetCaliTaskID("Token", "").Length == 0 && CaliRTData_Upload.ReadIni_GetCaliTaskID("account", "").Length > 0)
             {
-                CaliRTData_Upload.Login();
+                if (!CaliRTData_Upload.Login())
+                {
+                    _taskPage.SendTip(Common.Log.Leaver.Error, string.Format(Common.Resource.Resource1.erpLoginFail, CaliRTData_Upload.LoginErr));
+                }
             }
             _taskPage.UpdateERPInfo(CaliRTData_Upload.ReadIni_GetCaliTaskID("Token", ""), CaliRTData_Upload.ReadIni_GetCaliTaskID("Quality", "") == "1",
                 CaliRTData_Upload.ReadIni_GetCaliTaskID("Department", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList());

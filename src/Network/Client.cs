@@ -125,6 +125,15 @@ namespace Network
                 box.boxType = Enum.TryParse((string)b["boxType"], out boxType) ? boxType : CailEnum.BoxType.Unknow;
                 box.LogicChannelNum = (int)b["chlCount"];
                 box.UniqueGUID = HexToBytes((string)b["guid"]);
+                // The serial number, normal flag and abnormal text that the serial-number dialog kept for the box.
+                string saved = Path.Combine("GuidToSerial", (string)b["guid"] + ".json");
+                if (File.Exists(saved))
+                {
+                    Common.NewCali.SerialSave save = Newtonsoft.Json.JsonConvert.DeserializeObject<Common.NewCali.SerialSave>(File.ReadAllText(saved));
+                    box.SerialNumber = save.SerialNumber;
+                    box.NormalFlag = save.Normalflag;
+                    box.AbnormalString = save.AbnormalString;
+                }
                 box.Language = (string)b["lang"];
                 box.SoftVer = (uint)(long)b["softVer"];
                 CailEnum.AuxTempType tempType;

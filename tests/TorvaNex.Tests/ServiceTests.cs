@@ -68,6 +68,9 @@ namespace TorvaNex.Tests
         /// <summary>The main window in production mode, with the settings' multimeter A-1001 and the engineer the assets belong to.</summary>
         private static PageFixture Production()
         {
+            // CC 4's serial, as the serial-number dialog kept it.
+            Directory.CreateDirectory("GuidToSerial");
+            File.WriteAllText(Path.Combine("GuidToSerial", "0A1B2C3D4E5F0004.json"), "{\"Guid\":\"0A1B2C3D4E5F0004\",\"SerialNumber\":\"SN-0001\",\"Normalflag\":true}");
             return new PageFixture(c =>
             {
                 c.IsProduceMode = true;
@@ -89,12 +92,12 @@ namespace TorvaNex.Tests
             return grid;
         }
 
-        /// <summary>Selects CH1 of CC 4 (serial SN-0001) and presses Start.</summary>
+        /// <summary>Selects CH1 of CC 4 (serial SN-0001 from its file) and presses Start.</summary>
         private static CailBox Start(PageFixture f)
         {
             TreeNode chl = f.Node("127.0.0.2", "CC 4", "CH1");
             CailBox box = ((CaliChlNode)chl).caliChl.Box;
-            box.SerialNumber = "SN-0001";
+            Assert.Equal("SN-0001", box.SerialNumber);
             box.IsZeroPointCaliSuccess = true;
             f.Click(chl);
             ((Button)f.Control("btnEquipAdjustStart")).PerformClick();
@@ -125,6 +128,17 @@ namespace TorvaNex.Tests
                 ((Button)f.Control("btnEquipAdjustStop")).PerformClick();
                 Assert.Equal(new[] { 0, 1 }, s.Kept("UpdateAssetsUsageRecord").Select(r => (int)r["Type"]));
                 Assert.Equal("Calibration-Engineer", (string)s.Kept("UpdateAssetsUsageRecord")[0]["UserName"]);
+            }
+        }
+
+        [Fact]
+        public void ARefusedLoginAtStartIsShownInTheOutputLog()
+        {
+            using (ServicesFixture s = new ServicesFixture("account=engineer\npassword=wrong\n"))
+            using (PageFixture f = Production())
+            {
+                Assert.Equal("", s.Ini("Token"));
+                Assert.Contains(string.Format(Common.Resource.Resource1.erpLoginFail, CaliRTData_Upload.LoginErr), f.Control("txtOutputLog").Text);
             }
         }
 

@@ -93,6 +93,9 @@ namespace NwCaliEx.BLL
             }
         }
 
+        /// <summary>Why the last login was refused.</summary>
+        public static string LoginErr = string.Empty;
+
         /// <summary>Logs in to the gateway with the ini's account; the token and the time go to the ini.</summary>
         public static bool Login()
         {
@@ -107,7 +110,8 @@ namespace NwCaliEx.BLL
             NsaapResponeType res = JsonConvert.DeserializeObject<NsaapResponeType>(client.Execute(request).Content ?? "");
             if (res == null || res.code != "200")
             {
-                LogNC.LogErr("CaliRTData_Upload Login: " + (res == null ? Common.Resource.Resource.networkErr : res.message));
+                LoginErr = res == null ? Common.Resource.Resource.networkErr : res.message;
+                LogNC.LogErr("CaliRTData_Upload Login: " + LoginErr);
                 return false;
             }
             WriteIni_GetCaliTaskID("Token", res.token);

@@ -40,7 +40,8 @@ namespace TorvaNex.ModifyBoxParam
             foreach (DataGridViewRow row in dataGridView.Rows)
             {
                 double value;
-                if (!double.TryParse(System.Convert.ToString(row.Cells[1].Value), out value))
+                // What was typed, also while the cell is still being edited, as the multi-channel dialog reads it.
+                if (!double.TryParse(System.Convert.ToString(row.Cells[1].EditedFormattedValue), out value))
                 {
                     NWControl.frmMessageBox.Show(Common.Resource.Resource.ShuntImpedance + Common.Resource.Resource.NotANumberType, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;

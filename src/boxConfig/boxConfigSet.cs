@@ -111,7 +111,8 @@ namespace TorvaNex.boxConfig
             if (_isNewCali)
             {
 
-                _xwjConf = new CaliXwjConfig(_xwjBox.XwjType);
+                // The box's current temperature type, which the temperature-type page compares the chosen one with.
+                _xwjConf = new CaliXwjConfig(_xwjBox.XwjType) { TempType = _xwjBox.TempRange.TempType };
                 if (_xwjConf.Has(CaliXwjConfig.ConfTypes.SetBoxID))
                     _listWnd.Add(_BoxIDWnd);
                 if (_xwjConf.Has(CaliXwjConfig.ConfTypes.SetVoltRange))

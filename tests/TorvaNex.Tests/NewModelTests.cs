@@ -68,7 +68,8 @@ namespace TorvaNex.Tests
             Assert.False(new CaliXwjConfig(CaliEnum.XwjTypes.万用表).Has(CaliXwjConfig.ConfTypes.SetAuxTempType));
 
             CaliXwjBox box = new CaliXwjBox { XwjID = 3, XwjType = CaliEnum.XwjTypes.WHBPH, VoltSegNum = 2, DicVoltRange = { { 0, 5 } } };
-            CaliXwjConfig sent = XwjHelper.ConfigOf(box, new CaliXwjConfig(box.XwjType) { BoxID = 7, TempType = CaliEnum.TempComponentTypes.Type_Thermocouple });
+            box.TempRange.TempType = CaliEnum.TempComponentTypes.Type_Thermocouple;
+            CaliXwjConfig sent = XwjHelper.ConfigOf(box, new CaliXwjConfig(box.XwjType) { BoxID = 7 });
             Assert.Equal(7, sent.BoxID);
             Assert.Equal(CaliEnum.TempComponentTypes.Type_Thermocouple, sent.TempType);
             Assert.Equal(2, sent.VoltSegNum);
@@ -92,7 +93,7 @@ namespace TorvaNex.Tests
                 Assert.True(UiDriver.WaitFor(() => Log(f).Contains(string.Format(Common.Resource.Resource1.readKbValFinal, main + " CH1"))));
 
                 f.Menu(f.Node("127.0.0.4", "Compatible 1"), "ToolStripReadKB");
-                Assert.True(UiDriver.WaitFor(() => Log(f).Contains("ReadKB: " + Common.Resource.Resource.failed)));
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(Common.Resource.Resource.ReadKB + ": " + Common.Resource.Resource.failed)));
                 Assert.False(main.DicChlKB.ContainsKey(2));
 
                 CaliXwjBox aux = Box(f, "WHBQZ 3");
@@ -104,7 +105,7 @@ namespace TorvaNex.Tests
                 File.Delete(file);
                 UiDriver.WhenOpen(d => d.Text == "Save As", d => UiDriver.AcceptFile(d, file));
                 f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripExportKBValue");
-                Assert.True(UiDriver.WaitFor(() => File.Exists(file) && Log(f).Contains("ExportKB: " + Common.Resource.Resource.success)));
+                Assert.True(UiDriver.WaitFor(() => File.Exists(file) && Log(f).Contains(Common.Resource.Resource.ExportKB + ": " + Common.Resource.Resource.success)));
                 aux.DicChlKB.Clear();
                 UiDriver.WhenOpen(d => d.Text == "Open", d => UiDriver.AcceptFile(d, file));
                 f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripImportKBValue");
@@ -197,6 +198,22 @@ namespace TorvaNex.Tests
                 Assert.Equal(5, box.DicVoltRange[0]);
                 Assert.Equal(10, box.DicChargeCurrRange[1]);
                 Assert.Equal(2, box.CurrSegNum);
+                Assert.Contains(Common.Resource.Resource.BoxConfiguration + ": " + Common.Resource.Resource.success, Log(f));
+                Assert.True(f.Other.QueryDevOccupied(box.Dev));
+                Assert.Empty(box.Dev.OccupiedChl);
+
+                // An auxiliary box: a new ID and the other temperature type both reach the bench, and the tip names the type chosen.
+                List<string> tip = null;
+                UiDriver.WhenOpen(w => w is boxConfig.boxConfigSet, w =>
+                {
+                    UiDriver.All(w).OfType<boxConfig.Page.BoxIDWnd>().Select(p => ConfigFixture.Field<TextBox>(p, "txtBoxID")).Single().Text = "12";
+                    UiDriver.All(w).OfType<boxConfig.Page.AuxTempTypeWnd>().Select(p => ConfigFixture.Field<RadioButton>(p, "rbThermistor")).Single().Checked = true;
+                    tip = UiDriver.AnswerOK();
+                    ConfigFixture.Field<Button>(w, "btnModify").PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4", "WHBPH 2"), "ToolStripModifyBoxConfig");
+                Assert.Contains(CailEnum.Text(CailEnum.AuxTempType.THERMISTOR), tip.Single());
+                Assert.True(UiDriver.WaitFor(() => f.Bench.Clients[0].LookForXwjBox(type.AD422, 3).Any(b => b.XwjID == 12 && b.TempRange.TempType == CaliEnum.TempComponentTypes.Type_Thermistor)));
             }
         }
 

@@ -235,6 +235,9 @@ namespace Common.Resource
         public static string ratio2 { get { return "Ratio "; } }
         public static string Read { get { return "Read"; } }
         public static string ReadKB { get { return "Read K/B"; } }
+        public static string ExportKB { get { return "Export K/B"; } }
+        public static string ClearEEPROM { get { return "Clear EEPROM"; } }
+        public static string BoxConfiguration { get { return "Box configuration"; } }
         public static string ReadZeroPointData { get { return "Read zero point"; } }
         public static string remark { get { return "Remark "; } }
         public static string Repeatability { get { return "Repeatability"; } }
@@ -295,7 +298,7 @@ namespace Common.Resource
         public static string TemperatureTypeSetting { get { return "Temperature type"; } }
         public static string TemperOfAbsoluteZeroOnBaidu { get { return "a temperature cannot be below -270 °C"; } }
         public static string template { get { return "Template"; } }
-        public static string TempOffsetAndSetRange { get { return "Temperature offsets (-50 to 50)"; } }
+        public static string TempOffsetAndSetRange { get { return "Temperature offsets (-5 to 5 °C)"; } }
         public static string test { get { return "Tests"; } }
         public static string TestCount { get { return "Test count "; } }
         public static string TestInterval { get { return "Test interval (ms) "; } }
@@ -322,6 +325,7 @@ namespace Common.Resource
         public static string TitleColor { get { return "Title colour"; } }
         public static string ToolCutTip { get { return "Wait after switching the tool channel, in ms"; } }
         public static string ToolingSwitch { get { return "Tool"; } }
+        public static string ToolBox { get { return "Tool box"; } }
         public static string ToolSwitching { get { return "Tool switching (ms) "; } }
         public static string ToolRelayVoltWireCheck { get { return "Check the tool relays and voltage wires"; } }
         public static string TUROrAcceptanceCustomNpeEmpty { get { return "A custom TUR or acceptance limit cannot be empty"; } }

@@ -31,7 +31,7 @@ namespace NwCaliEx.Models
             return _caliFunction.Send(box.Dev, box.Dev.DevID, box.XwjID, cmd, args);
         }
 
-        /// <summary>Runs <paramref name="job"/> on a background thread and reports its end in the output log.</summary>
+        /// <summary>Runs <paramref name="job"/> (<paramref name="what"/>: the string-table text of the action) on a background thread and reports its end in the output log.</summary>
         /// <param name="report">The output-log text of the result; by default "box what: succeeded/failed".</param>
         private void StartThread(string what, CaliXwjBox box, Action job, Func<bool, string> report = null)
         {
@@ -89,7 +89,13 @@ namespace NwCaliEx.Models
         /// <summary>Writes the new configuration of the box on a background thread.</summary>
         public void StartModifyThread(CaliXwjBox box, CaliXwjConfig conf)
         {
-            StartThread("ModifyConfig", box, () => WithChannels(box, () => Send(box, "setConfig", new JObject { ["config"] = JObject.FromObject(ConfigOf(box, conf)) })));
+            StartThread(Common.Resource.Resource.BoxConfiguration, box, () => WithChannels(box, () =>
+            {
+                CaliXwjConfig sent = ConfigOf(box, conf);
+                Send(box, "setConfig", new JObject { ["config"] = JObject.FromObject(sent) });
+                // The box answers under its new ID from now on, so its channels are released under that one.
+                box.XwjID = sent.BoxID;
+            }));
         }
 
         /// <summary>The box's current configuration with the settings that its kind lets the pages change taken from <paramref name="conf"/>.</summary>
@@ -103,7 +109,8 @@ namespace NwCaliEx.Models
                 CurrRangeNum = conf.Has(CaliXwjConfig.ConfTypes.SetCurrRangeCount) ? conf.CurrRangeNum : box.CurrRangeNum,
                 VoltSegNum = conf.Has(CaliXwjConfig.ConfTypes.VoltNumber) ? conf.VoltSegNum : box.VoltSegNum,
                 CurrSegNum = conf.Has(CaliXwjConfig.ConfTypes.CurNumber) ? conf.CurrSegNum : box.CurrSegNum,
-                TempType = conf.Has(CaliXwjConfig.ConfTypes.SetAuxTempType) ? conf.TempType : box.TempRange.TempType,
+                // The temperature-type page writes the chosen type into the box itself.
+                TempType = box.TempRange.TempType,
                 LogicStart = conf.Has(CaliXwjConfig.ConfTypes.SetToolXwjType) ? conf.LogicStart : box.LogicStart,
                 ToolLogicChlNum = conf.Has(CaliXwjConfig.ConfTypes.SetToolXwjType) ? conf.ToolLogicChlNum : box.ToolLogicChlNum,
                 SampleRate = conf.Has(CaliXwjConfig.ConfTypes.SetPosterType) ? conf.SampleRate : box.SampleRate,
@@ -115,7 +122,7 @@ namespace NwCaliEx.Models
         /// <summary>Clears the EEPROM of the box on a background thread.</summary>
         public void StartClearEEThread(CaliXwjBox box)
         {
-            StartThread("ClearEE", box, () => WithChannels(box, () => Send(box, "clearEE")));
+            StartThread(Common.Resource.Resource.ClearEEPROM, box, () => WithChannels(box, () => Send(box, "clearEE")));
         }
 
         /// <summary>Writes a temperature comparison table (thermistor or thermocouple) with its temperature step.</summary>
@@ -132,7 +139,7 @@ namespace NwCaliEx.Models
         /// <summary>Reads the K/B of every channel of the box on a background thread.</summary>
         public void StartReadKB(CaliXwjBox box)
         {
-            StartThread("ReadKB", box, () => WithChannels(box, () =>
+            StartThread(Common.Resource.Resource.ReadKB, box, () => WithChannels(box, () =>
             {
                 for (int chl = 1; chl <= box.ChlCount; chl++) ReadKB(box, chl);
             }));
@@ -141,13 +148,13 @@ namespace NwCaliEx.Models
         /// <summary>Reads the K/B of one channel on a background thread.</summary>
         public void StartReadKB(CaliChannel chl)
         {
-            StartThread("ReadKB", chl.Xwj, () => WithChannels(chl.Xwj, () => ReadKB(chl.Xwj, chl.ChlID), chl.ChlID));
+            StartThread(Common.Resource.Resource.ReadKB, chl.Xwj, () => WithChannels(chl.Xwj, () => ReadKB(chl.Xwj, chl.ChlID), chl.ChlID));
         }
 
         /// <summary>Reads the K/B of the box and saves them to <paramref name="path"/> on a background thread.</summary>
         public void StartExportKB(CaliXwjBox box, string path)
         {
-            StartThread("ExportKB", box, () =>
+            StartThread(Common.Resource.Resource.ExportKB, box, () =>
             {
                 WithChannels(box, () =>
                 {
@@ -243,7 +250,7 @@ namespace NwCaliEx.Models
         /// <summary>Zero-point calibration of the box's main (0) or auxiliary (2) channels on a background thread.</summary>
         public void StartZeroPointCali(CaliXwjBox box, byte zeroCaliType)
         {
-            StartThread("ZeroPointCali", box, () => WithChannels(box, () =>
+            StartThread(Common.Resource.Resource.ZeroPointCali, box, () => WithChannels(box, () =>
             {
                 JArray ranges = zeroCaliType == 0 ? new JArray(Enumerable.Range(0, Math.Max(1, (int)box.CurrRangeNum))) : new JArray(0);
                 Send(box, "zeroCali", new JObject { ["chl"] = 0, ["ranges"] = ranges });

@@ -13,7 +13,7 @@ namespace TorvaNex.boxConfig.Page
 
         public void RefreshLanguage()
         {
-            grpMainXwjSet.Text = Common.Resource.Resource.MasterSlave;
+            grpMainXwjSet.Text = Common.Resource.Resource.ToolBox;
             lblLogicStart.Text = Common.Resource.Resource.EffectivePhysicalChannelStart;
             lblLogicChlNum.Text = Common.Resource.Resource.NumberOfEffectivePhysicalChannels;
             lblDesignChlNum.Text = Common.Resource.Resource.NumberOfPhysicalChannelsDesigned;
@@ -87,11 +87,11 @@ namespace TorvaNex.boxConfig.Page
                 if (_xwjConf.LogicStart != _xwjBox.LogicStart)
                 {
                     // The +1 reports the start one-based, the same way the text box shows it.
-                    _strTipModify += string.Format(Common.Resource.Resource.EffectivePhysicalChannelStart + "{0};", _xwjConf.LogicStart + 1) ;
+                    _strTipModify += string.Format(Common.Resource.Resource.EffectivePhysicalChannelStart + ": {0}; ", _xwjConf.LogicStart + 1) ;
                 }
                 if (_xwjConf.ToolLogicChlNum != _xwjBox.ToolLogicChlNum)
                 {
-                    _strTipModify += string.Format(Common.Resource.Resource.NumberOfEffectivePhysicalChannels + "{0};", _xwjConf.ToolLogicChlNum);
+                    _strTipModify += string.Format(Common.Resource.Resource.NumberOfEffectivePhysicalChannels + ": {0}; ", _xwjConf.ToolLogicChlNum);
                 }
             }
             else
@@ -110,11 +110,11 @@ namespace TorvaNex.boxConfig.Page
                 }
                 if (_boxConfig.LogicStartIndex != _box.LogicStart)
                 {
-                    _strTipModify += string.Format(Common.Resource.Resource.EffectivePhysicalChannelStart + "{0};", _boxConfig.LogicStartIndex + 1);
+                    _strTipModify += string.Format(Common.Resource.Resource.EffectivePhysicalChannelStart + ": {0}; ", _boxConfig.LogicStartIndex + 1);
                 }
                 if (_boxConfig.ToolLogicChlNum != _box.ToolLogicChlNum)
                 {
-                    _strTipModify += string.Format(Common.Resource.Resource.NumberOfEffectivePhysicalChannels + "{0};", _boxConfig.ToolLogicChlNum);
+                    _strTipModify += string.Format(Common.Resource.Resource.NumberOfEffectivePhysicalChannels + ": {0}; ", _boxConfig.ToolLogicChlNum);
                 }
             }
         }

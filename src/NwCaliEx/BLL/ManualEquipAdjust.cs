@@ -130,7 +130,7 @@ namespace NwCaliEx.BLL
             {
                 throw new Exception(Resource.ReadingsEqualNoKB);
             }
-            CailEnum.StepADType stepAD = DAType(low.RowType);
+            CailEnum.StepADType stepAD = DAType((CaliType.eStepType)low.byCaliType);
             byte seg = (byte)low.segIndex, range = (byte)low.nRangeIndex;
             if (!_caliFunction.GetBoxCaliDatKBa(chl.Box, chl.ChlID, stepAD, seg, range))
             {

@@ -113,7 +113,8 @@ namespace NWControl
             }
             else if (root is MenuStrip)
             {
-                root.BackColor = s.background_Shallow;
+                // Set through the strip's own type: a ToolStrip paints with that BackColor.
+                ((MenuStrip)root).BackColor = s.background_Shallow;
                 foreach (ToolStripItem item in ((MenuStrip)root).Items)
                 {
                     item.BackColor = s.background_Shallow;

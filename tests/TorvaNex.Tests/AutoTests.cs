@@ -69,6 +69,21 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
+        public void ToolFaultRuleSkipsASegmentWorseThanItsLimitUnlessOutOfToleranceKBIsWritten()
+        {
+            // Unadjusted, Main 1 CH1 is 2 ‰ off: worse than the 1 ‰ limit.
+            using (PageFixture f = new PageFixture(c => { c.listEquipAdjustNeedCaliRange = new List<int> { 2 }; c.ToolErrPassAdjust = true; c.OneCaliPrecisRange = 1; }))
+            {
+                List<CaliGridDate> rows = Run(f, "rbAutoEquipAdjust", "dataGridViewEquipAdjust", f.Node("127.0.0.3", "Main 1", "CH1"));
+                Assert.All(rows, r => Assert.True(r.bError && r.EndTime == System.DateTime.MinValue));
+                f.Bench.Config.WriteErrorKB = true;
+                f.Page.AutoWnd.ClearHistory();
+                rows = Run(f, "rbAutoEquipAdjust", "dataGridViewEquipAdjust");
+                Assert.All(rows, r => Assert.False(r.bError, r.strErr));
+            }
+        }
+
+        [Fact]
         public void AccuracyCheckWaitsAfterEachOutputAndReadsAFailingPointAgain()
         {
             // Unadjusted, Main 1 CH1 puts out 2 ‰ too little: its points fail the 0.5 ‰ tolerance.

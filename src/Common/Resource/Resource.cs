@@ -101,8 +101,8 @@ namespace Common.Resource
         public static string EEIsErrNoStart { get { return "The box's EEPROM reports an error: the adjustment cannot start"; } }
         public static string EffectivePhysicalChannelStart { get { return "First effective physical channel"; } }
         public static string EnterSerialNumberAndDetection { get { return "Serial numbers and appearance check"; } }
-        public static string equipAdjustTip1 { get { return "Tool fault: skip the adjustment when the first calibration is worse than"; } }
-        public static string equipAdjustTip2 { get { return "‰ (and skip the second calibration)"; } }
+        public static string equipAdjustTip1 { get { return "First check over"; } }
+        public static string equipAdjustTip2 { get { return "‰: tool fault, no adjustment and no second check"; } }
         public static string EquipAdjustWriteKB { get { return "Write the K/B even when it is out of tolerance"; } }
         public static string EquipmentAdjustmentAuxiliaryChannelMethod { get { return "Adjustment of the auxiliary channels"; } }
         public static string EquipmentReachableAccuracyValue { get { return "Accuracy the device reaches (‰) "; } }

@@ -170,10 +170,11 @@ namespace NwCaliEx.BLL
                             data.lowCaliDate.MeterValue = readMeter(data.lowCaliDate);
                             if (!adjust.RunHigh(data, ref err)) throw new Exception(err);
                             data.highCaliDate.MeterValue = readMeter(data.highCaliDate);
-                            // Check-adjust-check: a first check worse than the tool-fault limit (‰ of the range) skips this segment.
+                            // Check-adjust-check: a first check worse than the tool-fault limit (‰ of the range) skips this
+                            // segment, unless the settings write such an out-of-tolerance K/B all the same.
                             CaliGridDate low = data.lowCaliDate, high = data.highCaliDate;
                             double worst = Math.Max(Math.Abs(low.MeterValue - low.SetValue), Math.Abs(high.MeterValue - high.SetValue)) / Math.Abs(low.nRangeVal) * 1000;
-                            if (config.ToolErrPassAdjust && worst > config.OneCaliPrecisRange) throw new Exception(string.Format("{0} {1} {2}", Resource.equipAdjustTip1, config.OneCaliPrecisRange, Resource.equipAdjustTip2));
+                            if (config.ToolErrPassAdjust && !config.WriteErrorKB && worst > config.OneCaliPrecisRange) throw new Exception(string.Format("{0} {1} {2}", Resource.equipAdjustTip1, config.OneCaliPrecisRange, Resource.equipAdjustTip2));
                             adjust.CalculateKB(data);
                         }
                         catch (Exception ex)

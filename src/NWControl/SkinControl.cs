@@ -135,6 +135,8 @@ namespace NWControl
                 dgv.DefaultCellStyle.SelectionBackColor = s.selectColor;
                 dgv.ColumnHeadersDefaultCellStyle.BackColor = s.titleColor;
                 dgv.ColumnHeadersDefaultCellStyle.ForeColor = s.fontColor;
+                // A style change alone does not repaint the grid.
+                dgv.Invalidate();
             }
             if (root is NwForm)
             {

@@ -168,8 +168,6 @@ namespace TorvaNex.TaskPage
                         (test2 ? _lineSequence2 : _lineSequence).Run(_configCali, chls, _caliFunction, test2, () => _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count));
                         break;
                 }
-                // Drawn once more: a cell takes the failure colour that its value request set on its next paint.
-                _caliDataGridView.UpdeDataGridViewCount(this, grid, list.Count);
                 // This run's rows only: the grid keeps those of the runs before it.
                 int failed = list.Skip(first).Count(p => p.bError);
                 actTxtResultsEvent?.Invoke(failed == 0 ? Leaver.Info : Leaver.Error, string.Format("{0}: {1} OK, {2} {3}", runName, list.Count - first - failed, failed, Common.Resource.Resource.failed));

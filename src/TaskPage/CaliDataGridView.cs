@@ -125,6 +125,8 @@ namespace TorvaNex.TaskPage
 
                 dataGridViewCell.ToolTipText = err;
 
+                // The cell is being drawn with its style as it stood: a changed colour draws it again.
+                if (dataGridViewCell.Style.ForeColor != backColor) dataGridView.InvalidateCell(dataGridViewCell);
                 dataGridViewCell.Style.ForeColor = backColor;
                 dataGridViewCell.Style.SelectionForeColor = selectionforeColor;
  

@@ -34,7 +34,7 @@ namespace Common.Cail.Calculate
         /// <summary>The highest voltage range of the box in V.</summary>
         public static double GetBoxMaxVoltRangeVal(CailBox box)
         {
-            return box.VoltRange;
+            return GetBoxVoltRangeVal(box, -1);
         }
 
         /// <summary>The charge current range <paramref name="index"/> (0-based) in A; -1 for the highest.</summary>

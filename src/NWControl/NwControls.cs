@@ -83,7 +83,9 @@ namespace NWControl
             {
                 if (!this.Enabled)
                 {
-                    _enabledBackColor = this.BackColor;
+                    // A modal window disables the page and its window one after the other: the colour
+                    // to go back to is the one before the first.
+                    if (this.BackColor != Color.Gray) _enabledBackColor = this.BackColor;
                     this.BackColor = Color.Gray;
                 }
                 else if (!_enabledBackColor.IsEmpty)
@@ -167,13 +169,23 @@ namespace NWControl
             return this.Visible && this.ContainsFocus && base.BeginEdit(selectAll);
         }
 
+        /// <summary>
+        /// A click takes the focus: mono's own click gives it only while the window already holds
+        /// it, which it does not after a drop-down list or another window has closed.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!this.ContainsFocus) this.Focus();
+            base.OnMouseDown(e);
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             if (bNeedDisableGray)
             {
                 if (!this.Enabled)
                 {
-                    _enabledCellBackColor = this.DefaultCellStyle.BackColor;
+                    if (this.DefaultCellStyle.BackColor != Color.Gray) _enabledCellBackColor = this.DefaultCellStyle.BackColor;
                     this.DefaultCellStyle.BackColor = Color.Gray;
                 }
                 else if (!_enabledCellBackColor.IsEmpty)

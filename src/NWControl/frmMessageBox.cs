@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace NWControl
@@ -85,9 +86,16 @@ namespace NWControl
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
+            // Without a window manager nothing gives the focus back when the box closes (ActiveForm
+            // stays null): the control that had it takes it again, so a grid still edits and takes keys.
+            Form owner = Form.ActiveForm ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.TopLevel && f.ContainsFocus);
+            Control focused = owner;
+            while (focused is ContainerControl container && container.ActiveControl != null) focused = container.ActiveControl;
             using (frmMessageBox box = new frmMessageBox(text, caption, buttons, icon))
             {
-                return box.ShowDialog(Form.ActiveForm);
+                DialogResult result = box.ShowDialog(owner);
+                if (focused != null && !focused.IsDisposed && focused.CanFocus) focused.Focus();
+                return result;
             }
         }
     }

@@ -102,8 +102,10 @@ namespace TorvaNex.TaskPage
             this.dataGridViewEquipAdjust.CellValueNeeded += new DataGridViewCellValueEventHandler(this.dataGridViewEquipAdjust_CellValueNeeded);
             this.dataGridViewEquipAdjust.KeyDown += new KeyEventHandler(this.dataGridViewEquipAdjust_KeyDown);
             this.dataGridViewEquipAdjust.MouseDoubleClick += new MouseEventHandler(this.dataGridViewEquipAdjust_MouseDoubleClick);
+            // Blank headers: mono heads a column without header text with its name.
             this.colIcon.Name = "colIcon";
             this.colIcon.Width = 24;
+            this.colIcon.HeaderText = " ";
             this.colType.Name = "colType";
             this.colRangeVal.Name = "colRangeVal";
             this.colSegmID.Name = "colSegmID";
@@ -124,7 +126,6 @@ namespace TorvaNex.TaskPage
             this.colZeroPointInfo.Name = "colZeroPointInfo";
             this.colkong.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.colkong.Name = "colkong";
-            // A blank header: mono heads a column without header text with its name.
             this.colkong.HeaderText = " ";
             // 
             // contextMenuStrip1

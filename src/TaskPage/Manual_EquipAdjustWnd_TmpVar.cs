@@ -292,6 +292,8 @@ namespace TorvaNex.TaskPage
         {
             try
             {
+                // A running point ends and releases its channel before another channel is chosen.
+                if (btnEquipAdjustStop.Enabled) EquipAdjustStopClick();
                 _selectCaliChl = caliChl;
                 List<ManualEquipAdjustData> listAdjustData = GetChlAdjustData(caliChl);
                 _nSelectRowIndex = 0;

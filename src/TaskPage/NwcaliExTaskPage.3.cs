@@ -79,6 +79,9 @@ namespace TorvaNex.TaskPage
             // Occupies and starts calibration on each channel named by the keys of
             // dicChlRangeZeroPoint, then runs range-based zero-point calibration for all of them
             // in one call.
+            // A refusal releases the channels occupied before it; a channel another client holds stays held.
+            var occupied = new List<int>();
+            Action release = () => occupied.ForEach(chlid => { _caliFunction.ChlEndCali(box, chlid); _modifyBoxInfo.QccupyXwjChl(box, chlid, false); });
             try
             {
                 // 占用要校准的通道
@@ -89,16 +92,17 @@ namespace TorvaNex.TaskPage
                     {
                         var strM = string.Format(Resource1.ChlFailedOccupyEndAdjustment, chlid);
                         SendTip(Leaver.Middle, strM);
+                        release();
                         frmMessageBox.Show(strM, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        // Returning here leaves channels already occupied earlier in the loop
-                        // still held, because the catch block only runs on an exception.
                         return;
                     }
+                    occupied.Add(chlid);
 
                     if (!_caliFunction.ChlStartCali(box, chlid))
                     {
                         var strM = string.Format(Resource1.ChlFailedEnterEndAdjustment, chlid);
                         SendTip(Leaver.Middle, strM);
+                        release();
                         frmMessageBox.Show(strM, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }

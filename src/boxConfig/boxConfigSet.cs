@@ -111,8 +111,7 @@ namespace TorvaNex.boxConfig
             if (_isNewCali)
             {
 
-                // The box's current temperature type, which the temperature-type page compares the chosen one with.
-                _xwjConf = new CaliXwjConfig(_xwjBox.XwjType) { TempType = _xwjBox.TempRange.TempType };
+                _xwjConf = new CaliXwjConfig(_xwjBox.XwjType);
                 if (_xwjConf.Has(CaliXwjConfig.ConfTypes.SetBoxID))
                     _listWnd.Add(_BoxIDWnd);
                 if (_xwjConf.Has(CaliXwjConfig.ConfTypes.SetVoltRange))
@@ -219,7 +218,8 @@ namespace TorvaNex.boxConfig
                 }
                 else
                 {
-                    // Cancelling here returns after SaveParame has already run on every page.
+                    // Cancelling here returns after SaveParame has run on every page, which fills only the
+                    // dialog's own settings: nothing is kept in the box or sent.
                     if (DialogResult.OK != frmMessageBox.Show(string.Format(Common.Resource.Resource.ModificationIsAsFollowsAreYouSureToModify + ":\r\n{0}", msg),
                                     Common.Resource.Resource.tipMsg, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                         return;

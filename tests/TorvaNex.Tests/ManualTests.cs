@@ -92,12 +92,48 @@ namespace TorvaNex.Tests
                 string text = Encoding.ASCII.GetString(File.ReadAllBytes(pdf));
                 Assert.StartsWith("%PDF", text);
                 Assert.Contains("(OK)", text);
-                Assert.Contains("(" + Common.Resource.Resource.ReadingsEqualNoKB + ")", text);
+                // A long text is broken into lines within its column.
+                string shown = string.Join(" ", System.Text.RegularExpressions.Regex.Matches(text, @"\((.*?)\) ?Tj").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+                Assert.Contains(Common.Resource.Resource.ReadingsEqualNoKB, shown);
                 Assert.Equal(sheet.LastRowNum - 2, text.Split(new[] { "(Not adjusted)" }, StringSplitOptions.None).Length - 1);
                 File.Delete(xlsx);
                 File.Delete(pdf);
             }
         }
+        [Fact]
+        public void SwitchingChannelAndARefusedZeroPointReleaseOnlyWhatThisProgramOccupied()
+        {
+            using (PageFixture f = new PageFixture())
+            {
+                // A point put out on CH3 ends, and its channel is released, when CH5 is chosen.
+                TreeNode ch3 = f.Node("127.0.0.2", "CC 4", "CH3");
+                f.Click(ch3);
+                CailBox cc = ((CaliChlNode)ch3).caliChl.Box;
+                cc.IsZeroPointCaliSuccess = true;
+                ((Button)f.Control("btnEquipAdjustStart")).PerformClick();
+                Assert.True(f.Other.QueryDevOccupied(cc.dev));
+                Assert.Contains("4_3", cc.dev.OccupiedChl);
+                f.Click(f.Node("127.0.0.2", "CC 4", "CH5"));
+                Assert.True(f.Other.QueryDevOccupied(cc.dev));
+                Assert.DoesNotContain("4_3", cc.dev.OccupiedChl);
+                Assert.False(f.Control("btnEquipAdjustStop").Enabled);
+
+                // Zero point by range of Main 1, whose CH2 and CH3 the layout's other client holds: CH1 is released again, CH2 and CH3 stay held.
+                List<string> refused = null;
+                UiDriver.WhenOpen(w => w is ModifyBoxParam.CaliZeroPointWnd, w =>
+                {
+                    refused = UiDriver.AnswerOK();
+                    ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
+                });
+                TreeNode main = f.Node("127.0.0.3", "Main 1");
+                f.Menu(main, "nwToolStripStartMainChlZeroPoint");
+                Assert.Contains(string.Format(Common.Resource.Resource1.ChlFailedOccupyEndAdjustment, 2), refused.Single());
+                Common.Device dev = ((BoxNode)main).box.dev;
+                Assert.True(f.Other.QueryDevOccupied(dev));
+                Assert.Equal(new[] { "1_2", "1_3" }, dev.OccupiedChl.OrderBy(c => c));
+            }
+        }
+
         /// <summary>Sets the DA coefficients of one key of a channel on the bench, as another client would.</summary>
         private static void PresetKB(PageFixture f, int devId, int xwj, int chl, CailEnum.StepADType stepAD, int range, int k)
         {

@@ -69,9 +69,9 @@ namespace TorvaNex.Tests
 
             CaliXwjBox box = new CaliXwjBox { XwjID = 3, XwjType = CaliEnum.XwjTypes.WHBPH, VoltSegNum = 2, DicVoltRange = { { 0, 5 } } };
             box.TempRange.TempType = CaliEnum.TempComponentTypes.Type_Thermocouple;
-            CaliXwjConfig sent = XwjHelper.ConfigOf(box, new CaliXwjConfig(box.XwjType) { BoxID = 7 });
+            CaliXwjConfig sent = XwjHelper.ConfigOf(box, new CaliXwjConfig(box.XwjType) { BoxID = 7, TempType = CaliEnum.TempComponentTypes.Type_Thermistor });
             Assert.Equal(7, sent.BoxID);
-            Assert.Equal(CaliEnum.TempComponentTypes.Type_Thermocouple, sent.TempType);
+            Assert.Equal(CaliEnum.TempComponentTypes.Type_Thermistor, sent.TempType);
             Assert.Equal(2, sent.VoltSegNum);
             Assert.Equal(5, sent.DicVoltRange[0]);
         }
@@ -214,6 +214,35 @@ namespace TorvaNex.Tests
                 f.Menu(f.Node("127.0.0.4", "WHBPH 2"), "ToolStripModifyBoxConfig");
                 Assert.Contains(CailEnum.Text(CailEnum.AuxTempType.THERMISTOR), tip.Single());
                 Assert.True(UiDriver.WaitFor(() => f.Bench.Clients[0].LookForXwjBox(type.AD422, 3).Any(b => b.XwjID == 12 && b.TempRange.TempType == CaliEnum.TempComponentTypes.Type_Thermistor)));
+            }
+        }
+
+        [Fact]
+        public void ACancelledTemperatureTypeIsNeitherKeptNorSentLater()
+        {
+            using (PageFixture f = NewModel())
+            {
+                // WHBQZ 3 has a thermistor (PT100): thermocouple is chosen, then cancelled in the confirmation and in the dialog.
+                UiDriver.WhenOpen(w => w is boxConfig.boxConfigSet, w =>
+                {
+                    UiDriver.All(w).OfType<boxConfig.Page.AuxTempTypeWnd>().Select(p => ConfigFixture.Field<RadioButton>(p, "rbthermocouple")).Single().Checked = true;
+                    UiDriver.Answer(DialogResult.Cancel);
+                    ConfigFixture.Field<Button>(w, "btnModify").PerformClick();
+                    ConfigFixture.Field<Button>(w, "btnCancel").PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripModifyBoxConfig");
+                Assert.Equal(CaliEnum.TempComponentTypes.Type_Thermistor, Box(f, "WHBQZ 3").TempRange.TempType);
+
+                // A later change of the box ID alone leaves the box's temperature type as it was.
+                UiDriver.WhenOpen(w => w is boxConfig.boxConfigSet, w =>
+                {
+                    UiDriver.All(w).OfType<boxConfig.Page.BoxIDWnd>().Select(p => ConfigFixture.Field<TextBox>(p, "txtBoxID")).Single().Text = "13";
+                    UiDriver.Answer(DialogResult.OK);
+                    ConfigFixture.Field<Button>(w, "btnModify").PerformClick();
+                });
+                f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripModifyBoxConfig");
+                Assert.True(UiDriver.WaitFor(() => f.Bench.Clients[0].LookForXwjBox(type.AD422, 3).Any(b => b.XwjID == 13)));
+                Assert.Equal(CaliEnum.TempComponentTypes.Type_Thermistor, Bench(f, 13).TempRange.TempType);
             }
         }
 

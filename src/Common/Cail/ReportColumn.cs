@@ -59,7 +59,12 @@ namespace Common.Cail
                 case type.IP:
                     return 100;
                 case type.Metered:
-                    return 120;
+                case type.Display:
+                    return 130;
+                case type.Point:
+                    return 170;
+                case type.Theors:
+                    return 110;
                 default:
                     return 80;
             }

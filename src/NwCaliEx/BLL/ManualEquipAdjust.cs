@@ -126,6 +126,9 @@ namespace NwCaliEx.BLL
         {
             CaliGridDate low = data.lowCaliDate, high = data.highCaliDate;
             CaliChannel chl = FindChannel(low);
+            // The adjustment began when its low point was put out, whether it then succeeds or fails.
+            DateTime begun;
+            low.StartTime = high.StartTime = _begun.TryGetValue(low, out begun) ? begun : low.StartTime;
             if (high.SetValue == low.SetValue || high.MeterValue == low.MeterValue)
             {
                 throw new Exception(Resource.ReadingsEqualNoKB);
@@ -148,8 +151,6 @@ namespace NwCaliEx.BLL
                 throw new Exception(string.Format(Resource1.ChlFailedEnterEndAdjustment, chl.ChlID));
             }
             low.bError = high.bError = false;
-            DateTime begun;
-            low.StartTime = high.StartTime = _begun.TryGetValue(low, out begun) ? begun : low.StartTime;
             low.EndTime = high.EndTime = DateTime.Now;
             _caliKBValue_Upload?.AddUploadKBValue(chl, stepAD, range, seg, kb);
         }

@@ -95,6 +95,7 @@ namespace NwCaliEx.Models
                 Send(box, "setConfig", new JObject { ["config"] = JObject.FromObject(sent) });
                 // The box answers under its new ID from now on, so its channels are released under that one.
                 box.XwjID = sent.BoxID;
+                box.TempRange.TempType = sent.TempType;
             }));
         }
 
@@ -109,8 +110,7 @@ namespace NwCaliEx.Models
                 CurrRangeNum = conf.Has(CaliXwjConfig.ConfTypes.SetCurrRangeCount) ? conf.CurrRangeNum : box.CurrRangeNum,
                 VoltSegNum = conf.Has(CaliXwjConfig.ConfTypes.VoltNumber) ? conf.VoltSegNum : box.VoltSegNum,
                 CurrSegNum = conf.Has(CaliXwjConfig.ConfTypes.CurNumber) ? conf.CurrSegNum : box.CurrSegNum,
-                // The temperature-type page writes the chosen type into the box itself.
-                TempType = box.TempRange.TempType,
+                TempType = conf.Has(CaliXwjConfig.ConfTypes.SetAuxTempType) ? conf.TempType : box.TempRange.TempType,
                 LogicStart = conf.Has(CaliXwjConfig.ConfTypes.SetToolXwjType) ? conf.LogicStart : box.LogicStart,
                 ToolLogicChlNum = conf.Has(CaliXwjConfig.ConfTypes.SetToolXwjType) ? conf.ToolLogicChlNum : box.ToolLogicChlNum,
                 SampleRate = conf.Has(CaliXwjConfig.ConfTypes.SetPosterType) ? conf.SampleRate : box.SampleRate,

@@ -55,7 +55,7 @@ namespace TorvaNex.boxConfig.Page
             _strTipModify = "";
             if (_isNewCali)
             {
-                _xwjBox.TempRange.TempType = rbThermistor.Checked ? Common.NewCali.CaliEnum.TempComponentTypes.Type_Thermistor : Common.NewCali.CaliEnum.TempComponentTypes.Type_Thermocouple;
+                _xwjConf.TempType = rbThermistor.Checked ? Common.NewCali.CaliEnum.TempComponentTypes.Type_Thermistor : Common.NewCali.CaliEnum.TempComponentTypes.Type_Thermocouple;
                 if (_xwjConf.TempType != _xwjBox.TempRange.TempType)
                 {
                     _strTipModify = string.Format(Common.Resource.Resource1.AfterModifTemperaTypeAux, Common.Cail.CailEnum.Text(rbThermistor.Checked ? CailEnum.AuxTempType.THERMISTOR : CailEnum.AuxTempType.THERMOCOUPLE));

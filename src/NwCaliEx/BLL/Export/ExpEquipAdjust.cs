@@ -96,19 +96,37 @@ namespace NwCaliEx.BLL.Export
                 XFont font = new XFont("DejaVu Sans", 8, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
                 XGraphics gfx = null;
                 double y = 0;
+                // A cell's text is broken at its spaces into lines that fit its column; the row is as high as its longest cell.
+                Func<string, double, List<string>> wrap = (text, width) =>
+                {
+                    List<string> lines = new List<string> { string.Empty };
+                    foreach (string word in (text ?? string.Empty).Split(' '))
+                    {
+                        string joined = lines[lines.Count - 1].Length == 0 ? word : lines[lines.Count - 1] + " " + word;
+                        if (lines[lines.Count - 1].Length > 0 && gfx.MeasureString(joined, font).Width > width - 4) lines.Add(word);
+                        else lines[lines.Count - 1] = joined;
+                    }
+                    return lines;
+                };
                 Action<string[]> line = cells =>
                 {
                     double x = 30;
+                    int height = 1;
                     for (int i = 0; i < cells.Length; i++)
                     {
-                        gfx.DrawString(cells[i] ?? string.Empty, font, XBrushes.Black, new XRect(x, y, widths[i], 14), XStringFormats.TopLeft);
+                        List<string> lines = wrap(cells[i], widths[i]);
+                        for (int l = 0; l < lines.Count; l++)
+                        {
+                            gfx.DrawString(lines[l], font, XBrushes.Black, new XRect(x, y + l * 10, widths[i], 10), XStringFormats.TopLeft);
+                        }
+                        height = Math.Max(height, lines.Count);
                         x += widths[i];
                     }
-                    y += 14;
+                    y += height * 10 + 4;
                 };
                 foreach (string[] cells in new[] { (string[])null }.Concat(listData.ConvertAll(Cells)))
                 {
-                    if (gfx == null || y > 560)
+                    if (gfx == null || y > 540)
                     {
                         PdfPage page = doc.AddPage();
                         page.Width = XUnit.FromPoint(842);

@@ -258,9 +258,9 @@ namespace TorvaNex
             this.SerialNumberText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.SerialNumberText.bEnabledEffect = true;
             this.SerialNumberText.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.SerialNumberText.Location = new System.Drawing.Point(70, 12);
+            this.SerialNumberText.Location = new System.Drawing.Point(105, 12);
             this.SerialNumberText.Name = "SerialNumberText";
-            this.SerialNumberText.Size = new System.Drawing.Size(327, 21);
+            this.SerialNumberText.Size = new System.Drawing.Size(292, 21);
             this.SerialNumberText.TabIndex = 9;
             this.SerialNumberText.TextChanged += new System.EventHandler(this.SerialNumberText_TextChanged);
             // 
@@ -282,9 +282,9 @@ namespace TorvaNex
             this.GUIDText.bEnabledEffect = true;
             this.GUIDText.Enabled = false;
             this.GUIDText.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.GUIDText.Location = new System.Drawing.Point(70, 42);
+            this.GUIDText.Location = new System.Drawing.Point(105, 42);
             this.GUIDText.Name = "GUIDText";
-            this.GUIDText.Size = new System.Drawing.Size(327, 21);
+            this.GUIDText.Size = new System.Drawing.Size(292, 21);
             this.GUIDText.TabIndex = 7;
             // 
             // lbguid
@@ -302,7 +302,7 @@ namespace TorvaNex
             this.normalCheckBox.AutoSize = true;
             this.normalCheckBox.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.normalCheckBox.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.normalCheckBox.Location = new System.Drawing.Point(76, 71);
+            this.normalCheckBox.Location = new System.Drawing.Point(105, 71);
             this.normalCheckBox.Name = "normalCheckBox";
             this.normalCheckBox.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.normalCheckBox.Size = new System.Drawing.Size(51, 21);
@@ -316,7 +316,7 @@ namespace TorvaNex
             this.abnormalCheckBox.AutoSize = true;
             this.abnormalCheckBox.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.abnormalCheckBox.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.abnormalCheckBox.Location = new System.Drawing.Point(127, 71);
+            this.abnormalCheckBox.Location = new System.Drawing.Point(180, 71);
             this.abnormalCheckBox.Name = "abnormalCheckBox";
             this.abnormalCheckBox.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.abnormalCheckBox.Size = new System.Drawing.Size(75, 21);
@@ -344,7 +344,7 @@ namespace TorvaNex
             this.abnormalText.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.abnormalText.Location = new System.Drawing.Point(15, 94);
             this.abnormalText.Name = "abnormalText";
-            this.abnormalText.Size = new System.Drawing.Size(382, 21);
+            this.abnormalText.Size = new System.Drawing.Size(220, 21);
             this.abnormalText.TabIndex = 13;
             this.abnormalText.TextChanged += new System.EventHandler(this.abnormalText_TextChanged);
             // 
@@ -353,7 +353,8 @@ namespace TorvaNex
             this.buttonCopy.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(99)))), ((int)(((byte)(112)))));
             this.buttonCopy.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.buttonCopy.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.buttonCopy.Location = new System.Drawing.Point(241, 67);
+            this.buttonCopy.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.buttonCopy.Location = new System.Drawing.Point(241, 93);
             this.buttonCopy.Name = "buttonCopy";
             this.buttonCopy.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.buttonCopy.Size = new System.Drawing.Size(75, 23);
@@ -367,7 +368,8 @@ namespace TorvaNex
             this.buttonAdd1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(99)))), ((int)(((byte)(112)))));
             this.buttonAdd1.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.buttonAdd1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.buttonAdd1.Location = new System.Drawing.Point(322, 67);
+            this.buttonAdd1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.buttonAdd1.Location = new System.Drawing.Point(322, 93);
             this.buttonAdd1.Name = "buttonAdd1";
             this.buttonAdd1.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.buttonAdd1.Size = new System.Drawing.Size(75, 23);

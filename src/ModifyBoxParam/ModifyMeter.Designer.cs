@@ -79,7 +79,7 @@ namespace TorvaNex.ModifyBoxParam
             this.cmbCurrPrecision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCurrPrecision.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.cmbCurrPrecision.FormattingEnabled = true;
-            this.cmbCurrPrecision.Location = new System.Drawing.Point(283, 57);
+            this.cmbCurrPrecision.Location = new System.Drawing.Point(330, 57);
             this.cmbCurrPrecision.Name = "cmbCurrPrecision";
             this.cmbCurrPrecision.Size = new System.Drawing.Size(69, 25);
             this.cmbCurrPrecision.TabIndex = 7;
@@ -100,7 +100,7 @@ namespace TorvaNex.ModifyBoxParam
             this.cmbVoltPrecision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbVoltPrecision.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.cmbVoltPrecision.FormattingEnabled = true;
-            this.cmbVoltPrecision.Location = new System.Drawing.Point(283, 28);
+            this.cmbVoltPrecision.Location = new System.Drawing.Point(330, 28);
             this.cmbVoltPrecision.Name = "cmbVoltPrecision";
             this.cmbVoltPrecision.Size = new System.Drawing.Size(69, 25);
             this.cmbVoltPrecision.TabIndex = 5;
@@ -121,7 +121,7 @@ namespace TorvaNex.ModifyBoxParam
             this.cmbCurrRange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCurrRange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.cmbCurrRange.FormattingEnabled = true;
-            this.cmbCurrRange.Location = new System.Drawing.Point(107, 54);
+            this.cmbCurrRange.Location = new System.Drawing.Point(120, 54);
             this.cmbCurrRange.Name = "cmbCurrRange";
             this.cmbCurrRange.Size = new System.Drawing.Size(69, 25);
             this.cmbCurrRange.TabIndex = 3;
@@ -142,7 +142,7 @@ namespace TorvaNex.ModifyBoxParam
             this.cmbVoltRange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbVoltRange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.cmbVoltRange.FormattingEnabled = true;
-            this.cmbVoltRange.Location = new System.Drawing.Point(107, 28);
+            this.cmbVoltRange.Location = new System.Drawing.Point(120, 28);
             this.cmbVoltRange.Name = "cmbVoltRange";
             this.cmbVoltRange.Size = new System.Drawing.Size(69, 25);
             this.cmbVoltRange.TabIndex = 1;

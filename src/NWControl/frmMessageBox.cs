@@ -94,7 +94,7 @@ namespace NWControl
             using (frmMessageBox box = new frmMessageBox(text, caption, buttons, icon))
             {
                 DialogResult result = box.ShowDialog(owner);
-                if (focused != null && !focused.IsDisposed && focused.CanFocus) focused.Focus();
+                if (focused != null && !focused.IsDisposed && !focused.InvokeRequired && focused.CanFocus) focused.Focus();
                 return result;
             }
         }

@@ -74,8 +74,8 @@ namespace Common.Resource
         public static string CurrSensor { get { return "Current sensor"; } }
         public static string currSetvalue { get { return "Current set value (mA)"; } }
         public static string CurrStandards { get { return "Current standards "; } }
-        public static string currTestPrecision { get { return "Current test precision"; } }
-        public static string currTestRange { get { return "Current test range"; } }
+        public static string currTestPrecision { get { return "Current precision"; } }
+        public static string currTestRange { get { return "Current range"; } }
         public static string custom { get { return "Custom"; } }
         public static string CustomColorEditing { get { return "Skin colours"; } }
         public static string CustomPrecisionPointCannotBeEmpty { get { return "Custom accuracy points are chosen, but there are none"; } }
@@ -105,7 +105,7 @@ namespace Common.Resource
         public static string equipAdjustTip2 { get { return "‰: tool fault, no adjustment and no second check"; } }
         public static string EquipAdjustWriteKB { get { return "Write the K/B even when it is out of tolerance"; } }
         public static string EquipmentAdjustmentAuxiliaryChannelMethod { get { return "Adjustment of the auxiliary channels"; } }
-        public static string EquipmentReachableAccuracyValue { get { return "Accuracy the device reaches (‰) "; } }
+        public static string EquipmentReachableAccuracyValue { get { return "Reachable accuracy "; } }
         public static string erpNotLogin { get { return "Not logged in to the ERP"; } }
         public static string error { get { return "Error"; } }
         public static string exceptDesc { get { return "Abnormal, description:"; } }
@@ -231,7 +231,7 @@ namespace Common.Resource
         public static string RangeIDValue { get { return "Range value "; } }
         public static string RangeLimitValue { get { return "Range limits"; } }
         public static string rangePrecision { get { return "Ranges and precision"; } }
-        public static string RankAccuracy { get { return "Segment accuracy (‰) "; } }
+        public static string RankAccuracy { get { return "Segment accuracy "; } }
         public static string ratio2 { get { return "Ratio "; } }
         public static string Read { get { return "Read"; } }
         public static string ReadKB { get { return "Read K/B"; } }
@@ -342,8 +342,8 @@ namespace Common.Resource
         public static string VoltageRange { get { return "Voltage range"; } }
         public static string VoltPrecision { get { return "Voltage precision "; } }
         public static string VoltSetValue { get { return "Voltage set value (V)"; } }
-        public static string voltTestPrecision { get { return "Voltage test precision"; } }
-        public static string voltTestRange { get { return "Voltage test range"; } }
+        public static string voltTestPrecision { get { return "Voltage precision"; } }
+        public static string voltTestRange { get { return "Voltage range"; } }
         public static string warning { get { return "Warning"; } }
         public static string whetherOpenSubstandardConfig { get { return "Own accuracy points for task {0}"; } }
         public static string WhetherToSearchOnlyTheSpecifiedIP { get { return "Search the specified middle machines only"; } }

@@ -18,7 +18,7 @@ namespace Common.Resource
         public static string queryZeroCaliCountFormat { get { return "{0} channel {1}: zero point queried"; } }
         public static string selStandardSourceErrTipFormat1 { get { return "The calibration of multimeter {0} ({1}) has expired"; } }
         public static string selStandardSourceErrTipFormat2 { get { return "The calibration of shunt {0} ({1}) has expired"; } }
-        public static string SmallestTURValuNotGreaterThan { get { return "The smallest TUR {0} is not greater than {1}"; } }
+        public static string SmallestTURValuNotGreaterThan { get { return "The smallest TUR {0:0.00} is not greater than {1}"; } }
         public static string ValueInRowAndColumn { get { return "Wrong value in row {0}, column {1}"; } }
         public static string xwjLanguageNotChange { get { return "Box {0}: language {1} already set"; } }
     }

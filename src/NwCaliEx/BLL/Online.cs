@@ -239,6 +239,8 @@ namespace NwCaliEx.BLL
                             int passed = 0;
                             for (int test = 0; test < config.MaxRetestCount && passed < config.nTestOKCount; test++)
                             {
+                                // The next test waits the interval between passes after a pass, the interval between tests after a failure.
+                                if (test > 0) System.Threading.Thread.Sleep(passed > 0 ? config.nTestOKInterval : config.RetestWaitTimeInter);
                                 point.MeterValue = readMeter(point);
                                 point.ShowValue = readOwn(point);
                                 CaliGridDate own = new CaliGridDate { byCaliType = point.byCaliType, nRangeVal = point.nRangeVal, SetValue = point.MeterValue, MeterValue = point.ShowValue };

@@ -112,7 +112,7 @@ namespace TorvaNex.boxConfig.Page
             this.rbThermistor.AutoSize = true;
             this.rbThermistor.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.rbThermistor.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.rbThermistor.Location = new System.Drawing.Point(267, 22);
+            this.rbThermistor.Location = new System.Drawing.Point(300, 22);
             this.rbThermistor.Name = "rbThermistor";
             this.rbThermistor.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.rbThermistor.Size = new System.Drawing.Size(74, 21);

@@ -123,7 +123,7 @@ namespace TorvaNex.boxConfig.Page
             this.txtBoxID.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtBoxID.bEnabledEffect = true;
             this.txtBoxID.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtBoxID.Location = new System.Drawing.Point(108, 24);
+            this.txtBoxID.Location = new System.Drawing.Point(140, 24);
             this.txtBoxID.Max = 128D;
             this.txtBoxID.Min = 1D;
             this.txtBoxID.Name = "txtBoxID";

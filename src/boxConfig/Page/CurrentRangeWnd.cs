@@ -408,7 +408,7 @@ namespace TorvaNex.boxConfig.Page
             this.txtEffectiveRangeNumber.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtEffectiveRangeNumber.bEnabledEffect = true;
             this.txtEffectiveRangeNumber.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtEffectiveRangeNumber.Location = new System.Drawing.Point(108, 23);
+            this.txtEffectiveRangeNumber.Location = new System.Drawing.Point(140, 23);
             this.txtEffectiveRangeNumber.Max = 8D;
             this.txtEffectiveRangeNumber.Min = 1D;
             this.txtEffectiveRangeNumber.Name = "txtEffectiveRangeNumber";

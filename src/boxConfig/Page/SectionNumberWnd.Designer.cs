@@ -41,7 +41,7 @@ namespace TorvaNex.boxConfig.Page
             cmbcurrentSection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbcurrentSection.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
             cmbcurrentSection.FormattingEnabled = true;
-            cmbcurrentSection.Location = new System.Drawing.Point(75, 4);
+            cmbcurrentSection.Location = new System.Drawing.Point(190, 4);
             cmbcurrentSection.Name = "cmbcurrentSection";
             cmbcurrentSection.Size = new System.Drawing.Size(125, 25);
             cmbcurrentSection.TabIndex = 11;
@@ -52,7 +52,7 @@ namespace TorvaNex.boxConfig.Page
             cmbVoltSection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbVoltSection.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
             cmbVoltSection.FormattingEnabled = true;
-            cmbVoltSection.Location = new System.Drawing.Point(75, 5);
+            cmbVoltSection.Location = new System.Drawing.Point(190, 5);
             cmbVoltSection.Name = "cmbVoltSection";
             cmbVoltSection.Size = new System.Drawing.Size(125, 25);
             cmbVoltSection.TabIndex = 10;

@@ -64,7 +64,7 @@ namespace TorvaNex.boxConfig.Page
             this.txtLogicChlNum.BackColor = System.Drawing.Color.FromArgb(74, 83, 96);
             this.txtLogicChlNum.bEnabledEffect = true;
             this.txtLogicChlNum.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-            this.txtLogicChlNum.Location = new System.Drawing.Point(134, 54);
+            this.txtLogicChlNum.Location = new System.Drawing.Point(230, 54);
             this.txtLogicChlNum.Max = 256D;
             this.txtLogicChlNum.Min = 1D;
             this.txtLogicChlNum.Name = "txtLogicChlNum";
@@ -77,7 +77,7 @@ namespace TorvaNex.boxConfig.Page
             this.txtDesignChlNum.BackColor = System.Drawing.Color.FromArgb(84, 84, 84);
             this.txtDesignChlNum.bEnabledEffect = true;
             this.txtDesignChlNum.ForeColor = System.Drawing.Color.FromArgb(204, 204, 204);
-            this.txtDesignChlNum.Location = new System.Drawing.Point(134, 81);
+            this.txtDesignChlNum.Location = new System.Drawing.Point(230, 81);
             this.txtDesignChlNum.Name = "txtDesignChlNum";
             this.txtDesignChlNum.ReadOnly = true;
             this.txtDesignChlNum.Size = new System.Drawing.Size(121, 23);
@@ -88,7 +88,7 @@ namespace TorvaNex.boxConfig.Page
             this.txtLogicStart.BackColor = System.Drawing.Color.FromArgb(84, 84, 84);
             this.txtLogicStart.bEnabledEffect = true;
             this.txtLogicStart.ForeColor = System.Drawing.Color.FromArgb(204, 204, 204);
-            this.txtLogicStart.Location = new System.Drawing.Point(134, 27);
+            this.txtLogicStart.Location = new System.Drawing.Point(230, 27);
             this.txtLogicStart.Max = 256D;
             this.txtLogicStart.Min = 1D;
             this.txtLogicStart.Name = "txtLogicStart";

@@ -59,7 +59,7 @@ namespace TorvaNex.boxConfig.Page
             // 
             txtVoltageRange.BackColor = System.Drawing.Color.FromArgb(74, 83, 96);
             txtVoltageRange.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-            txtVoltageRange.Location = new System.Drawing.Point(108, 23);
+            txtVoltageRange.Location = new System.Drawing.Point(140, 23);
             txtVoltageRange.Name = "txtVoltageRange";
             txtVoltageRange.Size = new System.Drawing.Size(100, 23);
             txtVoltageRange.TabIndex = 6;

@@ -80,6 +80,8 @@ namespace Bench
         private readonly object _lock = new object();
         private TcpListener _server;
         private TcpListener _meter;
+        /// <summary>The connections taken: Stop shuts them down, so that no serving thread outlives the bench.</summary>
+        private readonly List<TcpClient> _accepted = new List<TcpClient>();
         private BenchChannel _meterChannel;
         /// <summary>The shunt wired between a current channel and the meter (Ω), and whether the meter is set to voltage.</summary>
         private readonly double _meterShunt;
@@ -156,15 +158,31 @@ namespace Bench
         {
             _server?.Stop();
             _meter?.Stop();
+            lock (_accepted)
+            {
+                foreach (TcpClient c in _accepted)
+                {
+                    try
+                    {
+                        c.Client?.Shutdown(SocketShutdown.Both);
+                    }
+                    catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
+                    {
+                        // Closed already.
+                    }
+                }
+                _accepted.Clear();
+            }
         }
 
-        private static void Accept(TcpListener listener, Action<TcpClient> serve)
+        private void Accept(TcpListener listener, Action<TcpClient> serve)
         {
             try
             {
                 while (true)
                 {
                     TcpClient client = listener.AcceptTcpClient();
+                    lock (_accepted) _accepted.Add(client);
                     new Thread(() => serve(client)) { IsBackground = true }.Start();
                 }
             }

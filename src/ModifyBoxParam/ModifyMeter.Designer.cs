@@ -46,7 +46,7 @@ namespace TorvaNex.ModifyBoxParam
             // 
             // pnlTitle
             // 
-            this.pnlTitle.Size = new System.Drawing.Size(428, 34);
+            this.pnlTitle.Size = new System.Drawing.Size(450, 34);
             // 
             // grpRangeAndPrecision
             // 
@@ -66,7 +66,7 @@ namespace TorvaNex.ModifyBoxParam
             this.grpRangeAndPrecision.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.grpRangeAndPrecision.Location = new System.Drawing.Point(12, 41);
             this.grpRangeAndPrecision.Name = "grpRangeAndPrecision";
-            this.grpRangeAndPrecision.Size = new System.Drawing.Size(406, 101);
+            this.grpRangeAndPrecision.Size = new System.Drawing.Size(428, 101);
             this.grpRangeAndPrecision.TabIndex = 0;
             this.grpRangeAndPrecision.TabStop = false;
             this.grpRangeAndPrecision.Text = "量程和精度";
@@ -81,7 +81,7 @@ namespace TorvaNex.ModifyBoxParam
             this.cmbCurrPrecision.FormattingEnabled = true;
             this.cmbCurrPrecision.Location = new System.Drawing.Point(330, 57);
             this.cmbCurrPrecision.Name = "cmbCurrPrecision";
-            this.cmbCurrPrecision.Size = new System.Drawing.Size(69, 25);
+            this.cmbCurrPrecision.Size = new System.Drawing.Size(90, 25);
             this.cmbCurrPrecision.TabIndex = 7;
             // 
             // lblCurrPrecision
@@ -102,7 +102,7 @@ namespace TorvaNex.ModifyBoxParam
             this.cmbVoltPrecision.FormattingEnabled = true;
             this.cmbVoltPrecision.Location = new System.Drawing.Point(330, 28);
             this.cmbVoltPrecision.Name = "cmbVoltPrecision";
-            this.cmbVoltPrecision.Size = new System.Drawing.Size(69, 25);
+            this.cmbVoltPrecision.Size = new System.Drawing.Size(90, 25);
             this.cmbVoltPrecision.TabIndex = 5;
             // 
             // lblVoltPrecision
@@ -163,7 +163,7 @@ namespace TorvaNex.ModifyBoxParam
             this.btnCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(99)))), ((int)(((byte)(112)))));
             this.btnCancel.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.btnCancel.Location = new System.Drawing.Point(339, 149);
+            this.btnCancel.Location = new System.Drawing.Point(361, 149);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
@@ -178,7 +178,7 @@ namespace TorvaNex.ModifyBoxParam
             this.btnSet.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(99)))), ((int)(((byte)(112)))));
             this.btnSet.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnSet.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.btnSet.Location = new System.Drawing.Point(258, 149);
+            this.btnSet.Location = new System.Drawing.Point(280, 149);
             this.btnSet.Name = "btnSet";
             this.btnSet.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.btnSet.Size = new System.Drawing.Size(75, 23);
@@ -191,7 +191,7 @@ namespace TorvaNex.ModifyBoxParam
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(430, 182);
+            this.ClientSize = new System.Drawing.Size(452, 182);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSet);
             this.Controls.Add(this.grpRangeAndPrecision);

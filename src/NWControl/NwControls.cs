@@ -110,29 +110,40 @@ namespace NWControl
         public Color SelectColor { get; set; }
 
         /// <summary>
-        /// Owner-drawn (<see cref="TreeViewDrawMode.OwnerDrawAll"/>), a node shows its check box
-        /// and its text, the selected node on <see cref="SelectColor"/>.
+        /// Owner-drawn, a node shows its text, the selected node on <see cref="SelectColor"/> whether
+        /// the tree has the focus or not; <see cref="TreeViewDrawMode.OwnerDrawAll"/> draws its
+        /// check box too, <see cref="TreeViewDrawMode.OwnerDrawText"/> leaves the lines, glyphs and
+        /// check boxes to the tree.
         /// </summary>
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
-            if (this.DrawMode != TreeViewDrawMode.OwnerDrawAll || e.Bounds.IsEmpty)
+            if (this.DrawMode == TreeViewDrawMode.Normal || e.Bounds.IsEmpty)
             {
                 base.OnDrawNode(e);
                 return;
             }
+            bool all = this.DrawMode == TreeViewDrawMode.OwnerDrawAll;
+            Rectangle bounds = all ? e.Bounds : e.Node.Bounds;
             using (SolidBrush back = new SolidBrush(e.Node.IsSelected ? SelectColor : this.BackColor))
             {
-                e.Graphics.FillRectangle(back, e.Bounds);
+                e.Graphics.FillRectangle(back, bounds);
             }
             // The node's own bounds hold its text; its check box stands just left of them.
             int x = e.Node.Bounds.Left;
-            if (this.CheckBoxes)
+            if (all && this.CheckBoxes)
             {
                 Rectangle box = new Rectangle(x - 16, e.Bounds.Top + (e.Bounds.Height - 12) / 2, 12, 12);
                 ControlPaint.DrawCheckBox(e.Graphics, box, ButtonState.Flat | (e.Node.Checked ? ButtonState.Checked : ButtonState.Normal));
             }
-            TextRenderer.DrawText(e.Graphics, e.Node.Text, this.Font, new Rectangle(x, e.Bounds.Top, e.Bounds.Right - x, e.Bounds.Height), this.ForeColor,
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, this.Font, new Rectangle(x, bounds.Top, bounds.Right - x, bounds.Height), this.ForeColor,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+
+        /// <summary>A click takes the focus: mono's own left click leaves it where it was.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!this.ContainsFocus) this.Focus();
+            base.OnMouseDown(e);
         }
     }
 

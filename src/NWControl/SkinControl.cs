@@ -125,6 +125,7 @@ namespace NWControl
             {
                 root.BackColor = s.background_Shallow;
                 root.ForeColor = s.fontColor;
+                ((NwTreeView)root).SelectColor = s.selectColor;
             }
             else if (root is NwDataGridView)
             {

@@ -603,7 +603,7 @@ namespace TorvaNex.SELRONIX
             this.ckbStyeFollow.AutoSize = true;
             this.ckbStyeFollow.Font = new Font("微软雅黑", 9F);
             this.ckbStyeFollow.ForeColor = Color.FromArgb(255, 255, 255);
-            this.ckbStyeFollow.Location = new Point(602, 67);
+            this.ckbStyeFollow.Location = new Point(330, 45);
             this.ckbStyeFollow.Name = "ckbStyeFollow";
             this.ckbStyeFollow.SelectColor = Color.FromArgb(248, 181, 0);
             this.ckbStyeFollow.Size = new Size(75, 21);
@@ -618,7 +618,7 @@ namespace TorvaNex.SELRONIX
             this.ckbRangFollow.AutoSize = true;
             this.ckbRangFollow.Font = new Font("微软雅黑", 9F);
             this.ckbRangFollow.ForeColor = Color.FromArgb(255, 255, 255);
-            this.ckbRangFollow.Location = new Point(602, 153);
+            this.ckbRangFollow.Location = new Point(330, 130);
             this.ckbRangFollow.Name = "ckbRangFollow";
             this.ckbRangFollow.SelectColor = Color.FromArgb(248, 181, 0);
             this.ckbRangFollow.Size = new Size(75, 21);

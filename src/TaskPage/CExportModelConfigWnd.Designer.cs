@@ -72,7 +72,7 @@ namespace TorvaNex.TaskPage
             // 
             // pnlTitle
             // 
-            this.pnlTitle.Size = new System.Drawing.Size(562, 34);
+            this.pnlTitle.Size = new System.Drawing.Size(638, 34);
             // 
             // lblCaliReportNo
             // 
@@ -109,7 +109,7 @@ namespace TorvaNex.TaskPage
             this.txtReportNo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtReportNo.bEnabledEffect = true;
             this.txtReportNo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtReportNo.Location = new System.Drawing.Point(93, 47);
+            this.txtReportNo.Location = new System.Drawing.Point(165, 47);
             this.txtReportNo.Name = "txtReportNo";
             this.txtReportNo.Size = new System.Drawing.Size(126, 21);
             this.txtReportNo.TabIndex = 1;
@@ -119,7 +119,7 @@ namespace TorvaNex.TaskPage
             this.txtPosition.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtPosition.bEnabledEffect = true;
             this.txtPosition.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtPosition.Location = new System.Drawing.Point(93, 146);
+            this.txtPosition.Location = new System.Drawing.Point(165, 146);
             this.txtPosition.Name = "txtPosition";
             this.txtPosition.Size = new System.Drawing.Size(126, 21);
             this.txtPosition.TabIndex = 3;
@@ -129,7 +129,7 @@ namespace TorvaNex.TaskPage
             this.txtEquipmentNo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtEquipmentNo.bEnabledEffect = true;
             this.txtEquipmentNo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtEquipmentNo.Location = new System.Drawing.Point(93, 79);
+            this.txtEquipmentNo.Location = new System.Drawing.Point(165, 79);
             this.txtEquipmentNo.Name = "txtEquipmentNo";
             this.txtEquipmentNo.Size = new System.Drawing.Size(126, 21);
             this.txtEquipmentNo.TabIndex = 2;
@@ -139,7 +139,7 @@ namespace TorvaNex.TaskPage
             this.txtModelType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtModelType.bEnabledEffect = true;
             this.txtModelType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtModelType.Location = new System.Drawing.Point(93, 112);
+            this.txtModelType.Location = new System.Drawing.Point(165, 112);
             this.txtModelType.Name = "txtModelType";
             this.txtModelType.Size = new System.Drawing.Size(126, 21);
             this.txtModelType.TabIndex = 4;
@@ -149,7 +149,7 @@ namespace TorvaNex.TaskPage
             this.btnOK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(99)))), ((int)(((byte)(112)))));
             this.btnOK.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnOK.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.btnOK.Location = new System.Drawing.Point(109, 387);
+            this.btnOK.Location = new System.Drawing.Point(130, 387);
             this.btnOK.Name = "btnOK";
             this.btnOK.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.btnOK.Size = new System.Drawing.Size(75, 23);
@@ -163,7 +163,7 @@ namespace TorvaNex.TaskPage
             this.btnCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(90)))), ((int)(((byte)(99)))), ((int)(((byte)(112)))));
             this.btnCancel.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.btnCancel.Location = new System.Drawing.Point(375, 385);
+            this.btnCancel.Location = new System.Drawing.Point(451, 385);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.SelectColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(181)))), ((int)(((byte)(0)))));
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
@@ -222,14 +222,14 @@ namespace TorvaNex.TaskPage
             this.dataGridViewDevCertNo.RowHeadersVisible = false;
             this.dataGridViewDevCertNo.RowTemplate.Height = 23;
             this.dataGridViewDevCertNo.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewDevCertNo.Size = new System.Drawing.Size(522, 93);
+            this.dataGridViewDevCertNo.Size = new System.Drawing.Size(598, 93);
             this.dataGridViewDevCertNo.TabIndex = 12;
             // 
             // lblCaliDate
             // 
             this.lblCaliDate.AutoSize = true;
             this.lblCaliDate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lblCaliDate.Location = new System.Drawing.Point(331, 50);
+            this.lblCaliDate.Location = new System.Drawing.Point(320, 50);
             this.lblCaliDate.Name = "lblCaliDate";
             this.lblCaliDate.Size = new System.Drawing.Size(53, 12);
             this.lblCaliDate.TabIndex = 16;
@@ -240,7 +240,7 @@ namespace TorvaNex.TaskPage
             this.txtCaliPerson.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtCaliPerson.bEnabledEffect = true;
             this.txtCaliPerson.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtCaliPerson.Location = new System.Drawing.Point(422, 112);
+            this.txtCaliPerson.Location = new System.Drawing.Point(498, 112);
             this.txtCaliPerson.Name = "txtCaliPerson";
             this.txtCaliPerson.Size = new System.Drawing.Size(126, 21);
             this.txtCaliPerson.TabIndex = 17;
@@ -249,7 +249,7 @@ namespace TorvaNex.TaskPage
             // 
             this.lblCaliPerson.AutoSize = true;
             this.lblCaliPerson.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lblCaliPerson.Location = new System.Drawing.Point(331, 115);
+            this.lblCaliPerson.Location = new System.Drawing.Point(320, 115);
             this.lblCaliPerson.Name = "lblCaliPerson";
             this.lblCaliPerson.Size = new System.Drawing.Size(53, 12);
             this.lblCaliPerson.TabIndex = 18;
@@ -260,7 +260,7 @@ namespace TorvaNex.TaskPage
             this.txtCheckPerson.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtCheckPerson.bEnabledEffect = true;
             this.txtCheckPerson.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtCheckPerson.Location = new System.Drawing.Point(422, 146);
+            this.txtCheckPerson.Location = new System.Drawing.Point(498, 146);
             this.txtCheckPerson.Name = "txtCheckPerson";
             this.txtCheckPerson.Size = new System.Drawing.Size(126, 21);
             this.txtCheckPerson.TabIndex = 22;
@@ -269,7 +269,7 @@ namespace TorvaNex.TaskPage
             // 
             this.lblCheckPerson.AutoSize = true;
             this.lblCheckPerson.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lblCheckPerson.Location = new System.Drawing.Point(331, 149);
+            this.lblCheckPerson.Location = new System.Drawing.Point(320, 149);
             this.lblCheckPerson.Name = "lblCheckPerson";
             this.lblCheckPerson.Size = new System.Drawing.Size(53, 12);
             this.lblCheckPerson.TabIndex = 19;
@@ -280,7 +280,7 @@ namespace TorvaNex.TaskPage
             this.txtCurrStandards.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtCurrStandards.bEnabledEffect = true;
             this.txtCurrStandards.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtCurrStandards.Location = new System.Drawing.Point(163, 347);
+            this.txtCurrStandards.Location = new System.Drawing.Point(235, 347);
             this.txtCurrStandards.Name = "txtCurrStandards";
             this.txtCurrStandards.Size = new System.Drawing.Size(56, 21);
             this.txtCurrStandards.TabIndex = 29;
@@ -301,7 +301,7 @@ namespace TorvaNex.TaskPage
             this.txtCurrRange.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtCurrRange.bEnabledEffect = true;
             this.txtCurrRange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtCurrRange.Location = new System.Drawing.Point(492, 347);
+            this.txtCurrRange.Location = new System.Drawing.Point(568, 347);
             this.txtCurrRange.Name = "txtCurrRange";
             this.txtCurrRange.Size = new System.Drawing.Size(56, 21);
             this.txtCurrRange.TabIndex = 37;
@@ -311,7 +311,7 @@ namespace TorvaNex.TaskPage
             // 
             this.lblchgdchgdevRange.AutoSize = true;
             this.lblchgdchgdevRange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lblchgdchgdevRange.Location = new System.Drawing.Point(331, 350);
+            this.lblchgdchgdevRange.Location = new System.Drawing.Point(320, 350);
             this.lblchgdchgdevRange.Name = "lblchgdchgdevRange";
             this.lblchgdchgdevRange.Size = new System.Drawing.Size(119, 12);
             this.lblchgdchgdevRange.TabIndex = 34;
@@ -321,7 +321,7 @@ namespace TorvaNex.TaskPage
             // 
             this.lblCaliValidityPeriodLength.AutoSize = true;
             this.lblCaliValidityPeriodLength.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lblCaliValidityPeriodLength.Location = new System.Drawing.Point(330, 82);
+            this.lblCaliValidityPeriodLength.Location = new System.Drawing.Point(320, 82);
             this.lblCaliValidityPeriodLength.Name = "lblCaliValidityPeriodLength";
             this.lblCaliValidityPeriodLength.Size = new System.Drawing.Size(53, 12);
             this.lblCaliValidityPeriodLength.TabIndex = 40;
@@ -331,7 +331,7 @@ namespace TorvaNex.TaskPage
             // 
             this.dateTimePickerCalibrationDate.CustomFormat = "";
             this.dateTimePickerCalibrationDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dateTimePickerCalibrationDate.Location = new System.Drawing.Point(422, 47);
+            this.dateTimePickerCalibrationDate.Location = new System.Drawing.Point(498, 47);
             this.dateTimePickerCalibrationDate.Name = "dateTimePickerCalibrationDate";
             this.dateTimePickerCalibrationDate.Size = new System.Drawing.Size(126, 21);
             this.dateTimePickerCalibrationDate.TabIndex = 42;
@@ -341,7 +341,7 @@ namespace TorvaNex.TaskPage
             // 
             this.dateTimePickerExpiryDate.CustomFormat = "";
             this.dateTimePickerExpiryDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dateTimePickerExpiryDate.Location = new System.Drawing.Point(422, 79);
+            this.dateTimePickerExpiryDate.Location = new System.Drawing.Point(498, 79);
             this.dateTimePickerExpiryDate.Name = "dateTimePickerExpiryDate";
             this.dateTimePickerExpiryDate.Size = new System.Drawing.Size(126, 21);
             this.dateTimePickerExpiryDate.TabIndex = 43;
@@ -351,7 +351,7 @@ namespace TorvaNex.TaskPage
             this.cmbCurrPrecision.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.cmbCurrPrecision.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.cmbCurrPrecision.FormattingEnabled = true;
-            this.cmbCurrPrecision.Location = new System.Drawing.Point(128, 314);
+            this.cmbCurrPrecision.Location = new System.Drawing.Point(200, 314);
             this.cmbCurrPrecision.Name = "cmbCurrPrecision";
             this.cmbCurrPrecision.Size = new System.Drawing.Size(91, 20);
             this.cmbCurrPrecision.TabIndex = 62;
@@ -381,7 +381,7 @@ namespace TorvaNex.TaskPage
             this.cmbVoltPrecision.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.cmbVoltPrecision.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.cmbVoltPrecision.FormattingEnabled = true;
-            this.cmbVoltPrecision.Location = new System.Drawing.Point(128, 284);
+            this.cmbVoltPrecision.Location = new System.Drawing.Point(200, 284);
             this.cmbVoltPrecision.Name = "cmbVoltPrecision";
             this.cmbVoltPrecision.Size = new System.Drawing.Size(91, 20);
             this.cmbVoltPrecision.TabIndex = 64;
@@ -391,7 +391,7 @@ namespace TorvaNex.TaskPage
             this.txtVoltMPEV.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtVoltMPEV.bEnabledEffect = true;
             this.txtVoltMPEV.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtVoltMPEV.Location = new System.Drawing.Point(492, 314);
+            this.txtVoltMPEV.Location = new System.Drawing.Point(568, 314);
             this.txtVoltMPEV.Name = "txtVoltMPEV";
             this.txtVoltMPEV.Size = new System.Drawing.Size(56, 21);
             this.txtVoltMPEV.TabIndex = 67;
@@ -401,7 +401,7 @@ namespace TorvaNex.TaskPage
             // 
             this.lblchgdchgdevVoltMPEV.AutoSize = true;
             this.lblchgdchgdevVoltMPEV.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lblchgdchgdevVoltMPEV.Location = new System.Drawing.Point(331, 317);
+            this.lblchgdchgdevVoltMPEV.Location = new System.Drawing.Point(320, 317);
             this.lblchgdchgdevVoltMPEV.Name = "lblchgdchgdevVoltMPEV";
             this.lblchgdchgdevVoltMPEV.Size = new System.Drawing.Size(155, 12);
             this.lblchgdchgdevVoltMPEV.TabIndex = 66;
@@ -412,7 +412,7 @@ namespace TorvaNex.TaskPage
             this.txtCurrMPEV.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(83)))), ((int)(((byte)(96)))));
             this.txtCurrMPEV.bEnabledEffect = true;
             this.txtCurrMPEV.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txtCurrMPEV.Location = new System.Drawing.Point(492, 284);
+            this.txtCurrMPEV.Location = new System.Drawing.Point(568, 284);
             this.txtCurrMPEV.Name = "txtCurrMPEV";
             this.txtCurrMPEV.Size = new System.Drawing.Size(56, 21);
             this.txtCurrMPEV.TabIndex = 69;
@@ -422,7 +422,7 @@ namespace TorvaNex.TaskPage
             // 
             this.lblchgdchgdevCurrMPEV.AutoSize = true;
             this.lblchgdchgdevCurrMPEV.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.lblchgdchgdevCurrMPEV.Location = new System.Drawing.Point(331, 287);
+            this.lblchgdchgdevCurrMPEV.Location = new System.Drawing.Point(320, 287);
             this.lblchgdchgdevCurrMPEV.Name = "lblchgdchgdevCurrMPEV";
             this.lblchgdchgdevCurrMPEV.Size = new System.Drawing.Size(155, 12);
             this.lblchgdchgdevCurrMPEV.TabIndex = 68;
@@ -473,7 +473,7 @@ namespace TorvaNex.TaskPage
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(564, 420);
+            this.ClientSize = new System.Drawing.Size(640, 420);
             this.Controls.Add(this.txtCurrMPEV);
             this.Controls.Add(this.lblchgdchgdevCurrMPEV);
             this.Controls.Add(this.txtVoltMPEV);

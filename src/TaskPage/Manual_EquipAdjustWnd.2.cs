@@ -97,9 +97,9 @@ namespace TorvaNex.TaskPage
                         this.dataGridViewMeterAssetInfo.Rows[e.RowIndex].Cells["dgvMeterColAssetName"].Value = ShuntAssetInfo.AssetName;
                         this.dataGridViewMeterAssetInfo.Rows[e.RowIndex].Cells["dgvMeterColSN"].Value = ShuntAssetInfo.SN;
                         this.dataGridViewMeterAssetInfo.Rows[e.RowIndex].Cells["dgvMeterColRange"].Value = ShuntAssetInfo.SpecVal;
-                        // Every successful validation appends, so rescanning a row can leave
-                        // repeated entries. checkAssetInfo tolerates this because it keys shunts
-                        // by AssetsNo.
+                        // The shunt this scan replaces in its row is no longer in use.
+                        object replaced = this.dataGridViewMeterAssetInfo.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                        listOutsideShuntAsset.RemoveAll(f => f.AssetsNo == replaced?.ToString());
                         listOutsideShuntAsset.Add(ShuntAssetInfo);
 
                         // An uncalibrated shunt is still written into the grid but shown in red.
@@ -133,6 +133,16 @@ namespace TorvaNex.TaskPage
             
         }
 
+
+        /// <summary>
+        /// The cell keeps the editing box's text, which CellValidating set to the asset number, rather
+        /// than the scanned text the grid committed.
+        /// </summary>
+        private void dataGridViewMeterAssetInfo_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (tb != null)
+                this.dataGridViewMeterAssetInfo.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = tb.Text;
+        }
 
         private void TextBox_KeyUp(object sender, KeyEventArgs e)
         {

@@ -174,6 +174,7 @@ namespace TorvaNex.TaskPage
             this.dataGridViewMeterAssetInfo.Visible = false;
             this.dataGridViewMeterAssetInfo.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGridViewMeterAssetInfo_CellValidating);
             this.dataGridViewMeterAssetInfo.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dataGridViewMeterAssetInfo_EditingControlShowing);
+            this.dataGridViewMeterAssetInfo.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridViewMeterAssetInfo_CellEndEdit);
             this.dgvMeterColAssetType.Name = "dgvMeterColAssetType";
             this.dgvMeterColAssetType.ReadOnly = true;
             this.dgvMeterColAssetCode.Name = "dgvMeterColAssetCode";

@@ -63,10 +63,12 @@ namespace TorvaNex.TaskPage
             this.tvBox.BackColor = Color.FromArgb(74, 83, 96);
             this.tvBox.CheckBoxes = true;
             this.tvBox.ContextMenuStrip = this.cmsTree;
+            this.tvBox.DrawMode = TreeViewDrawMode.OwnerDrawText;
             this.tvBox.Dock = DockStyle.Fill;
             this.tvBox.ForeColor = Color.White;
             this.tvBox.HideSelection = false;
             this.tvBox.Name = "tvBox";
+            this.tvBox.SelectColor = Color.FromArgb(248, 181, 0);
             this.tvBox.MouseClick += new MouseEventHandler(this.tvBox_MouseClick);
             this.txtDevInfo.BackColor = Color.FromArgb(74, 83, 96);
             this.txtDevInfo.Dock = DockStyle.Bottom;

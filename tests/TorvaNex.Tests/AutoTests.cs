@@ -97,6 +97,18 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
+        public void APointThatPassesFewerTimesInARowThanNeededFailsSayingSo()
+        {
+            // Every read passes a tolerance of the whole range, but two tests can't give the three passes in a row needed.
+            using (PageFixture f = new PageFixture(c => { c.listCaliAccuNeedCaliRange = new List<int> { 2 }; c.voltagePrecisRange = c.currentPrecisRange = 1000; c.MaxRetestCount = 2; c.nTestOKCount = 3; }))
+            {
+                List<CaliGridDate> rows = Run(f, "rbAutoCaliAccu", "dataGridViewCaliAccu", f.Node("127.0.0.3", "Main 1", "CH1"));
+                Assert.NotEmpty(rows);
+                Assert.All(rows, r => Assert.True(r.bError && r.strErr == string.Format(Common.Resource.Resource.TestOKCountNotReached, 2, 3), r.strErr));
+            }
+        }
+
+        [Fact]
         public void ThreePointCheckTakesTheLowestAMiddleAndTheHighestPointOfEachRange()
         {
             List<CaliGridDate> points = new[] { 0.7, 0.2, 0.45, 1.0, 0.07 }.Select(v => new CaliGridDate { byCaliType = 17, nRangeIndex = 0, SetValue = v })

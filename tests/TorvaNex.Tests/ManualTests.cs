@@ -31,6 +31,15 @@ namespace TorvaNex.Tests
             ((Button)f.Control("btnEquipAdjustStop")).PerformClick();
         }
 
+        /// <summary>Double-clicks the first row of the adjustment grid, which makes it the row to adjust.</summary>
+        private static void SelectFirstRow(PageFixture f)
+        {
+            DataGridView grid = (DataGridView)f.Control("dataGridViewEquipAdjust");
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            f.Page.Manual_EquipAdjustWnd.GetType().GetMethod("dataGridViewEquipAdjust_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(f.Page.Manual_EquipAdjustWnd, new object[] { grid, null });
+        }
+
         private static void Export(PageFixture f, string file)
         {
             ContextMenuStrip menu = f.Control("dataGridViewEquipAdjust").ContextMenuStrip;
@@ -64,10 +73,7 @@ namespace TorvaNex.Tests
                 ((Button)f.Control("btnSecondPointFill")).PerformClick();
                 Assert.Contains(Common.Resource.Resource.ReadingsEqualNoKB, refused.Single());
                 // A later check run of the first row, never filled in, leaves its times alone.
-                DataGridView grid = (DataGridView)f.Control("dataGridViewEquipAdjust");
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-                f.Page.Manual_EquipAdjustWnd.GetType().GetMethod("dataGridViewEquipAdjust_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(f.Page.Manual_EquipAdjustWnd, new object[] { grid, null });
+                SelectFirstRow(f);
                 System.Threading.Thread.Sleep(1100);
                 start.PerformClick();
                 ((Button)f.Control("btnEquipAdjustStop")).PerformClick();
@@ -100,6 +106,36 @@ namespace TorvaNex.Tests
                 File.Delete(pdf);
             }
         }
+        [Fact]
+        public void AFailedReAdjustmentExportsItsOwnStartAndNoEnd()
+        {
+            using (PageFixture f = new PageFixture())
+            {
+                AdjustFirstRow(f, f.Node("127.0.0.2", "CC 4", "CH1"));
+                // The first row again, with equal readings.
+                SelectFirstRow(f);
+                Button start = (Button)f.Control("btnEquipAdjustStart");
+                start.PerformClick();
+                f.Control("txtMult").Text = "50";
+                ((Button)f.Control("btnFirstPointFill")).PerformClick();
+                start.PerformClick();
+                f.Control("txtMult").Text = "50";
+                List<string> refused = UiDriver.AnswerOK();
+                ((Button)f.Control("btnSecondPointFill")).PerformClick();
+                Assert.Contains(Common.Resource.Resource.ReadingsEqualNoKB, refused.Single());
+                string xlsx = Path.Combine(Path.GetTempPath(), "readjust.xlsx");
+                File.Delete(xlsx);
+                Export(f, xlsx);
+                XSSFWorkbook book;
+                using (FileStream fs = File.OpenRead(xlsx)) book = new XSSFWorkbook(fs);
+                NPOI.SS.UserModel.IRow row = book.GetSheetAt(0).GetRow(1);
+                Assert.Equal(Common.Resource.Resource.ReadingsEqualNoKB, row.GetCell(8).StringCellValue);
+                Assert.NotEqual("", row.GetCell(9).StringCellValue);
+                Assert.Equal("", row.GetCell(10).StringCellValue);
+                File.Delete(xlsx);
+            }
+        }
+
         [Fact]
         public void SwitchingChannelAndARefusedZeroPointReleaseOnlyWhatThisProgramOccupied()
         {

@@ -170,6 +170,25 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
+        public void ARefusedShuntReplacedInItsRowIsNoLongerCheckedOrUsed()
+        {
+            using (ServicesFixture s = new ServicesFixture(Login + "Token=stale\n"))
+            using (PageFixture f = Production())
+            {
+                Scan(f, "https://assets.example/scan?AssetId=2005&t=1");
+                var refused = UiDriver.AnswerOK();
+                Start(f);
+                Assert.True(UiDriver.WaitFor(() => refused.Count > 0));
+                DataGridView grid = Scan(f, "https://assets.example/scan?AssetId=2003&t=1");
+                Assert.Equal("A-2003", grid.Rows[1].Cells["dgvMeterColAssetCode"].Value);
+
+                Start(f);
+                Assert.Equal(new[] { "A-1001", "A-2003" }, s.Kept("task_betch").Last()[0]["works"][0]["kits"].Select(k => (string)k));
+                Assert.True(f.Control("btnEquipAdjustStop").Enabled);
+            }
+        }
+
+        [Fact]
         public void AnAdjustedRowInProductionUploadsItsTwoPointsAndTheKBToTheChannelsSubTask()
         {
             using (ServicesFixture s = new ServicesFixture(Login + "Token=stale\n"))

@@ -62,7 +62,7 @@ namespace Common.Cail
                 case type.Display:
                     return 130;
                 case type.Point:
-                    return 170;
+                    return 220;
                 case type.Theors:
                     return 110;
                 default:

@@ -303,6 +303,7 @@ namespace Common.Resource
         public static string TestCount { get { return "Test count "; } }
         public static string TestInterval { get { return "Test interval (ms) "; } }
         public static string TestOKCountTip { get { return "How many passes in a row a point needs"; } }
+        public static string TestOKCountNotReached { get { return "Passed {0} tests in a row of the {1} needed"; } }
         public static string TestOkInterval { get { return "Interval between passes (ms) "; } }
         public static string TestOKIntervalTip { get { return "Wait between two passing measurements, in ms"; } }
         public static string TestWaitingInterval { get { return "Interval between tests (ms) "; } }

@@ -126,9 +126,11 @@ namespace NwCaliEx.BLL
         {
             CaliGridDate low = data.lowCaliDate, high = data.highCaliDate;
             CaliChannel chl = FindChannel(low);
-            // The adjustment began when its low point was put out, whether it then succeeds or fails.
+            // The adjustment began when its low point was put out, whether it then succeeds or fails;
+            // it ends only when it succeeds, so a failed attempt keeps no End of an earlier one.
             DateTime begun;
             low.StartTime = high.StartTime = _begun.TryGetValue(low, out begun) ? begun : low.StartTime;
+            low.EndTime = high.EndTime = DateTime.MinValue;
             if (high.SetValue == low.SetValue || high.MeterValue == low.MeterValue)
             {
                 throw new Exception(Resource.ReadingsEqualNoKB);

@@ -251,7 +251,12 @@ namespace NwCaliEx.BLL
                                 }
                                 passed = point.bError ? 0 : passed + 1;
                             }
-                            point.bError |= passed < config.nTestOKCount;
+                            // A point whose last read passed, but not as many times in a row as needed, fails with that reason.
+                            if (passed < config.nTestOKCount && !point.bError)
+                            {
+                                point.bError = true;
+                                point.strErr = string.Format(Resource.TestOKCountNotReached, passed, config.nTestOKCount);
+                            }
                         }
                         catch (Exception ex)
                         {

@@ -31,6 +31,20 @@ namespace TorvaNex.Tests
             ((Button)f.Control("btnEquipAdjustStop")).PerformClick();
         }
 
+        /// <summary>Adjusts the row to adjust with 50 read at both points, which is refused.</summary>
+        private static void AdjustWithEqualReadings(PageFixture f)
+        {
+            Button start = (Button)f.Control("btnEquipAdjustStart");
+            start.PerformClick();
+            f.Control("txtMult").Text = "50";
+            ((Button)f.Control("btnFirstPointFill")).PerformClick();
+            start.PerformClick();
+            f.Control("txtMult").Text = "50";
+            List<string> refused = UiDriver.AnswerOK();
+            ((Button)f.Control("btnSecondPointFill")).PerformClick();
+            Assert.Contains(Common.Resource.Resource.ReadingsEqualNoKB, refused.Single());
+        }
+
         /// <summary>Double-clicks the first row of the adjustment grid, which makes it the row to adjust.</summary>
         private static void SelectFirstRow(PageFixture f)
         {
@@ -64,14 +78,7 @@ namespace TorvaNex.Tests
                 AdjustFirstRow(f, f.Node("127.0.0.2", "CC 4", "CH1"));
                 // The second row fails: its two readings are equal.
                 Button start = (Button)f.Control("btnEquipAdjustStart");
-                start.PerformClick();
-                f.Control("txtMult").Text = "50";
-                ((Button)f.Control("btnFirstPointFill")).PerformClick();
-                start.PerformClick();
-                f.Control("txtMult").Text = "50";
-                List<string> refused = UiDriver.AnswerOK();
-                ((Button)f.Control("btnSecondPointFill")).PerformClick();
-                Assert.Contains(Common.Resource.Resource.ReadingsEqualNoKB, refused.Single());
+                AdjustWithEqualReadings(f);
                 // A later check run of the first row, never filled in, leaves its times alone.
                 SelectFirstRow(f);
                 System.Threading.Thread.Sleep(1100);
@@ -114,15 +121,7 @@ namespace TorvaNex.Tests
                 AdjustFirstRow(f, f.Node("127.0.0.2", "CC 4", "CH1"));
                 // The first row again, with equal readings.
                 SelectFirstRow(f);
-                Button start = (Button)f.Control("btnEquipAdjustStart");
-                start.PerformClick();
-                f.Control("txtMult").Text = "50";
-                ((Button)f.Control("btnFirstPointFill")).PerformClick();
-                start.PerformClick();
-                f.Control("txtMult").Text = "50";
-                List<string> refused = UiDriver.AnswerOK();
-                ((Button)f.Control("btnSecondPointFill")).PerformClick();
-                Assert.Contains(Common.Resource.Resource.ReadingsEqualNoKB, refused.Single());
+                AdjustWithEqualReadings(f);
                 string xlsx = Path.Combine(Path.GetTempPath(), "readjust.xlsx");
                 File.Delete(xlsx);
                 Export(f, xlsx);

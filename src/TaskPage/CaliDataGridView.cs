@@ -53,12 +53,13 @@ namespace TorvaNex.TaskPage
                     dataGridView.Columns.Add(col);
                 }
 
-                // A trailing Fill column takes up the leftover width. Its ColType is Hint, so it
-                // shows the row's result.
+                // A trailing Fill column takes up the leftover width, and no less than its
+                // reasons need. Its ColType is Hint, so it shows the row's result.
                 CailDataGridViewCol col1 = new CailDataGridViewCol
                 {
                     ColType = ReportColumn.type.Hint,
                     AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
+                    MinimumWidth = 360,
                     HeaderText = Common.Resource.Resource.Result,
                     Name = "colFill",
                     ReadOnly = true,

@@ -59,6 +59,8 @@ namespace TorvaNex.TaskPage
             _manualEquipAdjust = new ManualEquipAdjust(listClient, configCali, caliFunction, logInfo);
             this.TopLevel = false;
             this.Dock = DockStyle.Fill;
+            // The grid is anchored to every side: it keeps the margins it has in the page's own size.
+            this.ClientSize = new Size(816, 440);
             dataGridViewAccu.Size = new Size(500, 400);
             _caliDataGridView.InitDataGridView(dataGridViewAccu, new[] { ReportColumn.type.Point, ReportColumn.type.Range, ReportColumn.type.Theors, ReportColumn.type.Metered, ReportColumn.type.EndTime });
             dataGridViewAccu.CellValueNeeded += (o, e) => _caliDataGridView.dataGridView_CellValueNeeded(o, e, dataGridViewAccu, _listPoint);

@@ -467,6 +467,7 @@ namespace TorvaNex.TaskPage
                     if (dicKB.ContainsKey(index))
                         caliBox.DicChlKB[index] = dicKB[index];
                 }
+                _xwjHelper.StartImportKB(caliBox, dicKB.Keys.Where(k => k >= 1 && k <= caliBox.ChlCount).ToList());
             }
             catch (Exception ex)
             {

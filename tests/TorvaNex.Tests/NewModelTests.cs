@@ -7,6 +7,7 @@ using Common.DevType;
 using Common.NewCali;
 using NwCaliEx;
 using NwCaliEx.Models;
+using Newtonsoft.Json.Linq;
 using TorvaNex.Models;
 
 using Xunit;
@@ -110,6 +111,40 @@ namespace TorvaNex.Tests
                 UiDriver.WhenOpen(d => d.Text == "Open", d => UiDriver.AcceptFile(d, file));
                 f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripImportKBValue");
                 Assert.Equal(8, aux.DicChlKB.Count);
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(Common.Resource.Resource.ImportKB + ": " + Common.Resource.Resource.success)));
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AnEditedKBFileImportedReachesTheBoxAndReleasesItsChannelsButAnOccupiedChannelRefusesIt()
+        {
+            using (PageFixture f = NewModel())
+            {
+                string file = Path.Combine(Path.GetTempPath(), "main.JsonKB");
+                File.Delete(file);
+                UiDriver.WhenOpen(d => d.Text == "Save As", d => UiDriver.AcceptFile(d, file));
+                f.Menu(f.Node("127.0.0.4", "Compatible 1"), "ToolStripExportKBValue");
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(Common.Resource.Resource.ExportKB + ": " + Common.Resource.Resource.success)));
+                JObject json = JObject.Parse(File.ReadAllText(file));
+                JToken kb = json["2"]["DicKB"][ChlKBValue.Key((byte)CaliType.eStepType.CC1, 1, 1)];
+                kb["lDA_K"] = 999000;
+                kb["lAD_B"] = 7;
+                File.WriteAllText(file, json.ToString());
+
+                UiDriver.WhenOpen(d => d.Text == "Open", d => UiDriver.AcceptFile(d, file));
+                f.Menu(f.Node("127.0.0.4", "Compatible 1"), "ToolStripImportKBValue");
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(Common.Resource.Resource.ImportKB + ": " + Common.Resource.Resource.success)));
+                CailBox other = f.Bench.Clients[0].LookForBox(type.AD422, 3).Single(b => b.xwjID == 1);
+                Assert.True(f.Other.GetBoxCaliDatKBa(other, 2, CailEnum.StepADType.CC1_DA, 1, 1));
+                Assert.True(f.Other.GetBoxCaliDatKBa(other, 2, CailEnum.StepADType.CC1_AD, 1, 1));
+                Assert.Equal(999000, other.GetChlKBValue(2).GetKB((byte)CaliType.eStepType.CC1, 1, 1).lDA_K);
+                Assert.Equal(7, other.GetChlKBValue(2).GetKB((byte)CaliType.eStepType.CC1, 1, 1).lAD_B);
+
+                Assert.True(f.Other.QccupyXwjChl(other, 3, true));
+                UiDriver.WhenOpen(d => d.Text == "Open", d => UiDriver.AcceptFile(d, file));
+                f.Menu(f.Node("127.0.0.4", "Compatible 1"), "ToolStripImportKBValue");
+                Assert.True(UiDriver.WaitFor(() => Log(f).Contains(Common.Resource.Resource.ImportKB + ": " + Common.Resource.Resource.failed)));
                 File.Delete(file);
             }
         }

@@ -121,7 +121,7 @@ namespace Common.Resource
         public static string FileHasNoData { get { return "The file holds no data"; } }
         public static string fileName { get { return "File name"; } }
         public static string FillIn { get { return "Fill in"; } }
-        public static string FollowCalibration { get { return "Same types as the calibration"; } }
+        public static string FollowCalibration { get { return "Same as the calibration"; } }
         public static string FontColor { get { return "Font colour"; } }
         public static string forbidManualInput { get { return "Typing is not allowed here: scan the code"; } }
         public static string Format { get { return "Format"; } }
@@ -236,6 +236,7 @@ namespace Common.Resource
         public static string Read { get { return "Read"; } }
         public static string ReadKB { get { return "Read K/B"; } }
         public static string ExportKB { get { return "Export K/B"; } }
+        public static string ImportKB { get { return "Import K/B"; } }
         public static string ClearEEPROM { get { return "Clear EEPROM"; } }
         public static string BoxConfiguration { get { return "Box configuration"; } }
         public static string ReadZeroPointData { get { return "Read zero point"; } }
@@ -303,7 +304,7 @@ namespace Common.Resource
         public static string TestCount { get { return "Test count "; } }
         public static string TestInterval { get { return "Test interval (ms) "; } }
         public static string TestOKCountTip { get { return "How many passes in a row a point needs"; } }
-        public static string TestOKCountNotReached { get { return "Passed {0} tests in a row of the {1} needed"; } }
+        public static string TestOKCountNotReached { get { return "Tests passed in a row: {0} of the {1} needed"; } }
         public static string TestOkInterval { get { return "Interval between passes (ms) "; } }
         public static string TestOKIntervalTip { get { return "Wait between two passing measurements, in ms"; } }
         public static string TestWaitingInterval { get { return "Interval between tests (ms) "; } }

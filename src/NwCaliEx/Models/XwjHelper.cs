@@ -164,6 +164,15 @@ namespace NwCaliEx.Models
             });
         }
 
+        /// <summary>Writes the K/B of channels <paramref name="chls"/> in <see cref="CaliXwjBox.DicChlKB"/> that the box holds (<see cref="KBLayout"/>) on a background thread.</summary>
+        public void StartImportKB(CaliXwjBox box, List<int> chls)
+        {
+            StartThread(Common.Resource.Resource.ImportKB, box, () => WithChannels(box, () =>
+            {
+                foreach (int chl in chls) WriteKB(box, chl);
+            }));
+        }
+
         /// <summary>
         /// The coefficients a box of this kind holds, each with its number of ranges and segments:
         /// a main box its CC1 and CV1 DA and AD per current or voltage range, an auxiliary box the
@@ -212,6 +221,27 @@ namespace NwCaliEx.Models
                 box.DicChlKB[chl] = kbs;
             }
             _logInfo?.SendTip(Leaver.Sampl, string.Format(Common.Resource.Resource1.readKbValFinal, box + " CH" + chl));
+        }
+
+        /// <summary>Writes the current DA and AD K/B of a channel for each key of <see cref="KBLayout"/> that its store has; they become the saved values.</summary>
+        private void WriteKB(CaliXwjBox box, int chl)
+        {
+            CaliChlKB kbs = box.DicChlKB[chl];
+            foreach (var layout in KBLayout(box))
+            {
+                bool da = Common.Cail.CailEnum.IsDA(layout.Item1);
+                for (int range = 0; range < layout.Item2; range++)
+                {
+                    for (int seg = 0; seg < layout.Item3; seg++)
+                    {
+                        Common.Cail.Calculate.KBValue kb;
+                        if (!kbs.DicKB.TryGetValue(Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(layout.Item1), range, seg), out kb)) continue;
+                        Send(box, "setKB", new JObject { ["chl"] = chl, ["key"] = CaliFunction.KBKey(layout.Item1, range, seg), ["k"] = da ? kb.lDA_K : kb.lAD_K, ["b"] = da ? kb.lDA_B : kb.lAD_B });
+                        if (da) { kb.lDA_K_Save = kb.lDA_K; kb.lDA_B_Save = kb.lDA_B; }
+                        else { kb.lAD_K_Save = kb.lAD_K; kb.lAD_B_Save = kb.lAD_B; }
+                    }
+                }
+            }
         }
 
         /// <summary>Ends calibration of every channel of the box.</summary>

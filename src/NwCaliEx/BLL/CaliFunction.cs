@@ -181,22 +181,24 @@ namespace NwCaliEx.BLL
         /// </summary>
         public bool SetBoxCaliDatKBa(CailBox box, int chl, CailEnum.StepADType stepAD, byte seg, byte range)
         {
-            return Try("SetBoxCaliDatKBa", () =>
+            return Try("SetBoxCaliDatKBa", () => SendKB(args => Send(box, "setKB", args), box.GetChlKBValue(chl).GetKB((byte)CailEnum.StepType(stepAD), range, seg), chl, stepAD, range, seg));
+        }
+
+        /// <summary>Sends the current DA or AD K/B of <paramref name="kb"/> as a setKB request through <paramref name="send"/>; once sent they become the saved values.</summary>
+        internal static void SendKB(Func<JObject, JObject> send, KBValue kb, int chl, CailEnum.StepADType stepAD, int range, int seg)
+        {
+            bool da = CailEnum.IsDA(stepAD);
+            send(new JObject { ["chl"] = chl, ["key"] = KBKey(stepAD, range, seg), ["k"] = da ? kb.lDA_K : kb.lAD_K, ["b"] = da ? kb.lDA_B : kb.lAD_B });
+            if (da)
             {
-                KBValue kb = box.GetChlKBValue(chl).GetKB((byte)CailEnum.StepType(stepAD), range, seg);
-                bool da = CailEnum.IsDA(stepAD);
-                Send(box, "setKB", new JObject { ["chl"] = chl, ["key"] = KBKey(stepAD, range, seg), ["k"] = da ? kb.lDA_K : kb.lAD_K, ["b"] = da ? kb.lDA_B : kb.lAD_B });
-                if (da)
-                {
-                    kb.lDA_K_Save = kb.lDA_K;
-                    kb.lDA_B_Save = kb.lDA_B;
-                }
-                else
-                {
-                    kb.lAD_K_Save = kb.lAD_K;
-                    kb.lAD_B_Save = kb.lAD_B;
-                }
-            });
+                kb.lDA_K_Save = kb.lDA_K;
+                kb.lDA_B_Save = kb.lDA_B;
+            }
+            else
+            {
+                kb.lAD_K_Save = kb.lAD_K;
+                kb.lAD_B_Save = kb.lAD_B;
+            }
         }
 
         /// <summary>Reads the zero points of <paramref name="count"/> ranges from <paramref name="start"/> (0-based) of a channel into the box's store.</summary>

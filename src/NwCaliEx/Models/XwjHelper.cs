@@ -198,23 +198,26 @@ namespace NwCaliEx.Models
             return list;
         }
 
+        /// <summary>Each coefficient of <see cref="KBLayout"/>: step type with DA/AD, range and segment.</summary>
+        private static IEnumerable<Tuple<Common.Cail.CailEnum.StepADType, int, int>> KBKeys(CaliXwjBox box)
+        {
+            foreach (var layout in KBLayout(box))
+                for (int range = 0; range < layout.Item2; range++)
+                    for (int seg = 0; seg < layout.Item3; seg++)
+                        yield return Tuple.Create(layout.Item1, range, seg);
+        }
+
         /// <summary>Reads every coefficient of a channel that its box holds (<see cref="KBLayout"/>).</summary>
         private void ReadKB(CaliXwjBox box, int chl)
         {
             CaliChlKB kbs = new CaliChlKB();
-            foreach (var layout in KBLayout(box))
+            foreach (var k in KBKeys(box))
             {
-                for (int range = 0; range < layout.Item2; range++)
-                {
-                    for (int seg = 0; seg < layout.Item3; seg++)
-                    {
-                        JObject reply = Send(box, "getKB", new JObject { ["chl"] = chl, ["key"] = CaliFunction.KBKey(layout.Item1, range, seg) });
-                        string key = Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(layout.Item1), range, seg);
-                        Common.Cail.Calculate.KBValue kb;
-                        if (!kbs.DicKB.TryGetValue(key, out kb)) kbs.DicKB[key] = kb = new Common.Cail.Calculate.KBValue();
-                        CaliFunction.TakeReadKB(kb, layout.Item1, reply);
-                    }
-                }
+                JObject reply = Send(box, "getKB", new JObject { ["chl"] = chl, ["key"] = CaliFunction.KBKey(k.Item1, k.Item2, k.Item3) });
+                string key = Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(k.Item1), k.Item2, k.Item3);
+                Common.Cail.Calculate.KBValue kb;
+                if (!kbs.DicKB.TryGetValue(key, out kb)) kbs.DicKB[key] = kb = new Common.Cail.Calculate.KBValue();
+                CaliFunction.TakeReadKB(kb, k.Item1, reply);
             }
             lock (box.DicChlKB)
             {
@@ -227,20 +230,11 @@ namespace NwCaliEx.Models
         private void WriteKB(CaliXwjBox box, int chl)
         {
             CaliChlKB kbs = box.DicChlKB[chl];
-            foreach (var layout in KBLayout(box))
+            foreach (var k in KBKeys(box))
             {
-                bool da = Common.Cail.CailEnum.IsDA(layout.Item1);
-                for (int range = 0; range < layout.Item2; range++)
-                {
-                    for (int seg = 0; seg < layout.Item3; seg++)
-                    {
-                        Common.Cail.Calculate.KBValue kb;
-                        if (!kbs.DicKB.TryGetValue(Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(layout.Item1), range, seg), out kb)) continue;
-                        Send(box, "setKB", new JObject { ["chl"] = chl, ["key"] = CaliFunction.KBKey(layout.Item1, range, seg), ["k"] = da ? kb.lDA_K : kb.lAD_K, ["b"] = da ? kb.lDA_B : kb.lAD_B });
-                        if (da) { kb.lDA_K_Save = kb.lDA_K; kb.lDA_B_Save = kb.lDA_B; }
-                        else { kb.lAD_K_Save = kb.lAD_K; kb.lAD_B_Save = kb.lAD_B; }
-                    }
-                }
+                Common.Cail.Calculate.KBValue kb;
+                if (kbs.DicKB.TryGetValue(Common.Cail.ChlKBValue.Key((byte)Common.Cail.CailEnum.StepType(k.Item1), k.Item2, k.Item3), out kb))
+                    CaliFunction.SendKB(args => Send(box, "setKB", args), kb, chl, k.Item1, k.Item2, k.Item3);
             }
         }
 

@@ -10,13 +10,16 @@ namespace TorvaNex.Tests
     /// <summary>A fresh bench stand-in on free loopback ports, with settings that point at it.</summary>
     public sealed class BenchFixture : IDisposable
     {
+        /// <summary>The folder of the test build, where the bench and services data lie.</summary>
+        public static string Dir { get; } = Path.GetDirectoryName(typeof(BenchFixture).Assembly.Location);
+
         public BenchServer Bench { get; }
         public CaliSystemConfig Config { get; }
         public List<Client> Clients { get; }
 
         public BenchFixture()
         {
-            Bench = new BenchServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bench.json"));
+            Bench = new BenchServer(Path.Combine(Dir, "bench.json"));
             Bench.Start(0, 0);
             // No wait after an output: the bench puts it out at once.
             Config = new CaliSystemConfig { ServerPort = Bench.Port, MultPort = Bench.MeterPort, VoltOutputWait = 0 };

@@ -26,7 +26,7 @@ namespace TorvaNex.Tests
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = BenchFixture.Dir;
             _services = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" {2}", Path.Combine(dir, "Services.exe"), Path.Combine(dir, "services.json"), port))
             {
                 UseShellExecute = false,

@@ -37,7 +37,12 @@ namespace TorvaNex.Config.Page {
             }
             // Max and min go through the same unit index on load and save, so comparing the raw
             // display texts is consistent. Equal values pass, and only max below min is rejected.
-            if (double.Parse(txtProtVoltMax.Text) < double.Parse(txtProtVoltMin.Text)) {
+            double protVoltMax, protVoltMin;
+            if (!double.TryParse(txtProtVoltMax.Text, out protVoltMax) || !double.TryParse(txtProtVoltMin.Text, out protVoltMin)) {
+                frmMessageBox.Show(Resource.error, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            if (protVoltMax < protVoltMin) {
                 frmMessageBox.Show(Resource.LineSequenceTesCannotBeLessThanTheLowerLimit, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }

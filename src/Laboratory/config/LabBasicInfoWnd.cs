@@ -62,9 +62,8 @@ namespace TorvaNex.Laboratory.config
             this.txtTemperature.Text = _laboratoryConfig.Temperature.ToString();
             this.txtHumidity.Text = _laboratoryConfig.Humidity.ToString();
             this.txtExpansionCoefficient.Text = _laboratoryConfig.ExpansionCoefficient.ToString();
-            // This throws a NullReferenceException if CalibrationEngineer is null, unlike the
-            // string fields below, which take null as an empty box.
-            this.txtCalibrationEngineer.Text = _laboratoryConfig.CalibrationEngineer.ToString();
+            // Like the string fields below, a null CalibrationEngineer is shown as an empty box.
+            this.txtCalibrationEngineer.Text = Convert.ToString(_laboratoryConfig.CalibrationEngineer);
             // Place is always filled from a fixed resource string, never from the stored config,
             // and txtPlace is read-only. Saving therefore overwrites any stored Place with this
             // value.

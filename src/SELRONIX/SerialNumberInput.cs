@@ -818,12 +818,12 @@ namespace TorvaNex.SELRONIX
                                     LogNC.LogErr(startAdjustmentModeFailed);
                                 }
                             }
-                            if (!_caliFunction.SetBoxLanguage(box))
+                            bool langSet = _caliFunction.SetBoxLanguage(box);
+                            if (!langSet)
                             {
                                 string errmsg = string.Format("下位机{0}修改语言失败,返回码:{1},返回信息:{2}\n接口地址:{3}\n", box.xwjID, registerResult.code, registerResult.message, url);
                                 _modifyXWJLangTip += errmsg;
                                 LogNC.LogErr(errmsg);
-                                return false;
                             }
                             else
                             {
@@ -845,6 +845,10 @@ namespace TorvaNex.SELRONIX
                                 }
                             }
                             _caliFunction.QccupyAllXwjChl(box, false);
+                            if (!langSet)
+                            {
+                                return false;
+                            }
                         }
                     }
                     else
@@ -1090,9 +1094,9 @@ namespace TorvaNex.SELRONIX
                                                 _modifyXWJLangTip += errmsg;
                                             }
                                         }
-                                        // Unlike CallInterface_Language, a failed write here is
-                                        // only logged. Adjust mode is still exited, the channels
-                                        // are released, and the method returns true.
+                                        // Unlike CallInterface_Language, which returns false, a
+                                        // failed write here is only logged: adjust mode is exited,
+                                        // the channels are released, and the method returns true.
                                         if (!_caliFunction.SetBoxLanguage(box))
                                         {
                                             string errmsg = string.Format(Resource1.xwjChangeLanguageFail, box.xwjID);

@@ -65,9 +65,9 @@ namespace TorvaNex.TaskPage
             {
                 //看盒在网络上存在存在没有
                 List<Device> listDev = client.LookForAllDev(type.AD422);
-                // A null list from any one client ends the whole refresh here, so the temperature,
-                // multimeter and serial meter groups below are not added for that pass.
-                if (listDev == null) return;
+                // A null list from one client skips only that client; the other clients and the
+                // temperature, multimeter and serial meter groups below are still added.
+                if (listDev == null) continue;
                 foreach (Device dev in listDev)
                 {
                     // Loopback and blank addresses are not shown as units.
@@ -1081,11 +1081,11 @@ namespace TorvaNex.TaskPage
                 // modulo below never divides by zero.
                 if (logicChnNum == 0) logicChnNum = 8;
                 // Tool channels are 1-based and wrap around the tool box's channel count. For
-                // example, RealChlIndex 9 gives 10, and with 8 logical channels that becomes 10 %
-                // 8 = 2.
+                // example, RealChlIndex 9 gives 10, and with 8 logical channels that becomes
+                // (10 - 1) % 8 + 1 = 2.
                 if (realToolChl > logicChnNum)
                 {
-                    realToolChl = realToolChl % logicChnNum;
+                    realToolChl = (realToolChl - 1) % logicChnNum + 1;
                 }
                 _configCali.dicDevChlAndToolChlMap[item.ToString()] = realToolChl;
 

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Common.Cail;
 using Common.Cail.Calculate;
@@ -19,16 +21,21 @@ namespace TorvaNex.Tests
         }
 
         [Fact]
-        public void OnlySpecifiedMiddleMachinesAreShown()
+        public void OnlySpecifiedMiddleMachinesAreShownAndAServerThatCannotBeReachedHidesNoOther()
         {
             using (BenchFixture bench = new BenchFixture())
             using (TreeView tree = new TreeView())
             {
+                TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+                closed.Start();
+                bench.Clients.Insert(0, new Client("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port));
+                closed.Stop();
                 bench.Config.bOnlySpeciZwjIP = true;
                 bench.Config.listZwjIP.Add("127.0.0.3");
                 new CaliSelectDev(tree, bench.Config, bench.Clients).UpdateTree();
 
                 Assert.Equal(new[] { "127.0.0.3" }, tree.Nodes.OfType<DevNode>().Select(d => d.Text));
+                Assert.Single(tree.Nodes.OfType<DirectlyConnectMultNode>());
             }
         }
 

@@ -390,6 +390,7 @@ namespace TorvaNex.TaskPage
                     if (!_caliFunction.ChlStartCali(box, chl))
                     {
                         string info = string.Format(Resource1.ChlFailedEnterEndAdjustment, chl);
+                        _caliFunction.QccupyXwjChl(_selectCaliChl.Box, _selectCaliChl.ChlID, false);
                         _logInfo.SendTip(Leaver.PageError, info);
                         frmMessageBox.Show(info, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

@@ -134,11 +134,11 @@ namespace TorvaNex.TaskPage
                     return;
                 }
                 Dictionary<int, ManualEquipAdjustData> caliDate;
-                // A range with no stored results ends the whole clear, so later ranges keep their
-                // points and their grid rows.
+                // A range with no stored results is skipped, so later ranges still have their
+                // points and their grid rows cleared.
                 if (!this._dicAdjustResult.TryGetValue(selectedRange, out caliDate))
                 {
-                    return;
+                    continue;
                 }
                 foreach (KeyValuePair<int, ManualEquipAdjustData> kvp in caliDate)
                 {

@@ -150,10 +150,16 @@ namespace TorvaNex.TaskPage
                         frmMessageBox.Show(Resource.FailedToOccupyChannel, Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    _caliFunction.ChlStartCali(chl.Box, chl.ChlID);
-                    _manual_EquipAdjustWnd.ReadKB_CaliChl(chl);
-                    _caliFunction.ChlEndCali(chl.Box, chl.ChlID);
-                    _caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, false);
+                    try
+                    {
+                        _caliFunction.ChlStartCali(chl.Box, chl.ChlID);
+                        _manual_EquipAdjustWnd.ReadKB_CaliChl(chl);
+                    }
+                    finally
+                    {
+                        _caliFunction.ChlEndCali(chl.Box, chl.ChlID);
+                        _caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, false);
+                    }
                     SendTip(Common.Log.Leaver.Sampl, string.Format(Resource1.readKbValFinal, chl));
                 }
             }
@@ -291,6 +297,10 @@ namespace TorvaNex.TaskPage
             if (_isNewCali)
             {
                 NewCali_ToolStripImportKBValue_Click(sender, e);
+                return;
+            }
+            if (!(tvBox.SelectedNode is Common.Cail.BoxNode))
+            {
                 return;
             }
             Common.Cail.CailBox dev = (tvBox.SelectedNode as Common.Cail.BoxNode).box;
@@ -713,6 +723,10 @@ namespace TorvaNex.TaskPage
             if (_isNewCali)
             {
                 NewCali_ToolStripStartZeroPoint_Click(sender, e);
+                return;
+            }
+            if (!(tvBox.SelectedNode is Common.Cail.BoxNode))
+            {
                 return;
             }
             CailBox dev = (tvBox.SelectedNode as Common.Cail.BoxNode).box;

@@ -88,6 +88,8 @@ namespace TorvaNex.Tests
                 string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".KBData");
                 PresetKB(f, 3, 997000, 1200);
                 TreeNode box = f.Node("127.0.0.2", "CC 4");
+                // Import is for a box: with a channel chosen it does nothing.
+                f.Menu(f.Node("127.0.0.2", "CC 4", "CH3"), "ToolStripImportKBValue");
 
                 UiDriver.WhenOpen(d => d.Text == "Save As", d => UiDriver.AcceptFile(d, file));
                 f.Menu(box, "ToolStripExportKBValue");
@@ -135,6 +137,8 @@ namespace TorvaNex.Tests
             using (PageFixture f = new PageFixture())
             {
                 TreeNode aux = f.Node("127.0.0.2", "Aux 2");
+                // Zero point is for a box: with a channel chosen it does nothing.
+                f.Menu(f.Node("127.0.0.2", "Aux 2", "CH1"), "nwToolStripStartZeroPoint");
                 UiDriver.Answer(DialogResult.Yes, () => UiDriver.Answer(DialogResult.OK));
                 f.Menu(aux, "nwToolStripStartZeroPoint");
 

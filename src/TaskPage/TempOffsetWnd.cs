@@ -63,7 +63,7 @@ namespace TorvaNex.TaskPage
             try
             {
                 // One entry per channel, CH1 first. If float.Parse rejects any text, it throws
-                // before anything is sent, and the catch below only logs the exception.
+                // before anything is sent, and the catch below shows and logs the exception.
                 short[] arrayChnlTempOffset = new short[8];
 
                 // Entered degrees become tenths, and the short cast truncates toward zero. For
@@ -115,6 +115,7 @@ namespace TorvaNex.TaskPage
             catch (Exception exp)
             {
                 string strTemp = string.Format("Exception:TempOffsetWnd::btnSet_Click Mes:{0}", exp.Message);
+                this.lbShowText.Text = strTemp;
                 _logInfo?.SendTip(Leaver.E, strTemp);
             }
         }
@@ -182,6 +183,7 @@ namespace TorvaNex.TaskPage
             catch (Exception exp)
             {
                 string strTemp = string.Format("Exception:TempOffsetWnd::btnRead_Click Mes:{0}", exp.Message);
+                this.lbShowText.Text = strTemp;
                 _logInfo?.SendTip(Leaver.E, strTemp);
             }
         }

@@ -245,10 +245,16 @@ namespace TorvaNex.TaskPage
 
                 // The single-channel read runs synchronously on the UI thread; the result of
                 // ChlStartCali is not checked before reading.
-                _caliFunction.ChlStartCali(chl.Box, chl.ChlID);
-                _manual_EquipAdjustWnd.ReadZeroPointInfo_CaliChl(chl);
-                _caliFunction.ChlEndCali(chl.Box, chl.ChlID);
-                _caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, false);
+                try
+                {
+                    _caliFunction.ChlStartCali(chl.Box, chl.ChlID);
+                    _manual_EquipAdjustWnd.ReadZeroPointInfo_CaliChl(chl);
+                }
+                finally
+                {
+                    _caliFunction.ChlEndCali(chl.Box, chl.ChlID);
+                    _caliFunction.QccupyXwjChl(chl.Box, chl.ChlID, false);
+                }
                 SendTip(Leaver.Info, string.Format(Resource1.ZeroReadFinish, chl));
             }
             else if (node is BoxNode)

@@ -61,7 +61,6 @@ namespace TorvaNex.Config.Page
         /// </summary>
         public override bool VerifyParameIsLegal()
         {
-            bool result;
             try
             {
                 // The rule list is rebuilt from the grid on every check, so it always mirrors the
@@ -74,25 +73,24 @@ namespace TorvaNex.Config.Page
                     // EditedFormattedValue is read instead of Value so that a cell still in edit
                     // (EditMode is EditOnEnter) is checked with the text the user has typed or
                     // picked, not the last committed value.
-                    string text = this.dataGridViewExportSet.Rows[i].Cells[this.colType.Index].EditedFormattedValue.ToString();
-                    string text2 = this.dataGridViewExportSet.Rows[i].Cells[this.colFormat.Index].EditedFormattedValue.ToString();
-                    string text3 = this.dataGridViewExportSet.Rows[i].Cells[this.colTemplate.Index].EditedFormattedValue.ToString();
-                    string text4 = this.dataGridViewExportSet.Rows[i].Cells[this.colDirectoryName.Index].EditedFormattedValue.ToString();
-                    string text5 = this.dataGridViewExportSet.Rows[i].Cells[this.colFileName.Index].EditedFormattedValue.ToString();
+                    string typeText = this.dataGridViewExportSet.Rows[i].Cells[this.colType.Index].EditedFormattedValue.ToString();
+                    string formatText = this.dataGridViewExportSet.Rows[i].Cells[this.colFormat.Index].EditedFormattedValue.ToString();
+                    string templateText = this.dataGridViewExportSet.Rows[i].Cells[this.colTemplate.Index].EditedFormattedValue.ToString();
+                    string dirName = this.dataGridViewExportSet.Rows[i].Cells[this.colDirectoryName.Index].EditedFormattedValue.ToString();
+                    string fileName = this.dataGridViewExportSet.Rows[i].Cells[this.colFileName.Index].EditedFormattedValue.ToString();
                     // Any blank or whitespace-only field stops the save. The message shows the row
                     // number counted from 1, so grid row 0 is reported as row 1.
-                    if (string.IsNullOrWhiteSpace(text) || string.IsNullOrWhiteSpace(text2) || string.IsNullOrWhiteSpace(text3) || string.IsNullOrWhiteSpace(text4) || string.IsNullOrWhiteSpace(text5))
+                    if (string.IsNullOrWhiteSpace(typeText) || string.IsNullOrWhiteSpace(formatText) || string.IsNullOrWhiteSpace(templateText) || string.IsNullOrWhiteSpace(dirName) || string.IsNullOrWhiteSpace(fileName))
                     {
-                        NWControl.frmMessageBox.Show(string.Format(Resource1.ExportDataContentInRowTableCannotBeEmpty, (object)(i + 1)));
-                        result = false;
-                        return result;
+                        NWControl.frmMessageBox.Show(string.Format(Resource1.ExportDataContentInRowTableCannotBeEmpty, i + 1));
+                        return false;
                     }
                     var exConfigpItem = new ExConfigpItem ();
-                    exConfigpItem.caliTestType = CailEnum.TextToCaliTestType(text);
-                    exConfigpItem.exportType = CailEnum.TextToeExportType(text2);
-                    exConfigpItem.customExpTemplate = CailEnum.TextToCustomExpTemplate(text3);
-                    exConfigpItem.dirName = text4;
-                    exConfigpItem.fileName = text5;
+                    exConfigpItem.caliTestType = CailEnum.TextToCaliTestType(typeText);
+                    exConfigpItem.exportType = CailEnum.TextToeExportType(formatText);
+                    exConfigpItem.customExpTemplate = CailEnum.TextToCustomExpTemplate(templateText);
+                    exConfigpItem.dirName = dirName;
+                    exConfigpItem.fileName = fileName;
                     this._configCail.listExConfigpItem.Add(exConfigpItem);
                 }
                 // Every pair of rules is compared once (k starts at j + 1). With 4 rules this is 6
@@ -101,28 +99,26 @@ namespace TorvaNex.Config.Page
                 // message. The string comparison is ordinal and case-sensitive.
                 for (int j = 0; j < this._configCail.listExConfigpItem.Count; j++)
                 {
-                    ExConfigpItem exConfigpItem2 = this._configCail.listExConfigpItem[j];
+                    ExConfigpItem item = this._configCail.listExConfigpItem[j];
                     for (int k = j + 1; k < this._configCail.listExConfigpItem.Count; k++)
                     {
-                        ExConfigpItem exConfigpItem3 = this._configCail.listExConfigpItem[k];
-                        if (exConfigpItem2.exportType == exConfigpItem3.exportType && exConfigpItem2.dirName == exConfigpItem3.dirName && exConfigpItem2.fileName == exConfigpItem3.fileName)
+                        ExConfigpItem other = this._configCail.listExConfigpItem[k];
+                        if (item.exportType == other.exportType && item.dirName == other.dirName && item.fileName == other.fileName)
                         {
-                            NWControl.frmMessageBox.Show(string.Format(Resource2.exportSetErrTipFormat, (object)CailEnum.Text(exConfigpItem2.caliTestType), (object)CailEnum.Text(exConfigpItem3.caliTestType)), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            result = false;
-                            return result;
+                            NWControl.frmMessageBox.Show(string.Format(Resource2.exportSetErrTipFormat, CailEnum.Text(item.caliTestType), CailEnum.Text(other.caliTestType)), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
                         }
                     }
                 }
                 // This point is reached only if every row is filled and no two rules target the
                 // same format, directory and file name.
-                result = true;
+                return true;
             }
             catch (Exception ex)
             {
                 NWControl.frmMessageBox.Show(ex.Message, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                result = false;
+                return false;
             }
-            return result;
         }
 
         public override void ShowHide()
@@ -130,7 +126,7 @@ namespace TorvaNex.Config.Page
             // The type list is rebuilt each time the page is shown, so its entries use the current
             // language text and are not added twice.
             this.colType.Items.Clear();
-            CailEnum.CaliTestType[] array = new CailEnum.CaliTestType[]
+            CailEnum.CaliTestType[] types = new CailEnum.CaliTestType[]
             {
                 CailEnum.CaliTestType.VersionVerifiCation,
                 CailEnum.CaliTestType.BSN,
@@ -143,9 +139,9 @@ namespace TorvaNex.Config.Page
                 CailEnum.CaliTestType.ActualStdResult,
                 CailEnum.CaliTestType.ActualDriftResult
             };
-            foreach (CailEnum.CaliTestType enumText in array)
+            foreach (CailEnum.CaliTestType type in types)
             {
-                this.colType.Items.Add(CailEnum.Text(enumText));
+                this.colType.Items.Add(CailEnum.Text(type));
             }
             // The grid is reloaded from the saved rules, which throws away any unsaved rows.
             this.dataGridViewExportSet.Rows.Clear();
@@ -218,13 +214,13 @@ namespace TorvaNex.Config.Page
                 DataGridViewCell currentCell = this.dataGridViewExportSet.CurrentCell;
                 if (currentCell != null)
                 {
-                    string text = ((ComboBox)sender).Text;
-                    CailEnum.CaliTestType caliTestType = CailEnum.TextToCaliTestType(text);
+                    string typeText = ((ComboBox)sender).Text;
+                    CailEnum.CaliTestType caliTestType = CailEnum.TextToCaliTestType(typeText);
                     this.TypeComboBox_SelectedIndexChanged_Format(caliTestType, currentCell.RowIndex);
                     // The format is read back after its list has been refilled, since a blank
                     // format may just have been set to the first allowed entry.
-                    string text2 = this.dataGridViewExportSet.Rows[currentCell.RowIndex].Cells[this.colFormat.Index].EditedFormattedValue.ToString();
-                    CailEnum.eExportType eExportTypeFormat = CailEnum.TextToeExportType(text2);
+                    string formatText = this.dataGridViewExportSet.Rows[currentCell.RowIndex].Cells[this.colFormat.Index].EditedFormattedValue.ToString();
+                    CailEnum.eExportType eExportTypeFormat = CailEnum.TextToeExportType(formatText);
                     this.TypeComboBox_SelectedIndexChanged_Template(caliTestType, eExportTypeFormat, currentCell.RowIndex);
                 }
             }
@@ -245,10 +241,10 @@ namespace TorvaNex.Config.Page
                 DataGridViewCell currentCell = this.dataGridViewExportSet.CurrentCell;
                 if (currentCell != null)
                 {
-                    string text = this.dataGridViewExportSet.Rows[currentCell.RowIndex].Cells[this.colType.Index].EditedFormattedValue.ToString();
-                    string text2 = ((ComboBox)sender).Text;
-                    CailEnum.CaliTestType caliTestType = CailEnum.TextToCaliTestType(text);
-                    CailEnum.eExportType eExportTypeFormat = CailEnum.TextToeExportType(text2);
+                    string typeText = this.dataGridViewExportSet.Rows[currentCell.RowIndex].Cells[this.colType.Index].EditedFormattedValue.ToString();
+                    string formatText = ((ComboBox)sender).Text;
+                    CailEnum.CaliTestType caliTestType = CailEnum.TextToCaliTestType(typeText);
+                    CailEnum.eExportType eExportTypeFormat = CailEnum.TextToeExportType(formatText);
                     this.TypeComboBox_SelectedIndexChanged_Template(caliTestType, eExportTypeFormat, currentCell.RowIndex);
                 }
             }

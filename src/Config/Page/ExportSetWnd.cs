@@ -390,14 +390,14 @@ namespace TorvaNex.Config.Page
                 customVariableValues[CailEnum.CustomVariableItem.guid] =
                     "GUID12345";
 
-                string str3 = string.Empty;
+                string templateName = string.Empty;
                 if (this.dataGridViewExportSet.Rows[currentCell.RowIndex].Cells[this.colTemplate.Index].Value != null)
                 {
-                    str3 = this.dataGridViewExportSet.Rows[currentCell.RowIndex].Cells[this.colTemplate.Index].Value.ToString();
+                    templateName = this.dataGridViewExportSet.Rows[currentCell.RowIndex].Cells[this.colTemplate.Index].Value.ToString();
                 }
                 // The raw cell text is compared with a fixed template name. Only that template
                 // adds the two extra preview variables.
-                if (str3 == "C_Template")
+                if (templateName == "C_Template")
                 {
                     customVariableValues[CailEnum.CustomVariableItem.WO] = "L106124"; //for C template
                     customVariableValues[CailEnum.CustomVariableItem.DateOfManufcture] = DateTime.Now.ToString("yyyyMMdd");
@@ -408,9 +408,9 @@ namespace TorvaNex.Config.Page
                 // and true for a file name. The cell is updated only when the dialog returns OK.
                 if (currentCell.ColumnIndex == this.colDirectoryName.Index)
                 {
-                    string fileName = currentCell.EditedFormattedValue.ToString();
+                    string dirName = currentCell.EditedFormattedValue.ToString();
                     EditSimulationWnd editSimulationWnd = new EditSimulationWnd(false, customVariableValues);
-                    editSimulationWnd.editValue = fileName;
+                    editSimulationWnd.editValue = dirName;
                     if (editSimulationWnd.ShowDialog() == DialogResult.OK)
                     {
                         currentCell.Value = editSimulationWnd.editValue;
@@ -418,12 +418,12 @@ namespace TorvaNex.Config.Page
                 }
                 else if (currentCell.ColumnIndex == this.colFileName.Index)
                 {
-                    string fileName2 = currentCell.EditedFormattedValue.ToString();
-                    EditSimulationWnd editSimulationWnd2 = new EditSimulationWnd(true, customVariableValues);
-                    editSimulationWnd2.editValue = fileName2;
-                    if (editSimulationWnd2.ShowDialog() == DialogResult.OK)
+                    string fileName = currentCell.EditedFormattedValue.ToString();
+                    EditSimulationWnd editSimulationWnd = new EditSimulationWnd(true, customVariableValues);
+                    editSimulationWnd.editValue = fileName;
+                    if (editSimulationWnd.ShowDialog() == DialogResult.OK)
                     {
-                        currentCell.Value = editSimulationWnd2.editValue;
+                        currentCell.Value = editSimulationWnd.editValue;
                     }
                 }
             }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Bench;
 using Common.Cail;
 using Network;
@@ -12,6 +14,16 @@ namespace TorvaNex.Tests
     {
         /// <summary>The folder of the test build, where the bench and services data lie.</summary>
         public static string Dir { get; } = Path.GetDirectoryName(typeof(BenchFixture).Assembly.Location);
+
+        /// <summary>A loopback port that nothing listens on now.</summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
 
         public BenchServer Bench { get; }
         public CaliSystemConfig Config { get; }

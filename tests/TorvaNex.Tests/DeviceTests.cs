@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Common.Cail;
 using Common.Cail.Calculate;
@@ -26,10 +24,7 @@ namespace TorvaNex.Tests
             using (BenchFixture bench = new BenchFixture())
             using (TreeView tree = new TreeView())
             {
-                TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-                closed.Start();
-                bench.Clients.Insert(0, new Client("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port));
-                closed.Stop();
+                bench.Clients.Insert(0, new Client("127.0.0.1", BenchFixture.FreePort()));
                 bench.Config.bOnlySpeciZwjIP = true;
                 bench.Config.listZwjIP.Add("127.0.0.3");
                 new CaliSelectDev(tree, bench.Config, bench.Clients).UpdateTree();

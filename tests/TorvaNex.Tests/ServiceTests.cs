@@ -22,10 +22,7 @@ namespace TorvaNex.Tests
 
         public ServicesFixture(string ini)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = BenchFixture.FreePort();
             string dir = BenchFixture.Dir;
             _services = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" {2}", Path.Combine(dir, "Services.exe"), Path.Combine(dir, "services.json"), port))
             {

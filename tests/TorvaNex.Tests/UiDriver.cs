@@ -25,6 +25,9 @@ namespace TorvaNex.Tests
         {
             All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = path;
             All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            // Mono may still be filling a dialog that has just become visible, and take no name:
+            // while it stays open, the name is entered again on the next tick.
+            if (dialog.Visible) WhenOpen(d => d == dialog, d => AcceptFile(d, path));
         }
 
         /// <summary>Answers the next message box with <paramref name="answer"/>, and runs <paramref name="then"/> after.</summary>

@@ -86,8 +86,8 @@ namespace TorvaNex.TaskPage
 				// User adding and deleting of rows is turned off in the designer.
 				this.dataGridViewDevCertNo.Rows.Clear();
 				// A single value goes into the first column, the instrument name.
-				this.dataGridViewDevCertNo.Rows.Add(Common.Resource.Resource.CurrSensor);
 				this.dataGridViewDevCertNo.Rows.Add(Common.Resource.Resource.AgilentMultimeter);
+				this.dataGridViewDevCertNo.Rows.Add(Common.Resource.Resource.CurrSensor);
 
                 this.cmbCurrPrecision.Items.Clear();
                 this.cmbCurrPrecision.Items.Add("0.05");

@@ -231,6 +231,8 @@ namespace TorvaNex.Tests
                 ExperTemplInfo_C read = CaliSystemConfig.Load().ExperTemplInfo;
                 Assert.Equal("txtReportNo", read.strReportNo);
                 Assert.Equal(new DateTime(2025, 2, 27), read.strExpiryDate);
+                Assert.Equal(Common.Resource.Resource.AgilentMultimeter, read.MultiMeterName);
+                Assert.Equal(Common.Resource.Resource.CurrSensor, read.CurrSensorName);
             });
         }
     }

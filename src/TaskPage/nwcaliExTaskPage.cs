@@ -291,9 +291,9 @@ namespace TorvaNex.TaskPage
 
             // The interval stays 0 when the table has a single row. The loop measures the step
             // between neighbouring temperatures, and every step must equal the first one. For
-            // example, -20, -15, -10 gives an interval of 5, while -20, -15, -9 is rejected. The
-            // comparison is exact on doubles, so values read from text such as 0.1 steps can
-            // differ in the last bit and fail.
+            // example, -20, -15, -10 gives an interval of 5, while -20, -15, -9 is rejected. Steps
+            // are compared to within 1e-9, as values read from text such as 0.1 steps can differ
+            // in the last bit.
             double intervaltempe = 0;
             if (listTempe.Count > 1)
             {
@@ -305,7 +305,7 @@ namespace TorvaNex.TaskPage
                     var newtempe = listTempe[i + 1].Temperature - listTempe[i].Temperature;
                     if (i == 0)
                         intervaltempe = newtempe;
-                    else if (intervaltempe != newtempe)
+                    else if (Math.Abs(intervaltempe - newtempe) > 1e-9)
                         throw new Exception(Resource.Resource.InconTempIntervals);
                 }
             }

@@ -343,6 +343,18 @@ namespace TorvaNex.Tests
                 Assert.False(helper.SetAuxTempOffset(aux, new short[] { 90, 0, 0, 0, 0, 0, 0, 0 }));
                 Assert.True(helper.SetComparisonTable(aux, false, new List<TempeTable> { new TempeTable { SerialID = 1, Temperature = 0, value = 0 }, new TempeTable { SerialID = 2, Temperature = 10, value = 0.4 } }, 10));
             }
+            using (PageFixture f = NewModel())
+            {
+                // Steps of a tenth of a degree differ in the last bit once subtracted, yet are even.
+                string file = Path.Combine(Path.GetTempPath(), "tenths.txt");
+                File.WriteAllText(file, "index\tT\tR\n1\t25.1\t100\n2\t25.2\t101\n3\t25.3\t102");
+                Form shown = null;
+                UiDriver.WhenOpen(d => d.Text == Common.Resource.Resource.ThermistorTempeTable && !(d is TaskPage.ContrastTableWnd), d => UiDriver.AcceptFile(d, file));
+                UiDriver.WhenOpen(w => w is TaskPage.ContrastTableWnd || w is NWControl.frmMessageBox, w => { shown = w; w.DialogResult = DialogResult.OK; });
+                f.Menu(f.Node("127.0.0.4", "WHBQZ 3"), "ToolStripThermistorTempeTable");
+                Assert.IsType<TaskPage.ContrastTableWnd>(shown);
+                File.Delete(file);
+            }
         }
     }
 }

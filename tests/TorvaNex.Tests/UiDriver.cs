@@ -23,7 +23,7 @@ namespace TorvaNex.Tests
         /// <summary>Enters <paramref name="path"/> as the file name of an open or save dialog and accepts it.</summary>
         public static void AcceptFile(Form dialog, string path)
         {
-            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = path;
+            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             // Mono may still be filling a dialog that has just become visible, and take no name:
             // while it stays open, the name is entered again on the next tick.

@@ -210,8 +210,10 @@ namespace TorvaNex.Config.Page
                 {
                     // Setting Checked here raises ckbTaskIDConfigOpen_CheckedChanged only when the
                     // state really changes. That handler may replace listPrecisionPointCustom and
-                    // reload the grids.
+                    // reload the grids. The box may already be unchecked, so the controls are
+                    // disabled here as well.
                     this.ckbTaskIDConfigOpen.Checked = false;
+                    ControlEnabled(false);
                 }
                 else
                 {
